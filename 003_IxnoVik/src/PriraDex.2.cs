@@ -1,0 +1,586 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.IO;
+using ObbeTor;
+using ObbeTor.CommonType;
+
+namespace IxnoVik
+{
+    public partial class PriraDex : Form
+    {
+        public void PopulateLastDrlgInfo(string szAPI)
+        {
+            dataGridView_SCOUT.Rows.Clear();
+            dataGridView_SCOUTCHK.Rows.Clear();
+            if (m_bScoutCheck) 
+            {
+                List<WEH_DRLG_INFO_STRUCT> myDrlgInfoList = new List<WEH_DRLG_INFO_STRUCT>();
+                bool bRetv = myWEH_CORR_ScoChkDRLGQCDicList.TryGetValue(szAPI, out myDrlgInfoList);
+                string strTemp = "";
+                if (bRetv && myDrlgInfoList.Count > 0)
+                {
+                    string[] row0 = new string[] { "Scout", null, null, null };
+
+                    foreach (WEH_DRLG_INFO_STRUCT eDrlgInfo in myDrlgInfoList)
+                    {
+                        if (!eDrlgInfo.REMARK.Contains("NULL"))
+                        {
+                            String[] row = new String[]{eDrlgInfo.REFNUM.ToString(),eDrlgInfo.REC_SEQ.ToString(),
+                                                    m_Utility.QC_StringToString(eDrlgInfo.SCOUT_DATE),
+                                                    m_Utility.QC_StringToString(eDrlgInfo.ACTIVITY),
+                                                    m_Utility.QC_IntegerToString(eDrlgInfo.PRESDEP),
+                                                    m_Utility.QC_StringToString(eDrlgInfo.HOLE_IND),
+                                                    m_Utility.QC_FloatToString(eDrlgInfo.MUD_WT,1),
+                                                    m_Utility.QC_StringToString(eDrlgInfo.REMARK)};
+                            dataGridView_SCOUT.Rows.Add(row);
+
+                            row0[1] = m_Utility.QC_StringToString(eDrlgInfo.SCOUT_DATE);
+                            row0[2] = m_Utility.QC_IntegerToString(eDrlgInfo.REC_SEQ);
+                            row0[3] = m_Utility.QC_StringToString(eDrlgInfo.REMARK);
+                            
+                            strTemp = "Scout".PadRight(12,' ');
+                            strTemp += m_Utility.QC_IntegerToString(eDrlgInfo.REC_SEQ).PadRight(5, ' ');
+                            strTemp += m_Utility.QC_StringToString(eDrlgInfo.SCOUT_DATE).PadRight(10, ' ');
+                            strTemp += m_Utility.QC_StringToString(eDrlgInfo.REMARK);
+                            if (eDrlgInfo.REMARK.Contains("[EG_CORR]"))
+                            {
+                                m_QC_FINAL_File.LogMsg(strTemp, 0);
+                            }
+                        }
+                    }
+                    dataGridView_LastRMK.Rows.Add(row0);
+                }
+            } 
+            
+            {
+                {
+                    if (m_bScout)
+                    {
+                        List<WEH_DRLG_INFO_STRUCT> myDrlgInfoList = new List<WEH_DRLG_INFO_STRUCT>();
+                        bool bRetv = myWEH_dbScoDRLGQCDicList.TryGetValue(szAPI, out myDrlgInfoList);
+                        if (bRetv && myDrlgInfoList.Count > 0)
+                        {
+                            string[] row0 = new string[] { "ScoutCHK", null, null, null };
+
+                            string strTemp = "";
+                            foreach (WEH_DRLG_INFO_STRUCT eDrlgInfo in myDrlgInfoList)
+                            {
+                                if (!eDrlgInfo.REMARK.Contains("NULL"))
+                                {
+                                    String[] row = new String[]{eDrlgInfo.REFNUM.ToString(),eDrlgInfo.REC_SEQ.ToString(),
+                                                    m_Utility.QC_StringToString(eDrlgInfo.SCOUT_DATE),
+                                                    m_Utility.QC_StringToString(eDrlgInfo.ACTIVITY),
+                                                    m_Utility.QC_IntegerToString(eDrlgInfo.PRESDEP),
+                                                    m_Utility.QC_StringToString(eDrlgInfo.HOLE_IND),
+                                                    m_Utility.QC_FloatToString(eDrlgInfo.MUD_WT,1),
+                                                    m_Utility.QC_StringToString(eDrlgInfo.REMARK)};
+                                    dataGridView_SCOUTCHK.Rows.Add(row);
+
+                                    row0[1] = m_Utility.QC_StringToString(eDrlgInfo.SCOUT_DATE);
+                                    row0[2] = m_Utility.QC_IntegerToString(eDrlgInfo.REC_SEQ);
+                                    row0[3] = m_Utility.QC_StringToString(eDrlgInfo.REMARK);
+
+                                    strTemp = "ScoutCHK".PadRight(12, ' ');
+                                    strTemp += m_Utility.QC_IntegerToString(eDrlgInfo.REC_SEQ).PadRight(5, ' ');
+                                    strTemp += m_Utility.QC_StringToString(eDrlgInfo.SCOUT_DATE).PadRight(10, ' ');
+                                    strTemp += m_Utility.QC_StringToString(eDrlgInfo.REMARK);
+                                    if (eDrlgInfo.REMARK.Contains("[EG_CORR]"))
+                                    {
+                                        m_QC_FINAL_File.LogMsg(strTemp, 0);
+                                    }
+                                }
+                            }
+                            dataGridView_LastRMK.Rows.Add(row0);
+                        }
+                    }
+                    this.Update();
+                }
+            }
+      
+        }
+         
+        
+        public void UpdateQC_BOTT_Status(bool[] bStatusList)
+        {
+            //QC FOR BOTTOM SURFACE DATA            
+            bool bFlag = bStatusList[bStatusList.Length - 1];
+            chkBox_WELL_BOTT_Diff.Visible = bFlag;
+            Color myBackColor = la_ScoutCheck.BackColor;
+            label_Bottom_Lat.BackColor = myBackColor;
+            label_Bottom_Lon.BackColor = myBackColor;
+            label_Bottom_X.BackColor = myBackColor;
+            label_Bottom_Y.BackColor = myBackColor;
+            label_Bottom_NSOFFSET.BackColor = myBackColor;
+            label_Bottom_NSDIR.BackColor = myBackColor;
+            label_Bottom_EWOFFSET.BackColor = myBackColor;
+            label_Bottom_EWDIR.BackColor = myBackColor;
+            label_Bottom_AREA.BackColor = myBackColor;
+            label_Bottom_BLK.BackColor = myBackColor;
+            label_Bottom_EXT.BackColor = myBackColor;            
+           
+            if (bStatusList[0])
+            {
+                label_Bottom_Lat.BackColor = Color.Aqua;
+            }
+            if (bStatusList[1])
+            {
+                label_Bottom_Lon.BackColor = Color.Aqua;
+            }
+            if (bStatusList[2])
+            {
+                label_Bottom_X.BackColor = Color.Aqua;
+            }
+            if (bStatusList[3])
+            {
+                label_Bottom_Y.BackColor = Color.Aqua;
+            }
+            if (bStatusList[4])
+            {
+                label_Bottom_NSOFFSET.BackColor = Color.Aqua;
+            }
+
+            if (bStatusList[5])
+            {
+                label_Bottom_NSDIR.BackColor = Color.Aqua;
+            }
+            if (bStatusList[6])
+            {
+                label_Bottom_EWOFFSET.BackColor = Color.Aqua;
+            }
+            if (bStatusList[7])
+            {
+                label_Bottom_EWDIR.BackColor = Color.Aqua;
+            }
+            if (bStatusList[8])
+            {
+                label_Bottom_AREA.BackColor = Color.Aqua;
+            }
+            if (bStatusList[9])
+            {
+                label_Bottom_BLK.BackColor = Color.Aqua;
+            }
+            if (bStatusList[10])
+            {
+                label_Bottom_EXT.BackColor = Color.Aqua;
+            }            
+
+        }
+        public void UpdateQC_SURF_Status(bool[] bStatusList)
+        {
+            //QC FOR SURFACE DATA
+            bool bFlag = bStatusList[bStatusList.Length - 1];
+            chkBox_WELL_SURF_Diff.Visible = bFlag;
+            Color myBackColor = la_ScoutCheck.BackColor;
+            label_Surf_Lat.BackColor = myBackColor;
+            label_Surf_Lon.BackColor = myBackColor;
+            label_Surf_X.BackColor = myBackColor;
+            label_Surf_Y.BackColor = myBackColor;
+            label_Surf_NSOFFSET.BackColor = myBackColor;
+            label_Surf_NSDIR.BackColor = myBackColor;
+            label_Surf_EWOFFSET.BackColor = myBackColor;
+            label_Surf_EWDIR.BackColor = myBackColor;
+            label_Surf_AREA.BackColor = myBackColor;
+            label_Surf_BLK.BackColor = myBackColor;
+            label_Surf_EXT.BackColor = myBackColor;
+            
+
+            if (bStatusList[0])
+            {
+                label_Surf_Lat.BackColor = Color.Aqua;
+            }
+            if (bStatusList[1])
+            {
+                label_Surf_Lon.BackColor = Color.Aqua;
+            }
+            if (bStatusList[2])
+            {
+                label_Surf_X.BackColor = Color.Aqua;
+            }
+            if (bStatusList[3])
+            {
+                label_Surf_Y.BackColor = Color.Aqua;
+            }
+            if (bStatusList[4])
+            {
+                label_Surf_NSOFFSET.BackColor = Color.Aqua;
+            }
+
+            if (bStatusList[5])
+            {
+                label_Surf_NSDIR.BackColor = Color.Aqua;
+            }
+            if (bStatusList[6])
+            {
+                label_Surf_EWOFFSET.BackColor = Color.Aqua;
+            }
+            if (bStatusList[7])
+            {
+                label_Surf_EWDIR.BackColor = Color.Aqua;
+            }
+             
+        }
+
+        private void UpdateQC_HDR_Status(bool[] bStatusList)
+        {
+            //QC FOR WEH_HDR
+            Color myBackColor = la_ScoutCheck.BackColor;
+            label_API.BackColor = myBackColor;
+            label_LEASENO.BackColor = myBackColor;
+            label_WELLTYPE.BackColor = myBackColor;
+            label_WELLNO.BackColor = myBackColor;
+            label_MDEPTH.BackColor = myBackColor;
+            label_OPCODE.BackColor = myBackColor;
+            label_OPNAME.BackColor = myBackColor;           
+            label_AREACODE.BackColor = myBackColor;            
+            label_BLK.BackColor = myBackColor;            
+            label_EXT.BackColor = myBackColor;
+
+            if (bStatusList[0])
+            {
+                label_API.BackColor = Color.Aqua;
+            }            
+            if (bStatusList[1])
+            {
+                label_AREACODE.BackColor = Color.Aqua;
+            }
+            if (bStatusList[2])
+            {
+                label_BLK.BackColor = Color.Aqua;
+            }
+            if (bStatusList[3])
+            {
+                label_EXT.BackColor = Color.Aqua;
+            }
+            if (bStatusList[4])
+            {
+                label_LEASENO.BackColor = Color.Aqua;
+            }
+            if (bStatusList[5])
+            {
+                label_WELLTYPE.BackColor = Color.Aqua;
+            }
+            if (bStatusList[6])
+            {
+                label_WELLNO.BackColor = Color.Aqua;
+            }
+            if (bStatusList[7])
+            {
+                label_MDEPTH.BackColor = Color.Aqua;
+            }
+            if (bStatusList[8])
+            {
+                label_OPCODE.BackColor = Color.Aqua;
+            }
+            if (bStatusList[9])
+            {
+                label_OPNAME.BackColor = Color.Aqua;
+            }
+
+            bool bFlag = bStatusList[bStatusList.Length - 1];
+            chkBox_WELL_HDR_Diff.Visible = bFlag;
+            this.Update();
+         
+        }
+        
+        public void Update_QC_Ctrls(object obj)
+        {
+            if (this.InvokeRequired) // Thread safety check. Does this windows form control need to execute on the UI thread?
+            {
+                if (objUpdate_QC_Ctrls == null)
+                {
+                    objUpdate_QC_Ctrls = new ObjectDelegate(Update_QC_Ctrls);
+                }
+                this.Invoke(objUpdate_QC_Ctrls, new object[] { obj });
+                return;
+            }
+            string userState = obj.ToString();
+
+        }
+
+        public void DO_QC_TASK(object obj)
+        {
+            if (!obj.ToString().Contains("-1"))
+            {
+                if (this.InvokeRequired) // Thread safety check. Does this windows form control need to execute on the UI thread?
+                {
+                    objDO_QC_TASK = new ObjectDelegate(DO_QC_TASK);
+                    this.Invoke(objDO_QC_TASK, new object[] { obj });
+                    return;
+                }
+
+           
+                QC_HeaderInfo();
+                QC_Weh_Hdr(); 
+                QC_RemarkInfo();
+            }
+        }
+           
+
+      
+        public void OutputToFile_SPBH(SPBH_QC_STRUCT ePBHLTemp)
+        {                   
+            m_QC_SPBH_File.LogMsg("REFNUM "+ m_weh_hdr.REFNUM, 0);
+            m_QC_SPBH_File.LogMsg("SEQ " + ePBHLTemp.SEQ, 0);
+            m_QC_SPBH_File.LogMsg("TYPE " + ePBHLTemp.TYPE, 0);
+            m_QC_SPBH_File.LogMsg("bFound " + ePBHLTemp.bFound, 0);
+            m_QC_SPBH_File.LogMsg("Area " + ePBHLTemp.Area, 0);            
+            m_QC_SPBH_File.LogMsg("inputLat " + ePBHLTemp.inputLat, 0);
+            m_QC_SPBH_File.LogMsg("inputLong " + ePBHLTemp.inputLong, 0);
+            m_QC_SPBH_File.LogMsg("ComputeLat " + ePBHLTemp.ComputeLat, 0);                        
+            m_QC_SPBH_File.LogMsg("ComputeLon " + ePBHLTemp.ComputeLon, 0);                        
+            m_QC_SPBH_File.LogMsg("ComputeX " + ePBHLTemp.ComputeX, 0);                        
+            m_QC_SPBH_File.LogMsg("ComputeY " + ePBHLTemp.ComputeY, 0);                        
+            m_QC_SPBH_File.LogMsg("NSOffset " + ePBHLTemp.NSOffset+" "+ePBHLTemp.NSDir, 0);            
+            m_QC_SPBH_File.LogMsg("EWOffset " + ePBHLTemp.EWOffset+" "+ePBHLTemp.EWDir, 0);                        
+                       
+            List<String> strRemarkList = new List<string>();
+            m_Utility.SplitRemarks(ePBHLTemp.Remark, 50, ref strRemarkList);
+            foreach (String strRemark in strRemarkList)
+            {
+                m_QC_SPBH_File.LogMsg("Remark " + strRemark, 0);
+            }
+            m_QC_SPBH_File.LogMsg(" ", 0);            
+        }
+
+        public void GetFromFile_SPBH(string API,out SPBH_QC_STRUCT ePBHLdata)
+        {
+            String stTestFilename = m_QC_SPBH_File.LogFilename;
+            SPBH_QC_STRUCT ePBHL = new SPBH_QC_STRUCT();
+            bool bFound = false;
+            m_bCancel = false;
+            using (FileStream fileStream = new FileStream(stTestFilename, FileMode.Open))
+            {
+                TextReader reader = new StreamReader(fileStream);
+
+                String strTemp;
+                while ((strTemp = reader.ReadLine()) != null && !m_bCancel)
+                {
+                    m_bCancel = strTemp.Contains("END") ? true : false;
+                    if (!bFound && !m_bCancel)
+                    {
+                        if (strTemp.Contains(API))
+                        {
+                            strTemp = reader.ReadLine();
+                            if (strTemp != null && strTemp.Contains("START"))
+                            {
+                                bFound = true;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if (strTemp.Contains("REFNUM"))
+                        {
+                            m_QC_SPBH_File.LogMsg("REFNUM "+ m_weh_hdr.REFNUM, 0);
+                        }
+                        m_QC_SPBH_File.LogMsg("SEQ " + ePBHL.SEQ , 0);
+                        m_QC_SPBH_File.LogMsg("TYPE " + ePBHL.TYPE , 0);
+                        m_QC_SPBH_File.LogMsg("bFound " + ePBHL.bFound , 0);
+                        m_QC_SPBH_File.LogMsg("Area " + ePBHL.Area, 0);
+                        m_QC_SPBH_File.LogMsg("inputLat " + ePBHL.inputLat, 0);
+                        m_QC_SPBH_File.LogMsg("inputLong " + ePBHL.inputLong, 0);
+                        m_QC_SPBH_File.LogMsg("ComputeLat " + ePBHL.ComputeLat, 0);
+                        m_QC_SPBH_File.LogMsg("ComputeLon " + ePBHL.ComputeLon, 0);
+                        m_QC_SPBH_File.LogMsg("ComputeX " + ePBHL.ComputeX, 0);
+                        m_QC_SPBH_File.LogMsg("ComputeY " + ePBHL.ComputeY, 0);
+                        m_QC_SPBH_File.LogMsg("NSOffset " + ePBHL.NSOffset + " " + ePBHL.NSDir, 0);
+                        m_QC_SPBH_File.LogMsg("EWOffset " + ePBHL.EWOffset + " " + ePBHL.EWDir, 0);
+                        List<String> strRemarkList = new List<string>();
+                        m_Utility.SplitRemarks(ePBHL.Remark, 50, ref strRemarkList);
+                        foreach (String strRemark in strRemarkList)
+                        {
+                            m_QC_SPBH_File.LogMsg("Remark " + strRemark, 0);
+                        }
+                        m_QC_SPBH_File.LogMsg(" ", 0);
+                    }
+                }
+            }
+            ePBHLdata = ePBHL;
+        }
+        
+        public void Output_QC_Final()
+        {
+            //Update HDR Info        
+            ObbeTor.RentaVik.WELL_HDR_QC_STRUCT ePBHL = new ObbeTor.RentaVik.WELL_HDR_QC_STRUCT();
+            ePBHL.type = 'I'; // input
+            ePBHL.API = tb_HDR_Input_API.Text;
+            ePBHL.Area = tb_HDR_Input_Area.Text;
+            ePBHL.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Blk.Text);
+            ePBHL.Ext = m_Utility.GetBlkExtFromString(tb_HDR_Input_Ext.Text);
+            ePBHL.LeaseNo = tb_HDR_Input_LeaseNo.Text;
+            ePBHL.WellType = tb_HDR_Input_WType.Text;
+            ePBHL.WellNo = tb_HDR_Input_WellNo.Text;
+            ePBHL.MDepth = m_Utility.GetIntegerFromString(tb_HDR_Input_MDepth.Text);
+            ePBHL.OpCode = m_Utility.GetIntegerFromString(tb_HDR_Input_OpCode.Text);
+            ePBHL.OpName = tb_HDR_Input_OpName.Text;
+            ePBHL.FieldName = tb_HDR_Input_Field.Text;
+            Update_HDR_Input(ePBHL);
+
+            //Update surface Info
+            ObbeTor.RentaVik.SURF_QC_STRUCT ePBHL1;
+            ePBHL1 = new ObbeTor.RentaVik.SURF_QC_STRUCT();
+            ePBHL1.type = 'I'; // input
+            ePBHL1.Source = 'U'; // input
+            ePBHL1.Area=tb_HDR_Input_Surf_Area.Text;
+            ePBHL1.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Surf_Blk.Text);
+            ePBHL1.Ext = m_Utility.GetBlkExtFromString(tb_HDR_Input_Surf_Ext.Text);
+            ePBHL1.inputLat = m_Utility.GetDoubleFromString(tb_HDR_input_SurfLat.Text);
+            ePBHL1.inputLon = m_Utility.GetDoubleFromString(tb_HDR_input_SurfLon.Text);
+            ePBHL1.inputX = m_Utility.GetDoubleFromString(tb_HDR_input_SurfX.Text);
+            ePBHL1.inputY = m_Utility.GetDoubleFromString(tb_HDR_input_SurfY.Text);
+            ePBHL1.NSoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Surf_NSOffset.Text);
+            ePBHL1.NSdir = tb_HDR_input_Surf_NSdir.Text[0];
+            ePBHL1.EWoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Surf_EWOffset.Text);
+            ePBHL1.EWdir = tb_HDR_input_Surf_EWdir.Text[0];
+            UpdateSurface_INPUT_Info(ePBHL1);
+
+            ObbeTor.RentaVik.BOTOM_QC_STRUCT ePBHL2 = new ObbeTor.RentaVik.BOTOM_QC_STRUCT();
+            ePBHL2.Source = 'U'; // input
+            ePBHL2.type = 'I'; // input
+            ePBHL2.Area = tb_HDR_Input_Bott_Area.Text;
+            ePBHL2.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Blk.Text);
+            ePBHL2.inputLat = m_Utility.GetDoubleFromString(tb_HDR_input_BottLat.Text);
+            ePBHL2.inputLon = m_Utility.GetDoubleFromString(tb_HDR_input_BottLon.Text);
+            ePBHL2.NSoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Bott_NSOffset.Text);
+            ePBHL2.NSdir = tb_HDR_input_Bott_NSdir.Text[0];
+            ePBHL2.EWoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Bott_EWOffset.Text);
+            ePBHL2.EWdir = tb_HDR_input_Bott_EWdir.Text[0];
+            UpdateBottom_INPUT_Info(ePBHL2);
+
+            Update_HDRDetail_Input();
+
+            //Update Dicrgl
+            int nCurCnt = dataGridView_INPUT.RowCount;
+            if (nCurCnt > 0)
+            {
+                List<WEH_DRLG_INFO_STRUCT> myDrlgInfoList = new List<WEH_DRLG_INFO_STRUCT>();
+                for (int i = 0; i < nCurCnt - 1; ++i)
+                {
+                    int nIndex = 0;
+                    WEH_DRLG_INFO_STRUCT eDrlgInfo = new WEH_DRLG_INFO_STRUCT();
+                    eDrlgInfo.REFNUM = m_Utility.GetIntegerFromString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString()); // convert string to integer/float etc
+                    eDrlgInfo.REC_SEQ = m_Utility.GetIntegerFromString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
+                    eDrlgInfo.SCOUT_DATE = m_Utility.QC_StringToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString()); // convert null string to empty string etc.
+                    eDrlgInfo.ACTIVITY = m_Utility.QC_StringToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
+                    eDrlgInfo.PRESDEP = m_Utility.GetIntegerFromString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
+                    eDrlgInfo.HOLE_IND = m_Utility.QC_StringToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
+                    eDrlgInfo.MUD_WT = m_Utility.GetFloatFromString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
+                    eDrlgInfo.REMARK = m_Utility.QC_StringToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
+                    myDrlgInfoList.Add(eDrlgInfo);
+                }
+
+                if (myWEH_inputDRLGQCDicList.ContainsKey(m_CurrAPI))
+                {
+                    myWEH_inputDRLGQCDicList.Remove(m_CurrAPI);
+                }
+                myWEH_inputDRLGQCDicList.Add(m_CurrAPI, myDrlgInfoList);                                            
+            }
+        }
+
+        public void PopulateSurface_Info(ObbeTor.RentaVik.SURF_QC_STRUCT eStruct)
+        {
+            char type = eStruct.type;
+            char source = eStruct.Source;
+            String strSourceName = " ";
+            if (type == 'I')
+            {
+                tb_HDR_Input_Surf_Area.Text = m_Utility.QC_StringToString(eStruct.Area);
+                tb_HDR_Input_Surf_Blk.Text = m_Utility.QC_IntegerToString(eStruct.Blk);
+                tb_HDR_Input_Surf_Ext.Text = m_Utility.QC_StringToString(eStruct.Ext.ToString());
+                tb_HDR_input_SurfLat.Text = m_Utility.QC_DoubleToString(eStruct.inputLat, 6);
+                tb_HDR_input_SurfLon.Text = m_Utility.QC_DoubleToString(eStruct.inputLon, 6);
+                tb_HDR_input_SurfX.Text = m_Utility.QC_DoubleToString(eStruct.inputX, 2);
+                tb_HDR_input_SurfY.Text = m_Utility.QC_DoubleToString(eStruct.inputY, 2);
+                tb_HDR_input_Surf_NSOffset.Text = m_Utility.QC_IntegerToString(eStruct.NSoffset);
+                tb_HDR_input_Surf_NSdir.Text = m_Utility.QC_StringToString(eStruct.NSdir.ToString());
+                tb_HDR_input_Surf_EWOffset.Text = m_Utility.QC_IntegerToString(eStruct.EWoffset);
+                tb_HDR_input_Surf_EWdir.Text = m_Utility.QC_StringToString(eStruct.EWdir.ToString());
+                strSourceName = "OOSA";                
+                
+            }
+            if (type == 'D')
+            {
+                if (source == '1')
+                {
+                    tb_HDR_ScoutCheck_SurfLat.Text = m_Utility.QC_DoubleToString(eStruct.inputLat, 6);
+                    tb_HDR_ScoutCheck_SurfLon.Text = m_Utility.QC_DoubleToString(eStruct.inputLon, 6);
+                    tb_HDR_ScoutCheck_SurfX.Text = m_Utility.QC_DoubleToString(eStruct.inputX, 2);
+                    tb_HDR_ScoutCheck_SurfY.Text = m_Utility.QC_DoubleToString(eStruct.inputY, 2);
+                    tb_HDR_ScoutCheck_Surf_NSOffset.Text = m_Utility.QC_IntegerToString(eStruct.NSoffset);
+                    tb_HDR_ScoutCheck_Surf_NSdir.Text = m_Utility.QC_StringToString(eStruct.NSdirEG);
+                    tb_HDR_ScoutCheck_Surf_EWOffset.Text = m_Utility.QC_IntegerToString(eStruct.EWoffset);
+                    tb_HDR_ScoutCheck_Surf_EWdir.Text = m_Utility.QC_StringToString(eStruct.EWdirEG);
+                    tb_HDR_ScoutCheck_Surf_Area.Text = m_Utility.QC_StringToString(eStruct.Area);
+                    tb_HDR_ScoutCheck_Surf_Blk.Text = m_Utility.QC_IntegerToString(eStruct.Blk);
+                    tb_HDR_ScoutCheck_Surf_Ext.Text = m_Utility.QC_StringToString(eStruct.Ext.ToString());
+                    strSourceName = "Sco Chk";
+
+
+                }
+                else if (source == '2')
+                {
+                    tb_HDR_Scout_SurfLat.Text = m_Utility.QC_DoubleToString(eStruct.inputLat, 6);
+                    tb_HDR_Scout_SurfLon.Text = m_Utility.QC_DoubleToString(eStruct.inputLon, 6);
+                    tb_HDR_Scout_SurfX.Text = m_Utility.QC_DoubleToString(eStruct.inputX, 2);
+                    tb_HDR_Scout_SurfY.Text = m_Utility.QC_DoubleToString(eStruct.inputY, 2);
+                    tb_HDR_Scout_Surf_NSOffset.Text = m_Utility.QC_IntegerToString(eStruct.NSoffset);
+                    tb_HDR_Scout_Surf_NSdir.Text = m_Utility.QC_StringToString(eStruct.NSdirEG);
+                    tb_HDR_Scout_Surf_EWOffset.Text = m_Utility.QC_IntegerToString(eStruct.EWoffset);
+                    tb_HDR_Scout_Surf_EWdir.Text = m_Utility.QC_StringToString(eStruct.EWdirEG);
+
+                    tb_HDR_Scout_Surf_Area.Text = m_Utility.QC_StringToString(eStruct.Area);
+                    tb_HDR_Scout_Surf_Blk.Text = m_Utility.QC_IntegerToString(eStruct.Blk);
+                    tb_HDR_Scout_Surf_Ext.Text = m_Utility.QC_StringToString(eStruct.Ext.ToString());
+                    strSourceName = "Scout";
+
+                }
+                else
+                {
+                    MessageBox.Show("Unknown DB source of Surface data");
+                }
+            }
+
+            if (type == 'C')
+            {
+                tb_HDR_Compute_Surf_Area.Text = m_Utility.QC_StringToString(eStruct.Area);
+                tb_HDR_Compute_Surf_Blk.Text = m_Utility.QC_IntegerToString(eStruct.Blk);
+                tb_HDR_Compute_Surf_Ext.Text = m_Utility.QC_StringToString(eStruct.Ext.ToString());
+                tb_HDR_Compute_SurfLat.Text = m_Utility.QC_DoubleToString(eStruct.inputLat, 6);
+                tb_HDR_Compute_SurfLon.Text = m_Utility.QC_DoubleToString(eStruct.inputLon, 6);
+                tb_HDR_Compute_SurfX.Text = m_Utility.QC_DoubleToString(eStruct.inputX, 2);
+                tb_HDR_Compute_SurfY.Text = m_Utility.QC_DoubleToString(eStruct.inputY, 2);
+                tb_HDR_Compute_Surf_NSOffset.Text = m_Utility.QC_IntegerToString(eStruct.NSoffset);
+                tb_HDR_Compute_Surf_NSdir.Text = m_Utility.QC_StringToString(eStruct.NSdir.ToString());
+                tb_HDR_Compute_Surf_EWOffset.Text = m_Utility.QC_IntegerToString(eStruct.EWoffset);
+                tb_HDR_Compute_Surf_EWdir.Text = m_Utility.QC_StringToString(eStruct.EWdir.ToString());
+                strSourceName = "Compute";
+            }
+            
+            
+            this.Update();
+            //  Write final data to log file..            
+            String strData = strSourceName.PadRight(10,' ');
+            strData += m_Utility.QC_DoubleToString(eStruct.inputX, 2).PadRight(13, ' ');
+            strData += m_Utility.QC_DoubleToString(eStruct.inputY, 2).PadRight(13, ' ');
+            strData += m_Utility.QC_IntegerToString(eStruct.NSoffset).PadRight(7, ' ');
+            if (type == 'D')
+            {
+                strData += m_Utility.QC_StringToString(eStruct.NSdirEG).PadRight(8, ' ');
+            }else
+                strData += m_Utility.QC_StringToString(eStruct.NSdir.ToString()).PadRight(8, ' ');
+            strData += m_Utility.QC_IntegerToString(eStruct.EWoffset).PadRight(7, ' ');
+            if (type == 'D')
+            {
+                strData += m_Utility.QC_StringToString(eStruct.EWdirEG).PadRight(8, ' ');
+            }else
+                strData += m_Utility.QC_StringToString(eStruct.EWdir.ToString()).PadRight(8, ' ');
+            strData += m_Utility.QC_StringToString(eStruct.Area).PadRight(7, ' ');
+            strData += m_Utility.QC_IntegerToString(eStruct.Blk).PadRight(5, ' ');
+            strData += m_Utility.QC_StringToString(eStruct.Ext.ToString()).ToString().PadRight(5, ' ');
+            m_QC_FINAL_File.LogMsg(strData, 0);
+        }
+    }
+}
