@@ -1,4 +1,5 @@
 using System;
+using EgDbMgrCommon;
 using System.Collections.Generic;
 using System.Linq;
 using ESRI.ArcGIS.Geoprocessor;

@@ -8,6 +8,7 @@ using ESRI.ArcGIS.Geodatabase;
 using ESRI.ArcGIS.Geoprocessor;
 using ESRI.ArcGIS.Geometry;
 using System;
+using EgDbMgrCommon;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;

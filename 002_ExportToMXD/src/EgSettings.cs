@@ -7,6 +7,7 @@
  * stored in map_param.txt under the registry work path.
  */
 using System;
+using EgDbMgrCommon;
 using System.Collections.Generic;
 using System.IO;
 

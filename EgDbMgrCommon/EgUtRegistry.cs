@@ -5,8 +5,8 @@ using Microsoft.Win32;
 using System.Security.Principal;
 
 
-namespace ExportToMXD {
-  class EgUtRegistry {
+namespace EgDbMgrCommon {
+  public class EgUtRegistry {
     #region define registry variables
 
     #region registry related fields
