@@ -24,7 +24,7 @@ namespace BlockOffsetComputation
         public static extern IntPtr LoadLibrary(string lpLibFileName);
 
         static Graphics g;
-        EgDbMgrCommon.DBMgrOracle2 m_dbOracle;
+        EgDbMgrCommon.DBMgrOracle m_dbOracle;
         EgDbMgrCommon.EgDbUtility m_Utility;
         EgDbMgrCommon.UnixLib m_UnixLib;
 
@@ -399,7 +399,7 @@ namespace BlockOffsetComputation
                     m_dbOracle.Close();
                 }
 
-                m_dbOracle = new EgDbMgrCommon.DBMgrOracle2(m_UID, m_PWD, m_DB);
+                m_dbOracle = new EgDbMgrCommon.DBMgrOracle(m_UID, m_PWD, m_DB);
                 if (m_dbOracle.M_oraConnection != null)
                 {
                     tb_Database.Text = m_DB;
@@ -457,7 +457,7 @@ namespace BlockOffsetComputation
                 {
                     m_dbOracle.Close();
                 }
-                m_dbOracle = new EgDbMgrCommon.DBMgrOracle2(m_UID, m_PWD, m_DB);
+                m_dbOracle = new EgDbMgrCommon.DBMgrOracle(m_UID, m_PWD, m_DB);
                 if (m_dbOracle.M_oraConnection != null)
                 {
                     tb_Database.Text = m_DB;

@@ -4,7 +4,7 @@
  */
 using System;
 
-namespace DBMgrGUI
+namespace EgDbMgrCommon
 {
     public abstract class DBMgrDatabase
     {

@@ -4,8 +4,8 @@ using System.Data;
 using System.Data.OracleClient;
 using System.Linq;
 using System.Windows.Forms;
-using EgDbMgrCommon.CommonType;
-namespace DBMgrGUI
+using static EgDbMgrCommon.CommonType;
+namespace EgDbMgrCommon
 {
     public class DBMgrOracle : DBMgrDatabase
     {
