@@ -1526,7 +1526,7 @@ namespace ExportToMXD
                 if (!listValues.Contains(strType))
                     listValues.Add(strType);
 
-                Marshal.ReleaseComObject(feature);
+                if (Marshal.IsComObject(feature)) Marshal.ReleaseComObject(feature);
             }
 
             return listValues;
@@ -1555,7 +1555,7 @@ namespace ExportToMXD
                     if (!listValues.Contains(strType))
                         listValues.Add(strType);
 
-                    Marshal.ReleaseComObject(feature);
+                    if (Marshal.IsComObject(feature)) Marshal.ReleaseComObject(feature);
                 }
             }
 

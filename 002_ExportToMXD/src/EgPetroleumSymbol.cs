@@ -89,17 +89,17 @@ namespace ExportToMXD
 
                             pStyleGalleryItem = pEnumStyleGalleryItem.Next();
                         }
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(pEnumStyleGalleryItem);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(pEnumStyleGalleryItem)) System.Runtime.InteropServices.Marshal.ReleaseComObject(pEnumStyleGalleryItem);
                     }
                 }
                 finally
                 {
-                    if (pSymbolGalleryClass != null)
+                    if (pSymbolGalleryClass != null && System.Runtime.InteropServices.Marshal.IsComObject(pSymbolGalleryClass))
                         System.Runtime.InteropServices.Marshal.ReleaseComObject(pSymbolGalleryClass);
                 }
             }
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(pStyleGallery);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(pStyleGallery)) System.Runtime.InteropServices.Marshal.ReleaseComObject(pStyleGallery);
         }
 
         /// <summary>
@@ -270,17 +270,17 @@ namespace ExportToMXD
 
                             pStyleGalleryItem = pEnumStyleGalleryItem.Next();
                         }
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(pEnumStyleGalleryItem);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(pEnumStyleGalleryItem)) System.Runtime.InteropServices.Marshal.ReleaseComObject(pEnumStyleGalleryItem);
                     }
                 }
                 finally
                 {
-                    if (pSymbolGalleryClass != null)
+                    if (pSymbolGalleryClass != null && System.Runtime.InteropServices.Marshal.IsComObject(pSymbolGalleryClass))
                         System.Runtime.InteropServices.Marshal.ReleaseComObject(pSymbolGalleryClass);
                 }
             }
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(pStyleGallery);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(pStyleGallery)) System.Runtime.InteropServices.Marshal.ReleaseComObject(pStyleGallery);
         }
 
         private Dictionary<string, IMarkerSymbol> m_dicPetroSymbol = new Dictionary<string, IMarkerSymbol>();

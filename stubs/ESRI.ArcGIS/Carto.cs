@@ -1,8 +1,13 @@
 // Stand-in for ArcObjects (ESRI.ArcGIS.Carto), part of a host program (ArcGIS) that can't be had here.
-// Plain stand-in: it holds what 002_ExportToMXD puts into it, so that the project's own code runs.
+// Stand-in: layers, renderers and labels hold what 002_ExportToMXD puts into them; a new feature
+// layer gets the renderer and labels of its geometry; the map document is saved as plain text.
 #pragma warning disable 0067, 0649, 0169, 0414
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using NetTopologySuite.IO.Esri;
 
 namespace ESRI.ArcGIS.Carto
 {
@@ -28,9 +33,10 @@ namespace ESRI.ArcGIS.Carto
     // CoClass alias; here a plain class (an interface with [ComImport, CoClass] also compiles under mcs).
     public class GroupLayer : IGroupLayer
     {
+        public readonly List<ILayer> Layers = new List<ILayer>();
         public string Name { get; set; }
         public bool Expanded { get; set; }
-        public void Add(ILayer layer) { }
+        public void Add(ILayer layer) { Layers.Add(layer); }
     }
 
     // compile: IFeatureLayer passed where ILayer is expected (:776, 826, 1164/1173)
@@ -50,8 +56,24 @@ namespace ESRI.ArcGIS.Carto
 
     public class FeatureLayerClass : IGeoFeatureLayer                                // new at EgMxdConverter.cs:166
     {
+        IFeatureClass m_featureClass;
         public string Name { get; set; }
-        public IFeatureClass FeatureClass { get; set; }
+
+        // a layer draws its data at first with one simple symbol that suits the geometry, and has no labels
+        public IFeatureClass FeatureClass
+        {
+            get { return m_featureClass; }
+            set
+            {
+                m_featureClass = value;
+                ShapeType shapeType = ((ShapefileFeatureClass)value).ShapeType;
+                ISymbol symbol = shapeType.IsPolyLine() ? new SimpleLineSymbolClass()
+                               : shapeType.IsPolygon() ? new SimpleFillSymbolClass() : (ISymbol)new SimpleMarkerSymbolClass();
+                Renderer = new SimpleRendererClass { Symbol = symbol };
+                AnnotationProperties = new AnnotateLayerPropertiesCollectionClass();
+            }
+        }
+
         public bool ScaleSymbols { get; set; }
         public IFeatureRenderer Renderer { get; set; }
         public IAnnotateLayerPropertiesCollection AnnotationProperties { get; set; }
@@ -71,6 +93,7 @@ namespace ESRI.ArcGIS.Carto
     public class SimpleRendererClass : ISimpleRenderer, IFeatureRenderer
     {
         public ISymbol Symbol { get; set; }
+        public override string ToString() { return "simple: " + Symbol; }
     }
 
     // compile: "pB4AssignFeatureLayer.Renderer = m_uniqueRenderer;" (:273) needs it to convert
@@ -87,12 +110,19 @@ namespace ESRI.ArcGIS.Carto
 
     public class UniqueValueRendererClass : IUniqueValueRenderer                     // new at EgMxdConverter.cs:34,38,39,252
     {
-        public void RemoveAllValues() { }
-        public int FieldCount { get; set; }
-        public void set_Field(int index, string field) { }
+        string[] m_fields = new string[0];
+        readonly List<string> m_values = new List<string>();
+        public void RemoveAllValues() { m_values.Clear(); }
+        public int FieldCount { get { return m_fields.Length; } set { Array.Resize(ref m_fields, value); } }
+        public void set_Field(int index, string field) { m_fields[index] = field; }
         public ISymbol DefaultSymbol { get; set; }
         public bool UseDefaultSymbol { get; set; }
-        public void AddValue(string value, string heading, ISymbol symbol) { }
+        public void AddValue(string value, string heading, ISymbol symbol) { m_values.Add(value + " (" + heading + "): " + symbol); }
+        public override string ToString()
+        {
+            return "unique values of " + string.Join(", ", m_fields) + (UseDefaultSymbol ? ", others: " + DefaultSymbol : "")
+                 + string.Concat(m_values.Select(value => "\n" + value));
+        }
     }
 
     // ---- labelling ----------------------------------------------------------------
@@ -111,8 +141,9 @@ namespace ESRI.ArcGIS.Carto
     // stand-in's choice: FeatureLayerClass.AnnotationProperties must be a non-null one of these
     public class AnnotateLayerPropertiesCollectionClass : IAnnotateLayerPropertiesCollection
     {
-        public void Clear() { }
-        public void Add(IAnnotateLayerProperties item) { }
+        public readonly List<IAnnotateLayerProperties> Items = new List<IAnnotateLayerProperties>();
+        public void Clear() { Items.Clear(); }
+        public void Add(IAnnotateLayerProperties item) { Items.Add(item); }
     }
 
     public enum esriBasicNumLabelsOption { esriOneLabelPerShape }
@@ -156,6 +187,11 @@ namespace ESRI.ArcGIS.Carto
         public esriOverposterPointPlacementMethod PointPlacementMethod { get; set; }
         public IPointPlacementPriorities PointPlacementPriorities { get; set; }
         public bool TagUnplaced { get; set; }
+        public override string ToString()
+        {
+            if (FeatureType == esriBasicOverposterFeatureType.esriOverposterPolygon) return "polygon " + PolygonPlacementMethod;
+            return PointPlacementOnTop ? "point on top" : "point " + PointPlacementMethod + " " + PointPlacementPriorities;
+        }
     }
 
     public interface IPointPlacementPriorities                                       // EgLayerLabel.cs:116-123 (all set 0/1)
@@ -180,6 +216,7 @@ namespace ESRI.ArcGIS.Carto
         public int CenterLeft { get; set; }
         public int CenterRight { get; set; }
         public int BelowCenter { get; set; }
+        public override string ToString() { return string.Join(" ", GetType().GetProperties().Where(p => (int)p.GetValue(this, null) != 0).Select(p => p.Name)); }
     }
 
     public interface ILabelEngineLayerProperties
@@ -197,6 +234,11 @@ namespace ESRI.ArcGIS.Carto
         public ITextSymbol Symbol { get; set; }
         public double AnnotationMinimumScale { get; set; }
         public string Class { get; set; }
+        public override string ToString()
+        {
+            return Class + ": " + Expression + ", " + BasicOverposterLayerProperties + ", " + Symbol
+                 + (AnnotationMinimumScale != 0 ? ", from scale 1:" + AnnotationMinimumScale : "");
+        }
     }
 
     // ---- map, view, document ------------------------------------------------------
@@ -221,13 +263,14 @@ namespace ESRI.ArcGIS.Carto
     // stand-in's choice: the map returned by IMapDocument.get_Map(0)
     public class MapClass : IMap, IActiveView
     {
+        public readonly List<ILayer> Layers = new List<ILayer>();
         public string Name { get; set; }
         public ISpatialReference SpatialReference { get; set; }
         public double ReferenceScale { get; set; }
-        public void AddLayer(ILayer layer) { }
+        public void AddLayer(ILayer layer) { Layers.Add(layer); }
         public void Activate(int hDC) { }
         public IEnvelope Extent { get; set; }
-        public IEnvelope FullExtent { get; set; }
+        public IEnvelope FullExtent { get; set; } = new EnvelopeClass();              // a plain holder: 002 sets its four sides
         public IMap FocusMap { get { return this; } }
         public void Refresh() { }
     }
@@ -242,13 +285,46 @@ namespace ESRI.ArcGIS.Carto
         void Close();                                                                // :1806
     }
 
+    // The document has one map. Save writes, as plain text, what 002 put into it. Mono opens a
+    // document (Process.Start) only by running it, so its first line hands it to ArcMap.exe, whose
+    // stand-in is in stubs/commands, and it is made executable.
     public class MapDocumentClass : IMapDocument                                     // new at :1694
     {
-        public bool get_IsPresent(string documentPath) { return false; }
-        public void New(string documentPath) { }
-        public IMap get_Map(int index) { return null; }
+        string m_path;
+        MapClass m_map;
+
+        [DllImport("libc")]
+        static extern int chmod(string path, int mode);
+
+        public bool get_IsPresent(string documentPath) { return File.Exists(documentPath); }
+        public void New(string documentPath) { m_path = documentPath; m_map = new MapClass(); }
+        public IMap get_Map(int index) { return m_map; }
         public void SetActiveView(IActiveView activeView) { }
-        public void Save(bool useRelativePaths, bool createThumbnail) { }
-        public void Close() { }
+        public void Save(bool useRelativePaths, bool createThumbnail)
+        {
+            var lines = new List<string> { "#!/usr/bin/env ArcMap.exe", "Map " + m_map.Name,
+                "Spatial reference " + m_map.SpatialReference.Name, "Extent " + (m_map.Extent?.ToString() ?? "none"), "Reference scale " + m_map.ReferenceScale };
+            foreach (ILayer layer in m_map.Layers) Describe(layer, "", lines);
+            File.WriteAllLines(m_path, lines);
+            chmod(m_path.Replace('\\', '/'), Convert.ToInt32("755", 8));
+        }
+        public void Close() { m_path = null; m_map = null; }
+
+        static void Describe(ILayer layer, string indent, List<string> lines)
+        {
+            GroupLayer group = layer as GroupLayer;
+            if (group != null)
+            {
+                lines.Add(indent + "Group layer " + group.Name + (group.Expanded ? "" : " (collapsed)"));
+                foreach (ILayer child in group.Layers) Describe(child, indent + "  ", lines);
+                return;
+            }
+            FeatureLayerClass featureLayer = (FeatureLayerClass)layer;
+            ShapefileFeatureClass data = (ShapefileFeatureClass)featureLayer.FeatureClass;
+            lines.Add(indent + "Layer " + featureLayer.Name + ": " + data.FeatureCount(null) + " " + data.ShapeType + " features of " + data.Path);
+            lines.Add(indent + "  Renderer " + featureLayer.Renderer.ToString().Replace("\n", "\n" + indent + "    "));
+            foreach (var label in ((AnnotateLayerPropertiesCollectionClass)featureLayer.AnnotationProperties).Items)
+                lines.Add(indent + "  Label " + label + (featureLayer.DisplayAnnotation ? "" : " (not shown)"));
+        }
     }
 }

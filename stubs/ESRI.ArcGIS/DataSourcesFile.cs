@@ -1,8 +1,9 @@
 // Stand-in for ArcObjects (ESRI.ArcGIS.DataSourcesFile), part of a host program (ArcGIS) that can't be had here.
-// Plain stand-in: it holds what 002_ExportToMXD puts into it, so that the project's own code runs.
+// Stand-in: a folder of shapefiles opens as a workspace (see Geodatabase.cs).
 #pragma warning disable 0067, 0649, 0169, 0414
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 
 namespace ESRI.ArcGIS.DataSourcesFile
 {
@@ -11,6 +12,10 @@ namespace ESRI.ArcGIS.DataSourcesFile
     // used: EgMxdConverter.cs:84  new ShapefileWorkspaceFactoryClass()
     public class ShapefileWorkspaceFactoryClass : IWorkspaceFactory
     {
-        public IWorkspace OpenFromFile(string fileName, int hWnd) { return null; }
+        public IWorkspace OpenFromFile(string fileName, int hWnd)
+        {
+            if (!System.IO.Directory.Exists(fileName)) throw new COMException("The workspace folder does not exist: " + fileName);
+            return new ShapefileWorkspaceClass { PathName = fileName };
+        }
     }
 }

@@ -1,8 +1,11 @@
 // Stand-in for ArcObjects (ESRI.ArcGIS.Display), part of a host program (ArcGIS) that can't be had here.
-// Plain stand-in: it holds what 002_ExportToMXD puts into it, so that the project's own code runs.
+// Plain stand-in: it holds what 002_ExportToMXD puts into it, so that the project's own code runs;
+// colours and symbols say what they hold (for the map document), and the style gallery makes its
+// marker symbols, as the .style files can't be read here.
 #pragma warning disable 0067, 0649, 0169, 0414
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ESRI.ArcGIS.Display
 {
@@ -37,6 +40,7 @@ namespace ESRI.ArcGIS.Display
         public bool UseWindowsDithering { get; set; }
         public bool NullColor { get; set; }
         public byte Transparency { get; set; }
+        public override string ToString() { return NullColor ? "no colour" : "RGB(" + Red + "," + Green + "," + Blue + ")"; }
     }
 
     // ---- symbols ------------------------------------------------------------------
@@ -54,7 +58,7 @@ namespace ESRI.ArcGIS.Display
         esriSimpleMarkerStyle Style { get; set; }                                    // :1080
     }
 
-    public enum esriSimpleMarkerStyle { esriSMSCross }
+    public enum esriSimpleMarkerStyle { esriSMSCircle = 0, esriSMSCross = 2 }
 
     // cast: (IMultiLayerMarkerSymbol)pSimpleRenderer.Symbol  EgMxdConverter.cs:1265 (APD symbol)
     public interface IMultiLayerMarkerSymbol
@@ -111,19 +115,30 @@ namespace ESRI.ArcGIS.Display
         public IColor Color { get; set; }
         public double Size { get; set; }
         public esriSimpleMarkerStyle Style { get; set; }
+        public override string ToString() { return "simple marker " + Style + " size " + Size + " colour " + (Color?.ToString() ?? "none"); }
     }
 
     // stand-in's choice: the APD symbol (ESRI.style marker ID 24) must be one of these with >= 2 layers
+    // and so is every marker symbol of the style gallery here: a named symbol of two marker layers
     public class MultiLayerMarkerSymbolClass : IMultiLayerMarkerSymbol, IMarkerSymbol, ISymbol
     {
+        readonly IMarkerSymbol[] m_layers = { new SimpleMarkerSymbolClass(), new SimpleMarkerSymbolClass() };
+        public string Name { get; set; }
         public IColor Color { get; set; }
-        public IMarkerSymbol get_Layer(int index) { return null; }
+        public IMarkerSymbol get_Layer(int index) { return m_layers[index]; }
+        public override string ToString()
+        {
+            string text = Name + " colour " + (Color?.ToString() ?? "none");
+            foreach (IMarkerSymbol layer in m_layers.Where(l => l.Color != null)) text += ", layer colour " + layer.Color;
+            return text;
+        }
     }
 
     public class SimpleLineSymbolClass : ISimpleLineSymbol, ISymbol                 // new at EgMxdConverter.cs:1217
     {
         public IColor Color { get; set; }
         public double Width { get; set; }
+        public override string ToString() { return "simple line width " + Width + " colour " + (Color?.ToString() ?? "none"); }
     }
 
     public class CartographicLineSymbolClass : ICartographicLineSymbol, ILineProperties, ISymbol // new at :2183
@@ -134,12 +149,15 @@ namespace ESRI.ArcGIS.Display
         public esriLineJoinStyle Join { get; set; }
         public double Offset { get; set; }
         public ITemplate Template { get; set; }
+        public override string ToString() { return "cartographic line width " + Width + " colour " + (Color?.ToString() ?? "none") + " " + Cap + " " + Join + " " + Template; }
     }
 
     public class TemplateClass : ITemplate                                           // new at :2188
     {
+        readonly List<double> m_pattern = new List<double>();
         public double Interval { get; set; }
-        public void AddPatternElement(double mark, double gap) { }
+        public void AddPatternElement(double mark, double gap) { m_pattern.Add(mark); m_pattern.Add(gap); }
+        public override string ToString() { return "pattern " + string.Join(" ", m_pattern) + " interval " + Interval; }
     }
 
     // stand-in's choice: default symbol of a new polygon feature layer
@@ -147,6 +165,7 @@ namespace ESRI.ArcGIS.Display
     {
         public IColor Color { get; set; }
         public ILineSymbol Outline { get; set; }
+        public override string ToString() { return "simple fill colour " + (Color?.ToString() ?? "none") + " outline " + (Outline?.ToString() ?? "none"); }
     }
 
     public class TextSymbolClass : ITextSymbol, ISymbol                             // new at EgLayerLabel.cs:84,131; EgMxdConverter.cs:2160
@@ -154,6 +173,7 @@ namespace ESRI.ArcGIS.Display
         public double Size { get; set; }
         public IColor Color { get; set; }
         public string Text { get; set; }
+        public override string ToString() { return "text size " + Size + " colour " + (Color?.ToString() ?? "none") + (Text == null ? "" : " of " + Text); }
     }
 
     // ---- style gallery ------------------------------------------------------------
@@ -201,21 +221,41 @@ namespace ESRI.ArcGIS.Display
         void AddFile(string path);                                                   // :125
     }
 
+    // One class, "Marker Symbols". ESRI.style is loaded from the start, Petroleum.style once added;
+    // their markers are those with the IDs 002 looks up, made anew for each get_Items.
     public class StyleGalleryClass : IStyleGallery, IStyleGalleryStorage            // new at EgPetroleumSymbol.cs:64,112
     {
-        public int ClassCount { get { return 0; } }
-        public IStyleGalleryClass get_Class(int index) { return null; }
-        public IEnumStyleGalleryItem get_Items(string className, string styleSet, string category) { return null; }
-        public void AddItem(IStyleGalleryItem item) { }
-        public string DefaultStylePath { get { return ""; } }
-        public void AddFile(string path) { }
+        static readonly Dictionary<string, int[]> s_markerIDs = new Dictionary<string, int[]>
+        {
+            { "ESRI.style", new[] { 24 } },
+            { "Petroleum.style", new[] { 1, 4, 6, 7, 8, 13, 14, 15, 20, 21, 22, 28, 33, 41, 42, 43, 57, 75, 84, 90, 104, 161, 302, 435 } },
+        };
+        readonly List<string> m_files = new List<string> { "ESRI.style" };
+        readonly List<IStyleGalleryItem> m_items = new List<IStyleGalleryItem>();
+
+        public int ClassCount { get { return 1; } }
+        public IStyleGalleryClass get_Class(int index) { return new MarkerSymbolStyleGalleryClass(); }
+        public IEnumStyleGalleryItem get_Items(string className, string styleSet, string category)
+        {
+            var items = new EnumStyleGalleryItemClass();
+            if (className == "Marker Symbols" && m_files.Contains(styleSet))
+                foreach (int id in s_markerIDs[styleSet])
+                    items.Items.Add(new StyleGalleryItemClass { ID = id, Name = styleSet + " marker " + id,
+                                    Item = new MultiLayerMarkerSymbolClass { Name = styleSet + " marker " + id } });
+            return items;
+        }
+        public void AddItem(IStyleGalleryItem item) { m_items.Add(item); }
+        public string DefaultStylePath { get { return "Styles" + System.IO.Path.DirectorySeparatorChar; } }
+        public void AddFile(string path) { m_files.Add(System.IO.Path.GetFileName(path)); }
     }
 
     // stand-in's choice: what get_Items returns (Reset, then Next until null)
     public class EnumStyleGalleryItemClass : IEnumStyleGalleryItem
     {
-        public void Reset() { }
-        public IStyleGalleryItem Next() { return null; }
+        int m_next;
+        public readonly List<IStyleGalleryItem> Items = new List<IStyleGalleryItem>();
+        public void Reset() { m_next = 0; }
+        public IStyleGalleryItem Next() { return m_next < Items.Count ? Items[m_next++] : null; }
     }
 
     public class StyleGalleryItemClass : IStyleGalleryItem                           // new at EgPetroleumSymbol.cs:113

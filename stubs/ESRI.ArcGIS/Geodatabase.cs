@@ -1,8 +1,13 @@
 // Stand-in for ArcObjects (ESRI.ArcGIS.Geodatabase), part of a host program (ArcGIS) that can't be had here.
-// Plain stand-in: it holds what 002_ExportToMXD puts into it, so that the project's own code runs.
+// Stand-in: it reads real shapefiles (.shp, .dbf, .prj) through NetTopologySuite.IO.Esri.Shapefile.
 #pragma warning disable 0067, 0649, 0169, 0414
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using NetTopologySuite.Geometries;
+using NetTopologySuite.IO.Esri;
+using NetTopologySuite.IO.Esri.Shapefiles.Readers;
 
 namespace ESRI.ArcGIS.Geodatabase
 {
@@ -45,24 +50,52 @@ namespace ESRI.ArcGIS.Geodatabase
         IEnvelope Extent { get; }                                                    // :1768
     }
 
-    // stand-in's choices (002 never names them)
+    // stand-in's choices (002 never names them): a folder of shapefiles, read through
+    // NetTopologySuite.IO.Esri.Shapefile. Field 0 is FID and field 1 Shape, then the .dbf fields.
     public class ShapefileWorkspaceClass : IWorkspace, IFeatureWorkspace
     {
-        public IFeatureClass OpenFeatureClass(string name) { return null; }
+        public string PathName { get; set; }
+        public IFeatureClass OpenFeatureClass(string name) { return new ShapefileFeatureClass(System.IO.Path.Combine(PathName, name + ".shp")); }
     }
 
     public class ShapefileFeatureClass : IFeatureClass, IGeoDataset
     {
-        public string AliasName { get; set; }
-        public string OIDFieldName { get; set; }
-        public int FindField(string name) { return -1; }
-        public int FeatureCount(IQueryFilter queryFilter) { return 0; }
-        public IFeature GetFeature(int oid) { return null; }
-        public IEnvelope Extent { get; set; }
+        readonly List<string> m_fields = new List<string> { "FID", "Shape" };
+        readonly List<object[]> m_rows = new List<object[]>();
+
+        public ShapefileFeatureClass(string shpPath)
+        {
+            Path = shpPath;
+            AliasName = System.IO.Path.GetFileNameWithoutExtension(shpPath);
+            using (ShapefileReader reader = Shapefile.OpenRead(shpPath))
+            {
+                ShapeType = reader.ShapeType;
+                m_fields.AddRange(reader.Fields.Select(field => field.Name));
+                while (reader.Read())
+                    m_rows.Add(new object[] { m_rows.Count, reader.Geometry }.Concat(reader.Fields.GetValues()).ToArray());
+                Envelope box = reader.BoundingBox;
+                Extent = new EnvelopeClass { XMin = box.MinX, YMin = box.MinY, XMax = box.MaxX, YMax = box.MaxY,
+                                             SpatialReference = SpatialReferenceEnvironmentClass.FromPrj(reader.Projection) };
+            }
+        }
+
+        public string Path { get; private set; }
+        public ShapeType ShapeType { get; private set; }
+        public string AliasName { get; private set; }
+        public string OIDFieldName { get { return "FID"; } }
+        public int FindField(string name) { return m_fields.FindIndex(field => string.Equals(field, name, StringComparison.OrdinalIgnoreCase)); }
+        public int FeatureCount(IQueryFilter queryFilter) { return m_rows.Count; }
+        public IFeature GetFeature(int oid) { return new ShapefileFeature { Values = m_rows[oid] }; }
+        public IEnvelope Extent { get; private set; }
     }
 
     public class ShapefileFeature : IFeature
     {
-        public object get_Value(int index) { return null; }
+        public object[] Values { get; set; }
+        public object get_Value(int index)
+        {
+            if (index < 0 || index >= Values.Length) throw new COMException("The field index is out of range.");
+            return Values[index] ?? DBNull.Value;
+        }
     }
 }

@@ -1,8 +1,11 @@
 // Stand-in for ArcObjects (ESRI.ArcGIS.Geometry), part of a host program (ArcGIS) that can't be had here.
-// Plain stand-in: it holds what 002_ExportToMXD puts into it, so that the project's own code runs.
+// Stand-in: spatial references by code (named, no code tables: no reprojection) and .prj files
+// for the GCS 002 asks for; envelopes that expand for real.
 #pragma warning disable 0067, 0649, 0169, 0414
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Runtime.InteropServices;
 
 namespace ESRI.ArcGIS.Geometry
 {
@@ -86,11 +89,37 @@ namespace ESRI.ArcGIS.Geometry
     // used: EgDispProjection.cs:177,194,223; EgMxdConverter.cs:81
     public class SpatialReferenceEnvironmentClass : ISpatialReferenceFactory2
     {
-        public IGeographicCoordinateSystem CreateGeographicCoordinateSystem(int gcsType) { return null; }
-        public IProjectedCoordinateSystem CreateProjectedCoordinateSystem(int pcsType) { return null; }
-        public IUnit CreateUnit(int unitType) { return null; }
-        public void ExportESRISpatialReferenceToPRJFile(string prjFile, ISpatialReference spatialReference) { }
-        public IProjection CreateProjection(int projectionType) { return null; }
+        const string C_NAD27 = "GEOGCS[\"GCS_North_American_1927\",DATUM[\"D_North_American_1927\",SPHEROID[\"Clarke_1866\",6378206.4,294.9786982]],PRIMEM[\"Greenwich\",0.0],UNIT[\"Degree\",0.0174532925199433]]";
+
+        public IGeographicCoordinateSystem CreateGeographicCoordinateSystem(int gcsType)
+        {
+            if (gcsType != 4267) throw new COMException("The stand-in knows the geographic coordinate system 4267 only, not " + gcsType);
+            return (IGeographicCoordinateSystem)FromPrj(C_NAD27);
+        }
+
+        // every projected system here is taken as based on NAD 1927 (as 002's table mostly is)
+        public IProjectedCoordinateSystem CreateProjectedCoordinateSystem(int pcsType)
+        {
+            return new ProjectedCoordinateSystem { Name = "PCS_" + pcsType, GeographicCoordinateSystem = CreateGeographicCoordinateSystem(4267) };
+        }
+
+        public IUnit CreateUnit(int unitType) { return new LinearUnitClass(); }
+        public IProjection CreateProjection(int projectionType) { return new ProjectionClass(); }
+
+        // 002 exports only the geographic coordinate system
+        public void ExportESRISpatialReferenceToPRJFile(string prjFile, ISpatialReference spatialReference)
+        {
+            System.IO.File.WriteAllText(prjFile, ((GeographicCoordinateSystemClass)spatialReference).Wkt);
+        }
+
+        // the spatial reference a .prj file names (null without one)
+        internal static ISpatialReference FromPrj(string wkt)
+        {
+            if (wkt == null) return null;
+            string name = wkt.Split('"')[1];
+            if (wkt.StartsWith("GEOGCS")) return new GeographicCoordinateSystemClass { Name = name, Wkt = wkt };
+            return new ProjectedCoordinateSystem { Name = name };
+        }
     }
 
     // stand-in's choice: what CreateGeographicCoordinateSystem returns.
@@ -98,6 +127,7 @@ namespace ESRI.ArcGIS.Geometry
     public class GeographicCoordinateSystemClass : IGeographicCoordinateSystem, ISpatialReferenceResolution, ISpatialReferenceTolerance
     {
         public string Name { get; set; }
+        public string Wkt { get; set; }
         public IAngularUnit CoordinateUnit { get; set; }
         public void ConstructFromHorizon() { }
         public void SetDefaultXYResolution() { }
@@ -114,11 +144,16 @@ namespace ESRI.ArcGIS.Geometry
         public string Name { get; set; }
         public IGeographicCoordinateSystem GeographicCoordinateSystem { get; set; }
         public double StandardParallel1 { get; set; }
-        public void set_CentralMeridian(bool inDegrees, double centralMeridian) { }
+        public double CentralMeridian { get; set; }
+        public void set_CentralMeridian(bool inDegrees, double centralMeridian) { CentralMeridian = centralMeridian; }
         public void PutLinearAndAngularUnits(ILinearUnit linearUnit, IAngularUnit angularUnit) { }
         public void Define(ref object name, ref object abbreviationOrAlias, ref object aliasOrAbbreviation,
                            ref object remarks, ref object usage, ref object geographicCoordinateSystem,
-                           ref object projectedUnit, ref object projection, ref object parameters) { }
+                           ref object projectedUnit, ref object projection, ref object parameters)
+        {
+            Name = (string)name;
+            GeographicCoordinateSystem = (IGeographicCoordinateSystem)geographicCoordinateSystem;
+        }
         public void ConstructFromHorizon() { }
         public void SetDefaultXYResolution() { }
         public void SetDefaultXYTolerance() { }
@@ -156,8 +191,26 @@ namespace ESRI.ArcGIS.Geometry
         public double XMax { get; set; }
         public double YMax { get; set; }
         public IEnvelope Envelope { get { return this; } }
-        public void Project(ISpatialReference newReferenceSystem) { }
-        public void Expand(double dx, double dy, bool asRatio) { }
+
+        // no reprojection: the coordinates stay as they are and take the new spatial reference
+        public void Project(ISpatialReference newReferenceSystem) { SpatialReference = newReferenceSystem; }
+
+        // as a ratio: the width and height are multiplied about the centre; else each side moves out
+        public void Expand(double dx, double dy, bool asRatio)
+        {
+            if (asRatio)
+            {
+                dx = (XMax - XMin) * (dx - 1) / 2;
+                dy = (YMax - YMin) * (dy - 1) / 2;
+            }
+            XMin -= dx; XMax += dx; YMin -= dy; YMax += dy;
+        }
+
         public IClone Clone() { return (IClone)MemberwiseClone(); }
+
+        public override string ToString()
+        {
+            return string.Format(CultureInfo.InvariantCulture, "{0:0.######} {1:0.######} {2:0.######} {3:0.######}", XMin, YMin, XMax, YMax);
+        }
     }
 }
