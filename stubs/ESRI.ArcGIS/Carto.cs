@@ -302,8 +302,8 @@ namespace ESRI.ArcGIS.Carto
         public void SetActiveView(IActiveView activeView) { }
         public void Save(bool useRelativePaths, bool createThumbnail)
         {
-            var lines = new List<string> { "#!/usr/bin/env ArcMap.exe", "Map " + m_map.Name,
-                "Spatial reference " + m_map.SpatialReference.Name, "Extent " + (m_map.Extent?.ToString() ?? "none"), "Reference scale " + m_map.ReferenceScale };
+            var lines = new List<string> { "#!/usr/bin/env ArcMap.exe", "Map " + m_map.Name, "Spatial reference " + m_map.SpatialReference.Name,
+                                           "Extent " + (m_map.Extent?.ToString() ?? "none"), "Reference scale " + m_map.ReferenceScale };
             foreach (ILayer layer in m_map.Layers) Describe(layer, "", lines);
             File.WriteAllLines(m_path, lines);
             chmod(m_path.Replace('\\', '/'), Convert.ToInt32("755", 8));
