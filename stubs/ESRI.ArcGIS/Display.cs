@@ -231,7 +231,6 @@ namespace ESRI.ArcGIS.Display
             { "Petroleum.style", new[] { 1, 4, 6, 7, 8, 13, 14, 15, 20, 21, 22, 28, 33, 41, 42, 43, 57, 75, 84, 90, 104, 161, 302, 435 } },
         };
         readonly List<string> m_files = new List<string> { "ESRI.style" };
-        readonly List<IStyleGalleryItem> m_items = new List<IStyleGalleryItem>();
 
         public int ClassCount { get { return 1; } }
         public IStyleGalleryClass get_Class(int index) { return new MarkerSymbolStyleGalleryClass(); }
@@ -244,7 +243,7 @@ namespace ESRI.ArcGIS.Display
                                     Item = new MultiLayerMarkerSymbolClass { Name = styleSet + " marker " + id } });
             return items;
         }
-        public void AddItem(IStyleGalleryItem item) { m_items.Add(item); }
+        public void AddItem(IStyleGalleryItem item) { }
         public string DefaultStylePath { get { return "Styles" + System.IO.Path.DirectorySeparatorChar; } }
         public void AddFile(string path) { m_files.Add(System.IO.Path.GetFileName(path)); }
     }
