@@ -362,8 +362,8 @@ namespace DBMgrGUI
                 dMaxLon = dTempList2[dTempList2.Count - 1];
                 dDirection = GetDirection();
 
-                Insert2dRecordToHdrTable(e2dImportFormat.eUK00A);
-                Insert2dRecordToPtsTable(e2dImportFormat.eUK00A);
+                Insert2dRecordToHdrTable(e2dImportFormat.eSEGP1);
+                Insert2dRecordToPtsTable(e2dImportFormat.eSEGP1);
             }
 
 
@@ -647,8 +647,8 @@ namespace DBMgrGUI
                 dMaxLon = dTempList2[dTempList2.Count - 1];
                 dDirection = GetDirection();
 
-                Insert2dRecordToHdrTable(e2dImportFormat.eUK00A);
-                Insert2dRecordToPtsTable(e2dImportFormat.eUK00A);
+                Insert2dRecordToHdrTable(e2dImportFormat.eSEGP1);
+                Insert2dRecordToPtsTable(e2dImportFormat.eSEGP1);
             }
 
 

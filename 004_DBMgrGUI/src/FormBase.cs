@@ -5,6 +5,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.OracleClient;
+using EgDbMgrCommon;
 
 namespace DBMgrGUI
 {

@@ -18,6 +18,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using EgDbMgrCommon;
 
 namespace DBMgrGUI
 {

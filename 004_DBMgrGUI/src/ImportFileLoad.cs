@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DBMgr;
-using cTobinMgr;
 using EgDbMgrCommon;
 
 namespace DBMgrGUI
