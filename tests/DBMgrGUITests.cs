@@ -91,9 +91,12 @@ namespace Backend.Tests
         [Fact]
         public void LoaderMenu_SaysWhenTheProgramIsNotThere()
         {
+            // HOME_DIR goes where the registry is (the programs' own key) and is put back afterwards
             string strHome = Path.Combine(Path.GetTempPath(), "t8-home");
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(strHome, "registry"));
-            RegistryKey key = Registry.LocalMachine.CreateSubKey(EgUtRegistry.HomePath);
+            RegistryKey key = Registry.LocalMachine.OpenSubKey(EgUtRegistry.HomePath, true);
+            bool bNewKey = key == null;
+            if (bNewKey)
+                key = Registry.LocalMachine.CreateSubKey(EgUtRegistry.HomePath);
             object oldHome = key.GetValue(EgUtRegistry.HomeKey);
             key.SetValue(EgUtRegistry.HomeKey, strHome);
             try
@@ -107,7 +110,9 @@ namespace Backend.Tests
             }
             finally
             {
-                if (oldHome == null)
+                if (bNewKey)
+                    Registry.LocalMachine.DeleteSubKeyTree(EgUtRegistry.HomePath);
+                else if (oldHome == null)
                     key.DeleteValue(EgUtRegistry.HomeKey);
                 else
                     key.SetValue(EgUtRegistry.HomeKey, oldHome);
