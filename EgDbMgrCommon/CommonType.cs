@@ -20,5 +20,23 @@ namespace EgDbMgrCommon
             public string SCCODE;
             public string AREACODE;
         }
+
+        /// <summary>
+        /// Which way an offset call runs: North/South/East/West of a line or vertex, or from a block line (FNL, FSL, FEL, FWL).
+        /// </summary>
+        public enum E_DIRECTION_CHOICE { E_NONE = 0, E_NORTH, E_SOUTH, E_EAST, E_WEST, E_FNL, E_FSL, E_FEL, E_FWL }
+
+        /// <summary>
+        /// What an offset call is measured from: a block line, the block's min/max X or Y, or one of its vertices.
+        /// </summary>
+        public enum E_FROM_CHOICE { E_FROM_NONE = 0, E_FROM_NL, E_FROM_SL, E_FROM_WL, E_FROM_EL, E_FROM_MINY, E_FROM_MAXY, E_FROM_MINX, E_FROM_MAXX, E_FROM_POINT }
+
+        /// <summary>
+        /// One column of one row of a query, as text (DBMgrOracle.GetRecords).
+        /// </summary>
+        public struct ORACLE_COLUMN_INFO
+        {
+            public string ColValue;
+        }
     }
 }

@@ -616,5 +616,85 @@ namespace EgDbMgrCommon
             }
             return ListCode;
         }
+
+        public void Close()
+        {
+            if (m_oraConnection != null)
+                m_oraConnection.Close();
+        }
+
+        public void GetRecords(string strSQL, ref List<ORACLE_COLUMN_INFO> listColumns)
+        {
+            OracleDataReader dataReader;
+            DoQuery(strSQL, out dataReader);
+            while (dataReader.Read())
+            {
+                for (int i = 0; i < dataReader.FieldCount; i++)
+                {
+                    ORACLE_COLUMN_INFO columnInfo = new ORACLE_COLUMN_INFO();
+                    columnInfo.ColValue = dataReader[i].ToString();
+                    listColumns.Add(columnInfo);
+                }
+            }
+        }
+
+        public bool IsTableExisted(string strTable)
+        {
+            string strQuery = "select table_name from all_tables where table_name = :P_TABLENAME";
+            OracleDataReader dataReader;
+            DoQuery(strQuery, out dataReader, new OracleParameter("P_TABLENAME", strTable.ToUpper()));
+            return dataReader.HasRows;
+        }
+
+        public bool GetIntItem(string strColumn, string strTable, string strWhere, ref int nValue)
+        {
+            string strQuery = "select " + strColumn + " from " + strTable + " " + strWhere;
+            OracleDataReader dataReader;
+            DoQuery(strQuery, out dataReader);
+            return dataReader.Read() && Int32.TryParse(dataReader[0].ToString(), out nValue);
+        }
+
+        public List<string> GetWellBlockDatasets()
+        {
+            List<string> blockList = new List<string>();
+
+            string strQuery = "select substr(table_name,1, instr(table_name,'_LBI')-1) from all_tables where " +
+                              "table_name like '%_LBI' order by table_name";
+            OracleDataReader dataReader;
+            DoQuery(strQuery, out dataReader);
+            while (dataReader.Read())
+            {
+                string strTable = (string)dataReader[0];
+                blockList.Add(strTable);
+            }
+
+            return blockList;
+        }
+
+        public List<int> GetLBNUMbyAreacode(int nAreacode)
+        {
+            List<int> blockList = new List<int>();
+            foreach (string strBlkExt in GetLeaseBlkExtbyAreacode(nAreacode))
+                blockList.Add(Int32.Parse(strBlkExt.Split(',')[0]));
+            return blockList;
+        }
+
+        /// <summary>
+        /// "LBNUM,LBEXT" of every block of the area (LBEXT empty when the block has none).
+        /// </summary>
+        public List<string> GetLeaseBlkExtbyAreacode(int nAreacode)
+        {
+            List<string> blockList = new List<string>();
+
+            string strQuery = "select LBNUM, nvl(LBEXT, ' ') from rensanor.GULF_MEXICO_LBI where AREACODE = :P_AREA order by LBNUM, LBEXT";
+            OracleDataReader dataReader;
+            DoQuery(strQuery, out dataReader, new OracleParameter("P_AREA", nAreacode.ToString("D5")));
+            while (dataReader.Read())
+            {
+                blockList.Add(dataReader[0].ToString() + "," + dataReader[1].ToString().Trim());
+            }
+
+            return blockList;
+        }
     }
 }

@@ -17,3 +17,4 @@ create database egdb owner intellex;
 alter role intellex in database egdb set search_path = "$user", rensanor, public;
 SQL
 cat ../stubs/OracleClient/oracle_compat.sql schema.sql | psql_admin -d egdb
+psql_admin -d egdb < sample_blocks.sql

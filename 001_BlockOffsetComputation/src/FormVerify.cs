@@ -10,7 +10,7 @@ using System.Text.RegularExpressions;
 using System.Drawing.Drawing2D;
 using System.IO;
 
-using EgDbMgrCommon.CommonType;
+using static EgDbMgrCommon.CommonType;
 
 namespace BlockOffsetComputation
 {
@@ -144,7 +144,7 @@ namespace BlockOffsetComputation
             string stringQuery = @" select AREACODE, MAXLON,  MINLON, MAXLAT, MINLAT, BPROJ, BUNIT ";
             stringQuery += @" from rensanor.GULF_MEXICO_LBD order by AREACODE";
             m_dbOracle.GetRecords(stringQuery, ref columnInfo);
-            int iCount = columnInfo.Count/7;
+            int iCount = columnInfo.Count;
 
             if (iCount > 0)
             {
@@ -199,6 +199,7 @@ namespace BlockOffsetComputation
                             tstr += @",";
                             tstr += ORACLE_COLUMN_INFO_LBI[j + 1].ColValue;
                             tw.WriteLine(tstr);
+                            j += 2;
 
                             // GULF_MEXICO_LBV
                             List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO> ORACLE_COLUMN_INFO_LBV = new List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO>();
@@ -217,7 +218,6 @@ namespace BlockOffsetComputation
                                 }
                                 tw.WriteLine(tstr);
                                 tw.Flush();
-                                j += 2;
 
                                 tstr = @"XY:";
                                 double dMinX = 0, dMaxX = 0;
@@ -248,7 +248,7 @@ namespace BlockOffsetComputation
                                     double dX = 0, dY = 0;
                                     m_UnixLib.LLdrv(dLat, dLon, ref dX, ref dY, iZone, 0);
 
-                                    tstr += dX.ToString();
+                                    tstr += @"," + dX.ToString();
                                     tstr += @",";
                                     tstr += dY.ToString();
                                 }
@@ -1476,7 +1476,7 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
                         fYvalue = m_listXY[i - 1].Y + dNSOffest;
                     }
-                    else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_SL)  // that is N Offset From south line
+                    else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_SL || m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_MINY)  // that is N Offset From south line
                     {
                         fYvalue = m_fYmin + dNSOffest;
                     }
@@ -1487,7 +1487,7 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
                         fYvalue = m_listXY[i - 1].Y - dNSOffest;
                     }
-                    else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_NL)  // That is S Offset From North line
+                    else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_NL || m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_MAXY)  // That is S Offset From North line
                     {
                         fYvalue = m_fYmax - dNSOffest;
                     }
@@ -1509,7 +1509,7 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
                         fXvalue = m_listXY[i - 1].X + dEWOffest;
                     }
-                    else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_WL) // That is E Offset From West line
+                    else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_WL || m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_MINX) // That is E Offset From West line
                     {
                         fXvalue = m_fXmin + dEWOffest;
                     }
@@ -1520,7 +1520,7 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
                         fXvalue = m_listXY[i - 1].X - dEWOffest;
                     }
-                    else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_EL)  // that is W offset from east line
+                    else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_EL || m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_MAXX)  // that is W offset from east line
                     {
                         fXvalue = m_fXmax - dEWOffest;
                     }
@@ -1603,7 +1603,7 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
                         NS_offset = YValue - m_listXY[i - 1].Y;
                     }
-                    else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_SL)  // that is N Offset From south line
+                    else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_SL || m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_MINY)  // that is N Offset From south line
                     {
                         NS_offset = YValue - m_fYmin;
                     }
@@ -1614,7 +1614,7 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
                         NS_offset = m_listXY[i - 1].Y - YValue;
                     }
-                    else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_NL)  // That is S Offset From North line
+                    else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_NL || m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_MAXY)  // That is S Offset From North line
                     {
                         NS_offset = m_fYmax - YValue;
                     }
@@ -1637,7 +1637,7 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
                         EW_offset = XValue - m_listXY[i - 1].X;
                     }
-                    else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_WL) // That is E Offset From West line
+                    else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_WL || m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_MINX) // That is E Offset From West line
                     {
                         EW_offset = XValue - m_fXmin;
                     }
@@ -1648,7 +1648,7 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
                         EW_offset = m_listXY[i - 1].X - XValue;
                     }
-                    else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_EL)  // that is W offset from east line
+                    else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_EL || m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_MAXX)  // that is W offset from east line
                     {
                         EW_offset = m_fXmax - XValue;
                     }
