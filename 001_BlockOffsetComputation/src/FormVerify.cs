@@ -1746,7 +1746,7 @@ namespace BlockOffsetComputation
             foreach(E_LBD_LL lbd in multiple_lbd)
             {
             tb_Areacode.Text = lbd.Areacode;
-            m_UnixLib.LLdrv(dLat, dLon, ref X, ref Y, m_iZone, 0);
+            m_UnixLib.LLdrv(dLat, dLon, ref X, ref Y, lbd.Zone, 0);
             if (m_eEnterMode == E_ENTER_METHOD.eByLatLon)
             {
                 tb_X.Text = X.ToString("#0.00");
@@ -1764,7 +1764,7 @@ namespace BlockOffsetComputation
             {
                 if (bIsAreacodeFoundOriginally == false)
                 {
-                    m_UnixLib.LLdrv(dLat, dLon, ref X, ref Y, m_iZone, 0);
+                    m_UnixLib.LLdrv(dLat, dLon, ref X, ref Y, m_SortedZoneCodeByAreacode.ContainsKey(tb_Areacode.Text) ? m_SortedZoneCodeByAreacode[tb_Areacode.Text] : m_iZone, 0);
                     if (m_eEnterMode == E_ENTER_METHOD.eByLatLon)
                     {
                         tb_X.Text = X.ToString("#0.00");
