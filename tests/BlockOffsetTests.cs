@@ -19,10 +19,13 @@ namespace Backend.Tests
         readonly DBMgrOracle m_db = new DBMgrOracle("intellex", "intellex", "egdb");
         readonly FormVerify m_form;
         readonly MessageBoxes m_boxes = new MessageBoxes();
+        const string Cleanup = "delete from rensanor.gulf_mexico_lbv where refnum = 99902;" +
+            "delete from rensanor.gulf_mexico_lbi where areacode = '99999'; delete from rensanor.gulf_mexico_lbd where areacode = '99999'";
 
         public BlockOffsetTests()
         {
             // area 99999: a block with no vertices, then one with vertices
+            DBMgrOracleTests.Sql(m_db, Cleanup);
             DBMgrOracleTests.Sql(m_db, "insert into rensanor.gulf_mexico_lbd values ('99999', -93.0, -93.1, 27.1, 27.0, 3, 1);" +
                 "insert into rensanor.gulf_mexico_lbi values ('99999', 1, null, 99901), ('99999', 2, null, 99902);" +
                 "insert into rensanor.gulf_mexico_lbv values (99902, 1, 27.1, -93.1), (99902, 2, 27.1, -93.0), (99902, 3, 27.0, -93.1)");
@@ -40,8 +43,7 @@ namespace Backend.Tests
             m_form.Dispose();
             m_boxes.Dispose();
             Directory.SetCurrentDirectory(m_cwd);
-            DBMgrOracleTests.Sql(m_db, "delete from rensanor.gulf_mexico_lbv where refnum = 99902;" +
-                "delete from rensanor.gulf_mexico_lbi where areacode = '99999'; delete from rensanor.gulf_mexico_lbd where areacode = '99999'");
+            DBMgrOracleTests.Sql(m_db, Cleanup);
             m_db.Close();
         }
 
