@@ -4,8 +4,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using ObbeTor;
-using ObbeTor.CommonType;
+using EgDbMgrCommon;
+using static EgDbMgrCommon.CommonType;
 
 namespace IxnoVik
 {
@@ -404,7 +404,7 @@ namespace IxnoVik
         public void Output_QC_Final()
         {
             //Update HDR Info        
-            ObbeTor.RentaVik.WELL_HDR_QC_STRUCT ePBHL = new ObbeTor.RentaVik.WELL_HDR_QC_STRUCT();
+            EgDbUtility.WELL_HDR_QC_STRUCT ePBHL = new EgDbUtility.WELL_HDR_QC_STRUCT();
             ePBHL.type = 'I'; // input
             ePBHL.API = tb_HDR_Input_API.Text;
             ePBHL.Area = tb_HDR_Input_Area.Text;
@@ -420,8 +420,8 @@ namespace IxnoVik
             Update_HDR_Input(ePBHL);
 
             //Update surface Info
-            ObbeTor.RentaVik.SURF_QC_STRUCT ePBHL1;
-            ePBHL1 = new ObbeTor.RentaVik.SURF_QC_STRUCT();
+            EgDbUtility.SURF_QC_STRUCT ePBHL1;
+            ePBHL1 = new EgDbUtility.SURF_QC_STRUCT();
             ePBHL1.type = 'I'; // input
             ePBHL1.Source = 'U'; // input
             ePBHL1.Area=tb_HDR_Input_Surf_Area.Text;
@@ -437,7 +437,7 @@ namespace IxnoVik
             ePBHL1.EWdir = tb_HDR_input_Surf_EWdir.Text[0];
             UpdateSurface_INPUT_Info(ePBHL1);
 
-            ObbeTor.RentaVik.BOTOM_QC_STRUCT ePBHL2 = new ObbeTor.RentaVik.BOTOM_QC_STRUCT();
+            EgDbUtility.BOTOM_QC_STRUCT ePBHL2 = new EgDbUtility.BOTOM_QC_STRUCT();
             ePBHL2.Source = 'U'; // input
             ePBHL2.type = 'I'; // input
             ePBHL2.Area = tb_HDR_Input_Bott_Area.Text;
@@ -480,7 +480,7 @@ namespace IxnoVik
             }
         }
 
-        public void PopulateSurface_Info(ObbeTor.RentaVik.SURF_QC_STRUCT eStruct)
+        public void PopulateSurface_Info(EgDbUtility.SURF_QC_STRUCT eStruct)
         {
             char type = eStruct.type;
             char source = eStruct.Source;

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using EgDbMgrCommon;
-using EgDbMgrCommon.EgDbUtility.Misc;
-using EgDbMgrCommon.EgDbUtility;
+using static EgDbMgrCommon.EgDbUtility.Misc;
+using static EgDbMgrCommon.EgDbUtility;
 
 namespace IxnoVik
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using EgDbMgrCommon.CommonType;
+using static EgDbMgrCommon.CommonType;
 using EgDbMgrCommon;
 
 namespace IxnoVik

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using EgDbMgrCommon;
-using EgDbMgrCommon.CommonType;
+using static EgDbMgrCommon.CommonType;
 using WELL_HDR_QC_STRUCT = EgDbMgrCommon.EgDbUtility.WELL_HDR_QC_STRUCT;
 using BOTOM_QC_STRUCT = EgDbMgrCommon.EgDbUtility.BOTOM_QC_STRUCT;
 using SURF_QC_STRUCT = EgDbMgrCommon.EgDbUtility.SURF_QC_STRUCT;

@@ -512,10 +512,10 @@ namespace IxnoVik
                 {
                   m_eEgOOSA.CurrTableKey = "WEH_CASE_INFO";
                   WEH_CASE_INFO_STRUCT eWEH_CASE_INFO_STRUCT = new WEH_CASE_INFO_STRUCT();
-                  m_eEgOOSA.Parse_OOSA_WEH_CASE_INFO(strLine, ref eWEH_CASE_INFO_STRUCT);
+                  m_eEgOOSA.Parse_OOSA_WEH_CASE_INFO(strLine, out eWEH_CASE_INFO_STRUCT);
                   m_weh_case.Add(eWEH_CASE_INFO_STRUCT);
                   WEH_CASCOMP_STRUCT eWEH_CASCOMP_STRUCT1 = new WEH_CASCOMP_STRUCT();
-                  bool xValid = m_eEgOOSA.Parse_OOSA_WEH_CASCOMP_INFO(strLine, 83, 79, ref eWEH_CASCOMP_STRUCT1);
+                  bool xValid = m_eEgOOSA.Parse_OOSA_WEH_CASCOMP_INFO(strLine, 83, 79, out eWEH_CASCOMP_STRUCT1);
                   eWEH_CASCOMP_STRUCT1.DATA_TYPE = "06";
                   if (xValid) { m_weh_cascomp.Add(eWEH_CASCOMP_STRUCT1); }
                 }
@@ -523,11 +523,11 @@ namespace IxnoVik
                 {
                   m_eEgOOSA.CurrTableKey = "WEH_COMP_INFO";
                   WEH_COMP_INFO_STRUCT ewMP = new WEH_COMP_INFO_STRUCT();
-                  m_eEgOOSA.Parse_OOSA_WEH_COMP_INFO(strLine, ref ewMP);
+                  m_eEgOOSA.Parse_OOSA_WEH_COMP_INFO(strLine, out ewMP);
                   m_weh_comp.Add(ewMP);
                   m_eEgOOSA.CurrTableKey = "WEH_CASCOMP";
                   WEH_CASCOMP_STRUCT eWEH_CASCOMP_STRUCT2 = new WEH_CASCOMP_STRUCT();
-                  bool xValid = m_eEgOOSA.Parse_OOSA_WEH_CASCOMP_INFO(strLine, 193, 189, ref eWEH_CASCOMP_STRUCT2);
+                  bool xValid = m_eEgOOSA.Parse_OOSA_WEH_CASCOMP_INFO(strLine, 193, 189, out eWEH_CASCOMP_STRUCT2);
                   eWEH_CASCOMP_STRUCT2.DATA_TYPE = "07";
                   if (xValid) { m_weh_cascomp.Add(eWEH_CASCOMP_STRUCT2); }
                 }
@@ -535,7 +535,7 @@ namespace IxnoVik
                 {
                   m_eEgOOSA.CurrTableKey = "WEH_DRLG";
                   WEH_DRLG_INFO_STRUCT eWEH_DRLG_INFO_STRUCT = new WEH_DRLG_INFO_STRUCT();
-                  m_eEgOOSA.Parse_OOSA_WEH_DRLG(strLine, ref eWEH_DRLG_INFO_STRUCT);
+                  m_eEgOOSA.Parse_OOSA_WEH_DRLG(strLine, out eWEH_DRLG_INFO_STRUCT);
                   m_weh_drlg.Add(eWEH_DRLG_INFO_STRUCT);
                 }
               }

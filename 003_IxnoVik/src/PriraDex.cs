@@ -4,7 +4,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using EgDbMgrCommon;
-using EgDbMgrCommon.CommonType; 
+using static EgDbMgrCommon.CommonType; 
 
 namespace IxnoVik
 {
@@ -26,7 +26,48 @@ namespace IxnoVik
         EgDbUtility.SURF_QC_STRUCT m_Curr_SURF = new EgDbUtility.SURF_QC_STRUCT();
         EgDbUtility.BOTOM_QC_STRUCT m_Curr_Bott = new EgDbUtility.BOTOM_QC_STRUCT();
         CommonType.WEH_HDR_STRUCT m_Curr_WEH = new CommonType.WEH_HDR_STRUCT();
-        List<CommonType.EG_AREACODE_STRUCT> lisEG_AREACODE = new List<CommonType.EG_AREACODE_STRUCT>();
+        List<CommonType.EG_AREACODE_STRUCT> m_lisEG_AREACODE = new List<CommonType.EG_AREACODE_STRUCT>();
+
+        DBMgrOracle m_dbOracle;
+        UnixLib m_EgLibWell;
+        EgLog m_cEgLog, m_cEgLogSQL, m_QC_SPBH_File, m_QC_FINAL_File, m_cEgAreaLookup;
+        Thread thOOSA;
+        ObjectDelegate del1_SetProgress, del2_DO_QC_TASK, del3_InitializeControl, del4_StopLoading, del5_Update_QC_Ctrls, del6_SetResult;
+        ObjectDelegate objControl, objDO_QC_TASK, objProgress, objSetResult, objStopProgress, objUpdate_QC_Ctrls;
+        string m_strUID, m_strPW, m_strServer, m_strFileName, m_CurrAPI, m_LOAD_DATASET, m_ScoutDataset, m_ScoutCheckDataset, m_Todate, m_szProj;
+        int nOOSA, m_nRecords, m_iRecType, m_nCurrProj, m_nMaxRefNum_WEH, m_nMaxRefNum_WELL;
+        bool bOldFmt, m_bApproved_Check, m_bCancel, m_bChoiceQC, m_bDSExisted, m_bDiff, m_bDirSurvey, m_bFileReady, m_bFreshTable;
+        bool m_bGUIready, m_bInParsing, m_bLoadData, m_bLoadNoQC, m_bScout, m_bSkip;
+        List<string> m_strListDS, m_listPrefix, m_listPrefix_Reverse, m_APIsInProgress, m_APIsInQC, m_APIsInSkip;
+        List<EgDbUtility.WELL_HDR_QC_STRUCT> m_HDRInQC;
+        List<EgDbUtility.SURF_QC_STRUCT> m_SURFInQC;
+        List<EgDbUtility.BOTOM_QC_STRUCT> m_BOTOMInQC;
+        MultiDimDictList_HDR myHDRInQCDicList;
+        MultiDimDictList_SURF mySURFInQCDicList;
+        MultiDimDictList_BOTT myBOTTInQCDicList;
+        MultiDimDictList_WEH_HDR myWEH_HDRInQCDicList;
+        MultiDimDictList_DRLG myWEH_inputDRLGQCDicList, myWEH_dbScoDRLGQCDicList, myWEH_dbScoChkDRLGQCDicList, myWEH_CORR_ScoDRLGQCDicList, myWEH_CORR_ScoChkDRLGQCDicList;
+        MultiDimDictList_EG_CORR myEGCORRDicList;
+        Dictionary<string, bool> m_WELL_BOTT_Revised_Dictionary, m_WELL_SURF_Revised_Dictionary, m_WELL_HDR_Revised_Dictionary, m_Approved_Dictionary;
+        Dictionary<string, bool> m_bHeaderINPUTchanged, m_bSurfaceINPUTchanged, m_bBottomINPUTchanged, m_bDRLGRMKINPUTchanged, m_bWehINPUTchanged, m_bDifferent_Content;
+        Dictionary<string, string> m_Message_Dictionary;
+        Dictionary<string, int> m_Projection_Lookup;
+        Dictionary<CommonType.EG_AREACODE_KEY, string> m_AREACODE_LookUp;
+        CommonType.LDW_STRUCT m_ldw;
+        CommonType.WEH_HDR_STRUCT m_weh_hdr, m_weh_hdr_ScoChk, m_weh_hdr_Sco;
+        CommonType.WELL_HDR_STRUCT m_well_hdr, m_well_hdr_ScoChk, m_well_hdr_Sco;
+        CommonType.WELL_LOC_STRUCT m_well_loc, m_well_loc_ScoChk, m_well_loc_Sco;
+        CommonType.WELL_OFFSHORE_STRUCT m_well_offshore, m_well_offshore_ScoChk, m_well_offshore_Sco;
+        CommonType.WEH_MAINT_STRUCT m_weh_maint;
+        List<CommonType.WEH_SPBHLOC_STRUCT> m_weh_spbhloc;
+        List<CommonType.WEH_ABHLOC_STRUCT> m_weh_abhloc;
+        List<CommonType.WEH_CASE_INFO_STRUCT> m_weh_case;
+        List<CommonType.WEH_COMP_INFO_STRUCT> m_weh_comp;
+        List<CommonType.WEH_DRLG_INFO_STRUCT> m_weh_drlg;
+        List<CommonType.WEH_CASCOMP_STRUCT> m_weh_cascomp;
+        List<CommonType.LAT_LON_STRUCT> m_lis_LatLon_spbhloc, m_lis_LatLon_abhloc;
+        List<CommonType.OPERATORS_QC_STRUCT> m_ListOperatorsQC;
+        List<CommonType.SPBH_QC_STRUCT> m_List_eSPPH_QC;
       
         public  PriraDex()
         {

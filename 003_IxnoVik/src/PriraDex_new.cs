@@ -143,7 +143,7 @@ namespace IxnoVik
                 return false;
             }
 
-            rtnVal = m_EgLibWell.LLDRV_OOSA(fLatD, fLonD, out dTemp_X, out dTemp_Y, m_nCurrProj, 0);
+            rtnVal = m_EgLibWell.LLDRV_OOSA(fLatD, fLonD, ref dTemp_X, ref dTemp_Y, m_nCurrProj, 0);
 
             dResultX = (float)dTemp_X; dResultY = (float)dTemp_Y;
             return rtnVal;
@@ -422,21 +422,21 @@ namespace IxnoVik
             string szApiSql = (m_CurrAPI ?? string.Empty).Replace("'", "''");
             if (m_ldw.scoChk_weh_xist)
             {
-                m_dbOracle.GetIntItem("REFNUM", m_ScoutCheckDataset + "_WEH_HDR", " where WELL_ID='" + szApiSql + "'", out m_ldw.scoChk_weh_refnum);
+                m_dbOracle.GetIntItem("REFNUM", m_ScoutCheckDataset + "_WEH_HDR", " where WELL_ID='" + szApiSql + "'", ref m_ldw.scoChk_weh_refnum);
                 m_eEgOOSA.WEH_HDR_REFNUM = m_ldw.scoChk_weh_refnum;
             }
             if (m_ldw.scoChk_well_xist)
             {
-                m_dbOracle.GetIntItem("REFNUM", m_ScoutCheckDataset + "_WELL_HDR", " where WELL_ID='" + szApiSql + "'", out m_ldw.scoChk_well_refnum);
+                m_dbOracle.GetIntItem("REFNUM", m_ScoutCheckDataset + "_WELL_HDR", " where WELL_ID='" + szApiSql + "'", ref m_ldw.scoChk_well_refnum);
                 m_eEgOOSA.WELL_HDR_REFNUM = m_ldw.scoChk_well_refnum;
             }
             m_weh_hdr.REFNUM = m_ldw.scoChk_weh_refnum;
             m_well_hdr.REFNUM = m_ldw.scoChk_well_refnum;
 
             if (m_ldw.sco_weh_xist)
-                m_dbOracle.GetIntItem("REFNUM", m_ScoutDataset + "_WEH_HDR", " where WELL_ID='" + szApiSql + "'", out m_ldw.sco_weh_refnum);
+                m_dbOracle.GetIntItem("REFNUM", m_ScoutDataset + "_WEH_HDR", " where WELL_ID='" + szApiSql + "'", ref m_ldw.sco_weh_refnum);
             if (m_ldw.sco_well_xist)
-                m_dbOracle.GetIntItem("REFNUM", m_ScoutDataset + "_WELL_HDR", " where WELL_ID='" + szApiSql + "'", out m_ldw.sco_well_refnum);
+                m_dbOracle.GetIntItem("REFNUM", m_ScoutDataset + "_WELL_HDR", " where WELL_ID='" + szApiSql + "'", ref m_ldw.sco_well_refnum);
 
 
 
