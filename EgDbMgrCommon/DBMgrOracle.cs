@@ -595,23 +595,16 @@ namespace EgDbMgrCommon
                 string strSQL = "select * from pipearea order by SCOUT_AREA";
                 OracleDataReader dataReader;
                 DoQuery(strSQL, out dataReader);
-                int i, nLength = dataReader.FieldCount;
                 while (dataReader.Read())
                 {
-                    for (i = 0; i < nLength; i++)
-                    {
-                        string str1;
-                        string str2;
-                        string str3;
-                        string str4;
-                        string str5;
-                        str1 = (string)dataReader[i];
-                        str2 = (string)dataReader["AREACODE"];
-                        str3 = (string)dataReader["SCCODE"];
-                        str4 = (string)dataReader["BLOCKEXT"];
-                        str5 = (string)dataReader["SCOUT_AREA"];
-
-                    }
+                    EG_AREACODE_STRUCT eCode = new EG_AREACODE_STRUCT();
+                    Int32.TryParse(dataReader["MINBLOCK"].ToString(), out eCode.MINBLOCK);
+                    Int32.TryParse(dataReader["MAXBLOCK"].ToString(), out eCode.MAXBLOCK);
+                    eCode.AREACODE = dataReader["AREACODE"].ToString();
+                    eCode.SCCODE = dataReader["SCCODE"].ToString();
+                    eCode.BLOCKEXT = dataReader["BLOCKEXT"].ToString();
+                    eCode.SCOUT_AREA = dataReader["SCOUT_AREA"].ToString();
+                    ListCode.Add(eCode);
                 }
             }
             return ListCode;
@@ -695,6 +688,317 @@ namespace EgDbMgrCommon
             }
 
             return blockList;
+        }
+
+        /// <summary>
+        /// Whether the scout dataset's tables are looked for in the login's own schema (user_tables) rather than in
+        /// every schema it sees (all_tables) when they are dropped.
+        /// </summary>
+        public bool UseLocalPath { get; set; }
+
+        /// <summary>
+        /// Opens the connection again when it was closed; false when there is none.
+        /// </summary>
+        public bool MakeOracleConnection()
+        {
+            if (m_oraConnection == null)
+                return false;
+            if (m_oraConnection.State != ConnectionState.Open)
+                m_oraConnection.Open();
+            return m_oraConnection.State == ConnectionState.Open;
+        }
+
+        /// <summary>
+        /// Drops the tables <DS>_<prefix> that exist, and their sequences.
+        /// </summary>
+        public void DropOOSADataset(string strDataset, List<string> listPrefix)
+        {
+            string strCatalogue = UseLocalPath ? "user_tables" : "all_tables";
+            foreach (string strPrefix in listPrefix)
+            {
+                string strTable = (strDataset + "_" + strPrefix).ToUpper();
+                OracleDataReader dataReader;
+                DoQuery("select table_name from " + strCatalogue + " where table_name = :P_TABLENAME", out dataReader,
+                        new OracleParameter("P_TABLENAME", strTable));
+                if (dataReader.HasRows)
+                    DoExecuteNonQuery("drop table " + strTable);
+                DoQuery("select sequence_name from user_sequences where sequence_name = :P_SEQNAME", out dataReader,
+                        new OracleParameter("P_SEQNAME", strTable + "_SEQ"));
+                if (dataReader.HasRows)
+                    DoExecuteNonQuery("drop sequence " + strTable + "_SEQ");
+            }
+        }
+
+        /// <summary>
+        /// Creates the scout table set <DS>_<prefix> (OOSA_IO.GetDSPrefix), empty, cloned from a dataset that has it.
+        /// </summary>
+        public bool Create_OOSA_Dataset(string strDataset)
+        {
+            return CreateCloneDS("TEMPLATE", strDataset, new OOSA_IO().GetDSPrefix(LoadType.UPDATE_SCOUT));
+        }
+
+        public bool GetStringItem(string strColumn, string strTable, string strWhere, ref string strValue)
+        {
+            OracleDataReader dataReader;
+            DoQuery("select " + strColumn + " from " + strTable + " " + strWhere, out dataReader);
+            if (!dataReader.Read())
+                return false;
+            strValue = dataReader[0].ToString();
+            return true;
+        }
+
+        /// <summary>
+        /// Whether <DS><suffix> has a row whose column holds the value; false when there is no such table.
+        /// </summary>
+        public bool IsStringItemExisted(string strColumn, string strValue, string strDataset, string strSuffix)
+        {
+            if (!IsTableExisted(strDataset + strSuffix))
+                return false;
+            OracleDataReader dataReader;
+            DoQuery("select " + strColumn + " from " + strDataset + strSuffix + " where " + strColumn + " = :P_VALUE", out dataReader,
+                    new OracleParameter("P_VALUE", strValue));
+            return dataReader.HasRows;
+        }
+
+        /// <summary>
+        /// Deletes the rows of REFNUM from the tables <DS>_<prefix> of the group ("WEH" or "WELL"), in the list's order.
+        /// </summary>
+        public void DeleteExistingRecord(List<string> listPrefix, string strDataset, string strKeyTable, int nRefnum)
+        {
+            foreach (string strPrefix in listPrefix)
+            {
+                if (strPrefix.StartsWith(strKeyTable + "_"))
+                    DoExecuteNonQuery("delete from " + strDataset + "_" + strPrefix + " where REFNUM = :P_REFNUM",
+                                      new OracleParameter("P_REFNUM", nRefnum));
+            }
+        }
+
+        // A column as the scout loader keeps it: dates yyyymmdd, missing values as EgDbUtility's null values.
+        static string Text(OracleDataReader dataReader, string strColumn)
+        {
+            object obj = dataReader[strColumn];
+            if (obj is DBNull)
+                return EgDbUtility.NullText;
+            return obj is DateTime ? ((DateTime)obj).ToString("yyyyMMdd") : obj.ToString();
+        }
+
+        static int Int(OracleDataReader dataReader, string strColumn)
+        {
+            object obj = dataReader[strColumn];
+            return obj is DBNull ? EgDbUtility.NullInt : Convert.ToInt32(obj);
+        }
+
+        static float Float(OracleDataReader dataReader, string strColumn)
+        {
+            object obj = dataReader[strColumn];
+            return obj is DBNull ? EgDbUtility.NullFloat : Convert.ToSingle(obj);
+        }
+
+        OracleDataReader WellQuery(string strDataset, string strTable, string strAPI)
+        {
+            OracleDataReader dataReader;
+            DoQuery("select t.* from " + strDataset + "_" + strTable + " t, " + strDataset + "_WELL_HDR h " +
+                    "where t.REFNUM = h.REFNUM and h.WELL_ID = :P_API", out dataReader, new OracleParameter("P_API", strAPI));
+            return dataReader;
+        }
+
+        /// <summary>
+        /// The <DS>_WEH_HDR row of the well.
+        /// </summary>
+        public WEH_HDR_STRUCT Get_WEH_Records(string strDataset, string strAPI)
+        {
+            WEH_HDR_STRUCT s = new WEH_HDR_STRUCT();
+            OracleDataReader r;
+            DoQuery("select * from " + strDataset + "_WEH_HDR where WELL_ID = :P_API", out r, new OracleParameter("P_API", strAPI));
+            if (r.Read())
+            {
+                s.REFNUM = Int(r, "REFNUM");
+                s.WELL_ID = Text(r, "WELL_ID");
+                s.SEQNUM = Int(r, "SEQNUM");
+                s.WELLKEY = Text(r, "WELLKEY");
+                s.FIELD_DESC = Text(r, "FIELD_DESC");
+                s.PERMIT_NUM = Text(r, "PERMIT_NUM");
+                s.TD_DATE = Text(r, "TD_DATE");
+                s.SUSP_DATE = Text(r, "SUSP_DATE");
+                s.PROP_TVD = Int(r, "PROP_TVD");
+                s.ATD_OH = Int(r, "ATD_OH");
+                s.ATD_ST1 = Int(r, "ATD_ST1");
+                s.ATD_ST2 = Int(r, "ATD_ST2");
+                s.ATD_ST3 = Int(r, "ATD_ST3");
+                s.ATD_ST4 = Int(r, "ATD_ST4");
+                s.ATD_ST5 = Int(r, "ATD_ST5");
+                s.ATD_ST6 = Int(r, "ATD_ST6");
+                s.PLGBK_TD = Int(r, "PLGBK_TD");
+                s.PROP_MD = Int(r, "PROP_MD");
+                s.DEEPEST_MD = Int(r, "DEEPEST_MD");
+                s.PRES_ATD = Int(r, "PRES_ATD");
+                s.HORIZONTAL = Text(r, "HORIZONTAL");
+                s.SUBSALT = Text(r, "SUBSALT");
+                s.EXPLORATRY = Text(r, "EXPLORATRY");
+                s.PLUG = Text(r, "PLUG");
+            }
+            return s;
+        }
+
+        /// <summary>
+        /// The <DS>_WELL_HDR row of the well.
+        /// </summary>
+        public WELL_HDR_STRUCT Get_WELL_HDR_Records(string strDataset, string strAPI)
+        {
+            WELL_HDR_STRUCT s = new WELL_HDR_STRUCT();
+            OracleDataReader r = WellQuery(strDataset, "WELL_HDR", strAPI);
+            if (r.Read())
+            {
+                s.REFNUM = Int(r, "REFNUM");
+                s.WELL_ID = Text(r, "WELL_ID");
+                s.WELL_TYPE = Text(r, "WELL_TYPE");
+                s.WELL_NUMBER = Text(r, "WELL_NUMBER");
+                s.OPERATOR_CODE = Int(r, "OPERATOR_CODE");
+                s.MDEPTH = Int(r, "MDEPTH");
+                s.TVD = Int(r, "TVD");
+                s.DEPTH_UNIT = Text(r, "DEPTH_UNIT");
+                s.COMP_DATE = Text(r, "COMP_DATE");
+                s.SPUD_DATE = Text(r, "SPUD_DATE");
+                s.RIGOPER = Text(r, "RIGOPER");
+                s.RIGNAME = Text(r, "RIGNAME");
+                s.FIELD_NAME = Text(r, "FIELD_NAME");
+                s.SOURCE = Text(r, "SOURCE");
+                s.REVISION_DATE = Text(r, "REVISION_DATE");
+                s.ENTRY_DATE = Text(r, "ENTRY_DATE");
+            }
+            return s;
+        }
+
+        /// <summary>
+        /// The <DS>_WELL_LOC row of the well (its surface X/Y are not kept: missing).
+        /// </summary>
+        public void Get_WELL_LOC_Records(string strDataset, string strAPI, out WELL_LOC_STRUCT s)
+        {
+            s = new WELL_LOC_STRUCT();
+            s.SURF_X27 = s.SURF_Y27 = EgDbUtility.NullDouble;
+            OracleDataReader r = WellQuery(strDataset, "WELL_LOC", strAPI);
+            if (r.Read())
+            {
+                s.REFNUM = Int(r, "REFNUM");
+                s.PRIORITY = Int(r, "PRIORITY");
+                s.LOCATION_TYPE = Text(r, "LOCATION_TYPE");
+                s.SOURCE = Text(r, "SOURCE");
+                s.SURF_LAT27 = Float(r, "SURF_LAT");
+                s.SURF_LONG27 = Float(r, "SURF_LONG");
+                s.BOTT_LAT27 = Float(r, "BOTT_LAT");
+                s.BOTT_LONG27 = Float(r, "BOTT_LONG");
+            }
+        }
+
+        /// <summary>
+        /// The <DS>_WELL_OFFSHORE row of the well.
+        /// </summary>
+        public void Get_WELL_OFFSHORE_Records(string strDataset, string strAPI, out WELL_OFFSHORE_STRUCT s)
+        {
+            s = new WELL_OFFSHORE_STRUCT();
+            OracleDataReader r = WellQuery(strDataset, "WELL_OFFSHORE", strAPI);
+            if (r.Read())
+            {
+                s.REFNUM = Int(r, "REFNUM");
+                s.SURF_AREA = Text(r, "SURF_AREA");
+                s.SURF_BLOCK = Int(r, "SURF_BLOCK");
+                s.SURF_BEXT = Text(r, "SURF_BEXT");
+                s.SURF_NS_OFFSET = Int(r, "SURF_NS_OFFSET");
+                s.SURF_NS_TEXT = Text(r, "SURF_NS_TEXT");
+                s.SURF_EW_OFFSET = Int(r, "SURF_EW_OFFSET");
+                s.SURF_EW_TEXT = Text(r, "SURF_EW_TEXT");
+                s.BOTT_AREA = Text(r, "BOTT_AREA");
+                s.BOTT_BLOCK = Int(r, "BOTT_BLOCK");
+                s.BOTT_BEXT = Text(r, "BOTT_BEXT");
+                s.BOTT_NS_OFFSET = Int(r, "BOTT_NS_OFFSET");
+                s.BOTT_NS_TEXT = Text(r, "BOTT_NS_TEXT");
+                s.BOTT_EW_OFFSET = Int(r, "BOTT_EW_OFFSET");
+                s.BOTT_EW_TEXT = Text(r, "BOTT_EW_TEXT");
+                s.LEASE_NUMBER = Text(r, "LEASE_NUMBER");
+                s.LEASE_TYPE = Text(r, "LEASE_TYPE");
+                s.WATER_DEPTH = Int(r, "WATER_DEPTH");
+                s.DRILLING_ELEVATION = Int(r, "DRILLING_ELEVATION");
+                s.ELEVATION_DATUM = Text(r, "ELEVATION_DATUM");
+                s.DEPTH_UNIT = Text(r, "DEPTH_UNIT");
+                s.ELEVATION_UNIT = Text(r, "ELEVATION_UNIT");
+            }
+        }
+
+        List<WEH_DRLG_INFO_STRUCT> DrlgRecords(string strDataset, int nRefnum, char chSource, bool bCorrections)
+        {
+            List<WEH_DRLG_INFO_STRUCT> listDrlg = new List<WEH_DRLG_INFO_STRUCT>();
+            OracleDataReader r;
+            DoQuery("select * from " + strDataset + "_WEH_DRLG where REFNUM = :P_REFNUM order by REC_SEQ", out r,
+                    new OracleParameter("P_REFNUM", nRefnum));
+            while (r.Read())
+            {
+                WEH_DRLG_INFO_STRUCT s = new WEH_DRLG_INFO_STRUCT();
+                s.REFNUM = Int(r, "REFNUM");
+                s.REC_SEQ = Int(r, "REC_SEQ");
+                s.SCOUT_DATE = Text(r, "SCOUT_DATE");
+                s.ACTIVITY = Text(r, "ACTIVITY");
+                s.PRESDEP = Int(r, "PRESDEP");
+                s.HOLE_IND = Text(r, "HOLE_IND");
+                s.MUD_WT = r["MUD_WT"] is DBNull ? EgDbUtility.NullFloat : Convert.ToSingle(r["MUD_WT"]) / 10;
+                s.REMARK = Text(r, "REMARK");
+                s.Source = chSource;
+                if (!bCorrections || s.REMARK.Contains("[EG_CORR]"))
+                    listDrlg.Add(s);
+            }
+            return listDrlg;
+        }
+
+        /// <summary>
+        /// The drilling remarks of REFNUM in <DS>_WEH_DRLG (MUD_WT is kept in tenths), tagged with chSource.
+        /// </summary>
+        public List<WEH_DRLG_INFO_STRUCT> Get_DRLG_Records(string strDataset, int nRefnum, char chSource)
+        {
+            return DrlgRecords(strDataset, nRefnum, chSource, false);
+        }
+
+        /// <summary>
+        /// The drilling remarks of REFNUM that are EG's corrections, marked [EG_CORR] in the remark.
+        /// </summary>
+        public List<WEH_DRLG_INFO_STRUCT> GetEG_CORR_Remarks(string strDataset, int nRefnum, char chSource)
+        {
+            return DrlgRecords(strDataset, nRefnum, chSource, true);
+        }
+
+        /// <summary>
+        /// The field name a well is kept under: the scout file's field name, else its field description.
+        /// </summary>
+        public string Get_OOSA_FIELDNAME(string strFieldName, string strFieldDesc)
+        {
+            return strFieldName == null || strFieldName == EgDbUtility.NullText ? strFieldDesc : strFieldName;
+        }
+
+        /// <summary>
+        /// The operator of the code in EGI_OPERATORS; empty when there is none.
+        /// </summary>
+        public string GetEGIOperator(int nOpCode)
+        {
+            OracleDataReader dataReader;
+            DoQuery("select OPERATOR from EGI_OPERATORS where CODE = :P_CODE", out dataReader, new OracleParameter("P_CODE", nOpCode));
+            return dataReader.Read() ? dataReader[0].ToString() : "";
+        }
+
+        /// <summary>
+        /// The operators of EGI_OPERATORS whose name holds the text, by name.
+        /// </summary>
+        public List<EGI_OPERATORS_STRUCT> GetEGI_OpCode(string strOpName)
+        {
+            List<EGI_OPERATORS_STRUCT> listOperators = new List<EGI_OPERATORS_STRUCT>();
+            OracleDataReader dataReader;
+            DoQuery("select CODE, OPERATOR from EGI_OPERATORS where upper(OPERATOR) like :P_NAME order by OPERATOR", out dataReader,
+                    new OracleParameter("P_NAME", "%" + (strOpName ?? "").Trim().ToUpper() + "%"));
+            while (dataReader.Read())
+            {
+                EGI_OPERATORS_STRUCT eOperator = new EGI_OPERATORS_STRUCT();
+                eOperator.CODE = Convert.ToInt32(dataReader[0]);
+                eOperator.OPERATOR = dataReader[1].ToString();
+                listOperators.Add(eOperator);
+            }
+            return listOperators;
         }
     }
 }

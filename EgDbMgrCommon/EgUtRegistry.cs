@@ -68,7 +68,9 @@ namespace EgDbMgrCommon {
     public static string S_GetRegistry(string strPath, string strKey, bool bAttachUserName) {
       Microsoft.Win32.RegistryKey key = Registry.LocalMachine;
       key = key.OpenSubKey(strPath);
-      object objType = key.GetValue(strKey);
+      object objType = key == null ? null : key.GetValue(strKey);
+      if (objType == null)
+        return "not found";
       string str = objType.ToString();
       //if bAttachUserName is TRUE, make user account folder path
       if (bAttachUserName == true) {

@@ -3,9 +3,11 @@
  * X/Y in US survey feet and back. 1 = Texas South Central, 2 = Texas South, 3 = Louisiana South
  * (Lambert conformal conic), 114..119 = UTM 14..19, 5002 = Alabama West, 5036 = Mississippi East
  * (transverse Mercator); the codes and their EPSG numbers are those of ExportToMXD's EgDispProjection.
+ * The scout loader's calls take float lat/lon and compute a location from the offset calls in a lease block.
  */
 using System;
 using System.Collections.Generic;
+using System.Data.OracleClient;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 
@@ -91,6 +93,95 @@ namespace EgDbMgrCommon
             double[] lonLat = Transforms(nZone)[1].Transform(new double[] { dX, dY });
             dLon = lonLat[0];
             dLat = lonLat[1];
+        }
+
+        static readonly int[] s_offered = { 1, 2, 3, 114, 115, 116, 117, 118, 119, 5002, 5036 };
+
+        DBMgrOracle m_dbBlocks;
+
+        /// <summary>
+        /// Sets up the conversions of every zone the programs offer (bAllZones), or leaves them to their first use.
+        /// </summary>
+        public void Initialize(bool bAllZones)
+        {
+            if (bAllZones)
+            {
+                foreach (int nZone in s_offered)
+                    Transforms(nZone);
+            }
+        }
+
+        static bool IsLatLon(double dLat, double dLon)
+        {
+            return Math.Abs(dLat) <= 90 && Math.Abs(dLon) <= 180 && (dLat != 0 || dLon != 0);
+        }
+
+        /// <summary>
+        /// A scout lat/lon to X/Y in the zone; false, leaving X/Y, when the lat/lon is missing or the zone unknown.
+        /// </summary>
+        public bool LLDRV_OOSA(float fLat, float fLon, ref double dX, ref double dY, int nZone, int nFlag)
+        {
+            if (!IsLatLon(fLat, fLon) || ZoneProjection(nZone) == null)
+                return false;
+            LLdrv(fLat, fLon, ref dX, ref dY, nZone, nFlag);
+            return true;
+        }
+
+        /// <summary>
+        /// X/Y in the zone to a scout lat/lon; false, leaving the lat/lon, when the zone is unknown.
+        /// </summary>
+        public bool XYDRV_OOSA(ref float fLat, ref float fLon, double dX, double dY, int nZone, int nFlag)
+        {
+            if (ZoneProjection(nZone) == null)
+                return false;
+            double dLat = 0, dLon = 0;
+            XYdrv(dX, dY, ref dLat, ref dLon, nZone, nFlag);
+            fLat = (float)dLat;
+            fLon = (float)dLon;
+            return true;
+        }
+
+        /// <summary>
+        /// The location of offset calls in a lease block: the block's vertices (GULF_MEXICO_LBI/_LBV, the area code of
+        /// the scout area and block from PIPEAREA) in X/Y of the zone, then N/S feet from its north or south line and
+        /// E/W feet from its east or west line, as lat/lon and X/Y. 0 when computed, 1 when the block or a call is missing.
+        /// </summary>
+        public int ComputeWellLocByAreaBlkExt(int nProjectType, string strArea, int nBlk, char chExt,
+                                              ref double dLat, ref double dLon, ref double dX, ref double dY,
+                                              int nNSOffset, char chNSDir, int nEWOffset, char chEWDir,
+                                              int nZone, string strUID, string strPWD, string strServer)
+        {
+            if (ZoneProjection(nZone) == null || "NS".IndexOf(chNSDir) < 0 || "EW".IndexOf(chEWDir) < 0)
+                return 1;
+            if (m_dbBlocks == null)
+                m_dbBlocks = new DBMgrOracle(strUID, strPWD, strServer);
+            if (m_dbBlocks.M_oraConnection == null)
+                return 1;
+
+            OracleCommand command = m_dbBlocks.M_oraConnection.CreateCommand();
+            command.CommandText = "select v.LAT, v.LON from PIPEAREA p, GULF_MEXICO_LBI b, GULF_MEXICO_LBV v " +
+                                  "where p.SCOUT_AREA = :P_AREA and :P_BLK between p.MINBLOCK and p.MAXBLOCK and b.AREACODE = p.AREACODE " +
+                                  "and b.LBNUM = :P_BLK and nvl(trim(b.LBEXT), ' ') = :P_EXT and v.REFNUM = b.REFNUM order by v.PTNUM";
+            command.Parameters.Add(new OracleParameter("P_AREA", (strArea ?? "").Trim().ToUpper()));
+            command.Parameters.Add(new OracleParameter("P_BLK", nBlk));
+            command.Parameters.Add(new OracleParameter("P_EXT", (chExt == '\0' ? ' ' : chExt).ToString()));
+            OracleDataReader dataReader = command.ExecuteReader();
+            if (!dataReader.HasRows)
+                return 1;
+            double dXmin = double.MaxValue, dXmax = double.MinValue, dYmin = double.MaxValue, dYmax = double.MinValue;
+            while (dataReader.Read())
+            {
+                double dVertexX = 0, dVertexY = 0;
+                LLdrv(Convert.ToDouble(dataReader[0]), Convert.ToDouble(dataReader[1]), ref dVertexX, ref dVertexY, nZone, 0);
+                dXmin = Math.Min(dXmin, dVertexX);
+                dXmax = Math.Max(dXmax, dVertexX);
+                dYmin = Math.Min(dYmin, dVertexY);
+                dYmax = Math.Max(dYmax, dVertexY);
+            }
+            dY = chNSDir == 'N' ? dYmax - nNSOffset : dYmin + nNSOffset;
+            dX = chEWDir == 'E' ? dXmax - nEWOffset : dXmin + nEWOffset;
+            XYdrv(dX, dY, ref dLat, ref dLon, nZone, 0);
+            return 0;
         }
     }
 }

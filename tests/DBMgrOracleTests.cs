@@ -28,7 +28,7 @@ namespace Backend.Tests
         public void Dispose()
         {
             Sql(m_db, "drop table if exists intellex.t4_hdr; drop table if exists intellex.t4_pts; drop sequence if exists t4_hdr_seq");
-            Sql(m_db, "delete from intellex.shotpoint_dir_2d where db_name = 'T4'; delete from pipearea");
+            Sql(m_db, "delete from intellex.shotpoint_dir_2d where db_name = 'T4'; delete from pipearea where scout_area = 'EAST CAMERON'");
             m_db.M_oraConnection.Close();
         }
 

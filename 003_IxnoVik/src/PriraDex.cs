@@ -231,7 +231,7 @@ namespace IxnoVik
                 return;
             string strMsg = "";
 
-            if (scoutCheckDS.Contains("SCOUT"))
+            if (scoutCheckDS.Contains("SCOUT") || scoutCheckDS.Length < 1)
             {
                 strMsg = strAction + " dataset " + scoutCheckDS.ToUpper() + " is not allowed ";
                 MessageBox.Show(strMsg, "Create Dataset",
@@ -276,8 +276,8 @@ namespace IxnoVik
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (response == DialogResult.No)
                 {
-                    m_dbOracle.DropOOSADataset(strAction, listDsPreFix);
-                    bResult = m_dbOracle.Create_OOSA_Dataset(strAction);
+                    m_dbOracle.DropOOSADataset(m_ScoutDataset, listDsPreFix);
+                    bResult = m_dbOracle.Create_OOSA_Dataset(m_ScoutDataset);
                 }
             }
 

@@ -180,7 +180,6 @@ namespace IxnoVik
                 EgUtRegistry.S_GetRegistry(EgUtRegistry.HomePath, EgUtRegistry.HomeKey, false);
                 m_lisEG_AREACODE = m_dbOracle.GetEgAreacodeLookup();
                 int nCountAreaCode = m_lisEG_AREACODE.Count;
-                if (nCountAreaCode > 1)
                 {
                     m_cEgAreaLookup = new EgLog(true, "EgAreaCode", "CONFIG");
                     m_cEgAreaLookup.LogMsg("Eg Area Lookup dictionary", 1);
@@ -212,7 +211,7 @@ namespace IxnoVik
         {
             int eProj = 3;
 
-            m_Projection_Lookup.TryGetValue(strProj, out eProj);
+            if (!m_Projection_Lookup.TryGetValue(strProj, out eProj)) eProj = 3;
 
             return eProj;
         }
