@@ -70,6 +70,8 @@ namespace DBMgrGUI
         {
             InitializeDialog();
             UpdateDialog();
+            // Shown after UpdateDialog, which clears the well ID.
+            textBox_LDS_WellID.Text = implLoadDir.M_strWellID;
         }
 
         private void InitializeDialog()
@@ -102,7 +104,6 @@ namespace DBMgrGUI
                 comboBox_LDS_WD.SelectedIndex = comboBox_LDS_WD.FindStringExact(implLoadDir.M_strDirDataset);
             else
                 comboBox_LDS_WD.SelectedIndex = -1;
-            textBox_LDS_WellID.Text = implLoadDir.M_strWellID;
             textBox_LDS_Refnum.Text = implLoadDir.M_strRefnum;
             textBox_DWF_File.Text = implLoadDir.M_strFile;
             // Load stays disabled until a file path exists; Find enables it again after a file is
@@ -177,7 +178,7 @@ namespace DBMgrGUI
             // and the paths below begin with a backslash, that is, relative to the current drive
             // root.
             Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine;
-            key = key.CreateSubKey(@"SOFTWARE\SOLLETRO\INTELLEX");
+            key = key.CreateSubKey(@"SOFTWARE\ENERGY GRAPHICS\INTELLEX");
             if (key != null && key.GetValue("WORK_DIR") != null)
             {
                 predefine_folder = key.GetValue("WORK_DIR").ToString();
@@ -247,9 +248,9 @@ namespace DBMgrGUI
                 if(!string.IsNullOrEmpty(textBox_DWF_File.Text)) { button_LDS_Load.Enabled = true; }
 
                 string strFile = ofdSelectFile.FileName;
-                // The folder is everything before the last backslash, so C:\data\well.txt gives
-                // C:\data, with no trailing backslash.
-                strDefaultDir = strFile.Substring(0, strFile.LastIndexOf("\\"));
+                // The folder of the file, so C:\data\well.txt gives C:\data, with no trailing
+                // separator.
+                strDefaultDir = Path.GetDirectoryName(strFile);
 
                 FileStream fsSettingFile = null;
                 // CreateNew is used for a missing file and Truncate for an existing one, so the
@@ -350,6 +351,9 @@ namespace DBMgrGUI
 
             // The credentials are the FormBase members.
             implLoadDir.Excecute(M_strUID, M_strPwd, M_strServer);
+            // A dataset the load created is listed, and chosen, for the next load.
+            comboBox_LDS_WD.DataSource = DbOracle.GetDirDatasets();
+            comboBox_LDS_WD.SelectedIndex = comboBox_LDS_WD.FindStringExact(implLoadDir.M_strDirDataset);
         }
         private void radioButton_LDS_MMS_CheckedChanged(object sender, EventArgs e)
         {

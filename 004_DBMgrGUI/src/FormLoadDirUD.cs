@@ -1565,7 +1565,7 @@ namespace DBMgrGUI
                     aFileWriter.Close();
 
                     // update default directory in settings file
-                    strValueWDirUDLoader = m_strSavedColSetFileName.Substring(0, m_strSavedColSetFileName.LastIndexOf(@"\"));
+                    strValueWDirUDLoader = Path.GetDirectoryName(m_strSavedColSetFileName);
                     SaveDefDirToSettingsFile(strSettingsFile, strValueWDirLoader, strValueWDirUDLoader);
 
                     buttonAccept.DialogResult = DialogResult.OK;
@@ -1642,8 +1642,8 @@ namespace DBMgrGUI
                 textBox_DescriptorFile.Text = openFileDialog1.FileName;
                 buttonLoadDescFile.Enabled = true;
                 buttonLoadDescFile_Click(sender, e);
-                // The folder is the text before the last backslash of the chosen path.
-                strValueWDirUDLoader = textBox_DescriptorFile.Text.Substring(0, textBox_DescriptorFile.Text.LastIndexOf(@"\"));
+                // The folder of the chosen path.
+                strValueWDirUDLoader = Path.GetDirectoryName(textBox_DescriptorFile.Text);
                 SaveDefDirToSettingsFile(strSettingsFile, strValueWDirLoader, strValueWDirUDLoader);
             }
             else
