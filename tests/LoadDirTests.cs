@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OracleClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -78,17 +77,6 @@ namespace Backend.Tests
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
-        string Rows(string sql)
-        {
-            OracleCommand command = m_db.M_oraConnection.CreateCommand();
-            command.CommandText = sql;
-            OracleDataReader reader = command.ExecuteReader();
-            List<string> rows = new List<string>();
-            while (reader.Read())
-                rows.Add(string.Join("|", Enumerable.Range(0, reader.FieldCount).Select(i => reader[i].ToString())));
-            return string.Join(" ", rows);
-        }
-
         FormLoadDir LoadDir()
         {
             FormLoadDir form = new FormLoadDir(null, null, null, null)
@@ -164,9 +152,11 @@ namespace Backend.Tests
                 MessageBoxes.Click(form, "button_LDS_Load_Click");
                 Assert.Equal(new[] { "Loaded 1 surveys and 4 stations into directional dataset T9DIRT." }, boxes.Texts);
             }
-            string strSurvey = "select mdepth, inc_ang, azimuth, round(tvd, 4), round(xoffset, 4), round(yoffset, 4) from intellex.t9dirt_wdir_surv where refnum = 7 order by mdepth";
-            Assert.Equal("7|177094123400", Rows("select * from intellex.t9dirt_wdir_hdr"));
-            Assert.Equal("0|0|0|0.0000|0.0000|0.0000 500|1.25|45|499.9600|3.8600|3.8600 1000|3.5|47.5|999.5000|18.9700|18.0300 1500|6|50|1497.7400|50.2400|45.1400", Rows(strSurvey));
+            string strHeader = "select string_agg(refnum || '|' || well_id, ' ') from intellex.t9dirt_wdir_hdr";
+            string strSurvey = "select string_agg(mdepth || '|' || inc_ang || '|' || azimuth || '|' || round(tvd, 4) || '|' || round(xoffset, 4) || '|' || " +
+                               "round(yoffset, 4), ' ' order by mdepth) from intellex.t9dirt_wdir_surv where refnum = 7";
+            Assert.Equal("7|177094123400", Scalar(m_db, strHeader));
+            Assert.Equal("0|0|0|0.0000|0.0000|0.0000 500|1.25|45|499.9600|3.8600|3.8600 1000|3.5|47.5|999.5000|18.9700|18.0300 1500|6|50|1497.7400|50.2400|45.1400", Scalar(m_db, strSurvey));
 
             Field<TextBox>(form, "textBox_DWF_File").Text = Path.Combine(s_examples, "schlumberger.txt");
             Field<RadioButton>(form, "radioButton_LDS_Schl").Checked = true;
@@ -174,8 +164,8 @@ namespace Backend.Tests
             Field<CheckBox>(form, "checkBox_LDS_Overwrite").Checked = true;
             using (new MessageBoxes())
                 MessageBoxes.Click(form, "button_LDS_Load_Click");
-            Assert.Equal("7|177094123400", Rows("select * from intellex.t9dirt_wdir_hdr"));
-            Assert.Equal("0|0|0|0.0000|0.0000|0.0000 500|1.25|45|499.9603|3.8565|3.8565 1000|3.5|47.5|999.4988|18.9673|18.0257 1500|6|50|1497.7426|50.2430|45.1383", Rows(strSurvey));
+            Assert.Equal("7|177094123400", Scalar(m_db, strHeader));
+            Assert.Equal("0|0|0|0.0000|0.0000|0.0000 500|1.25|45|499.9603|3.8565|3.8565 1000|3.5|47.5|999.4988|18.9673|18.0257 1500|6|50|1497.7426|50.2430|45.1383", Scalar(m_db, strSurvey));
         }
 
         [Fact]
