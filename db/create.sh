@@ -18,3 +18,4 @@ alter role intellex in database egdb set search_path = "$user", rensanor, public
 SQL
 cat ../stubs/OracleClient/oracle_compat.sql schema.sql | psql_admin -d egdb
 psql_admin -d egdb < sample_blocks.sql
+psql_admin -d egdb < sample_scout.sql

@@ -15,14 +15,13 @@ namespace IxnoVik
         {
             dataGridView_SCOUT.Rows.Clear();
             dataGridView_SCOUTCHK.Rows.Clear();
-            if (m_bScoutCheck) 
             {
                 List<WEH_DRLG_INFO_STRUCT> myDrlgInfoList = new List<WEH_DRLG_INFO_STRUCT>();
-                bool bRetv = myWEH_CORR_ScoChkDRLGQCDicList.TryGetValue(szAPI, out myDrlgInfoList);
+                bool bRetv = myWEH_dbScoChkDRLGQCDicList.TryGetValue(szAPI, out myDrlgInfoList);
                 string strTemp = "";
                 if (bRetv && myDrlgInfoList.Count > 0)
                 {
-                    string[] row0 = new string[] { "Scout", null, null, null };
+                    string[] row0 = new string[] { "ScoutCHK", null, null, null };
 
                     foreach (WEH_DRLG_INFO_STRUCT eDrlgInfo in myDrlgInfoList)
                     {
@@ -35,13 +34,13 @@ namespace IxnoVik
                                                     m_Utility.QC_StringToString(eDrlgInfo.HOLE_IND),
                                                     m_Utility.QC_FloatToString(eDrlgInfo.MUD_WT,1),
                                                     m_Utility.QC_StringToString(eDrlgInfo.REMARK)};
-                            dataGridView_SCOUT.Rows.Add(row);
+                            dataGridView_SCOUTCHK.Rows.Add(row);
 
                             row0[1] = m_Utility.QC_StringToString(eDrlgInfo.SCOUT_DATE);
                             row0[2] = m_Utility.QC_IntegerToString(eDrlgInfo.REC_SEQ);
                             row0[3] = m_Utility.QC_StringToString(eDrlgInfo.REMARK);
                             
-                            strTemp = "Scout".PadRight(12,' ');
+                            strTemp = "ScoutCHK".PadRight(12,' ');
                             strTemp += m_Utility.QC_IntegerToString(eDrlgInfo.REC_SEQ).PadRight(5, ' ');
                             strTemp += m_Utility.QC_StringToString(eDrlgInfo.SCOUT_DATE).PadRight(10, ' ');
                             strTemp += m_Utility.QC_StringToString(eDrlgInfo.REMARK);
@@ -57,13 +56,12 @@ namespace IxnoVik
             
             {
                 {
-                    if (m_bScout)
                     {
                         List<WEH_DRLG_INFO_STRUCT> myDrlgInfoList = new List<WEH_DRLG_INFO_STRUCT>();
                         bool bRetv = myWEH_dbScoDRLGQCDicList.TryGetValue(szAPI, out myDrlgInfoList);
                         if (bRetv && myDrlgInfoList.Count > 0)
                         {
-                            string[] row0 = new string[] { "ScoutCHK", null, null, null };
+                            string[] row0 = new string[] { "Scout", null, null, null };
 
                             string strTemp = "";
                             foreach (WEH_DRLG_INFO_STRUCT eDrlgInfo in myDrlgInfoList)
@@ -77,13 +75,13 @@ namespace IxnoVik
                                                     m_Utility.QC_StringToString(eDrlgInfo.HOLE_IND),
                                                     m_Utility.QC_FloatToString(eDrlgInfo.MUD_WT,1),
                                                     m_Utility.QC_StringToString(eDrlgInfo.REMARK)};
-                                    dataGridView_SCOUTCHK.Rows.Add(row);
+                                    dataGridView_SCOUT.Rows.Add(row);
 
                                     row0[1] = m_Utility.QC_StringToString(eDrlgInfo.SCOUT_DATE);
                                     row0[2] = m_Utility.QC_IntegerToString(eDrlgInfo.REC_SEQ);
                                     row0[3] = m_Utility.QC_StringToString(eDrlgInfo.REMARK);
 
-                                    strTemp = "ScoutCHK".PadRight(12, ' ');
+                                    strTemp = "Scout".PadRight(12, ' ');
                                     strTemp += m_Utility.QC_IntegerToString(eDrlgInfo.REC_SEQ).PadRight(5, ' ');
                                     strTemp += m_Utility.QC_StringToString(eDrlgInfo.SCOUT_DATE).PadRight(10, ' ');
                                     strTemp += m_Utility.QC_StringToString(eDrlgInfo.REMARK);
@@ -406,6 +404,7 @@ namespace IxnoVik
             //Update HDR Info        
             EgDbUtility.WELL_HDR_QC_STRUCT ePBHL = new EgDbUtility.WELL_HDR_QC_STRUCT();
             ePBHL.type = 'I'; // input
+            ePBHL.Status = tb_HDR_Input_Status.Text[0];
             ePBHL.API = tb_HDR_Input_API.Text;
             ePBHL.Area = tb_HDR_Input_Area.Text;
             ePBHL.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Blk.Text);
@@ -441,7 +440,8 @@ namespace IxnoVik
             ePBHL2.Source = 'U'; // input
             ePBHL2.type = 'I'; // input
             ePBHL2.Area = tb_HDR_Input_Bott_Area.Text;
-            ePBHL2.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Blk.Text);
+            ePBHL2.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Bott_Blk.Text);
+            ePBHL2.Ext = m_Utility.GetBlkExtFromString(tb_HDR_Input_Bott_Ext.Text);
             ePBHL2.inputLat = m_Utility.GetDoubleFromString(tb_HDR_input_BottLat.Text);
             ePBHL2.inputLon = m_Utility.GetDoubleFromString(tb_HDR_input_BottLon.Text);
             ePBHL2.NSoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Bott_NSOffset.Text);

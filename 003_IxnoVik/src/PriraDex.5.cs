@@ -64,17 +64,18 @@ namespace IxnoVik
         m_cEgLog.LogMsg(" ", LOGLEVEL.INFO);
         m_cEgLog.LogMsg("--------------------" +  m_CurrAPI.ToString() + "--------------------", LOGLEVEL.INFO);
         
+		if (!m_bChoiceQC && !m_bLoadNoQC)
+			{
+                m_bApproved_Check=IsApprovedAction(m_CurrAPI);//scout->scoutCheck table
+						ReconcileQCData();
+			}
+
         Update_QC_Ctrls(1);         // display scout values
         DO_QC_TASK(1);              // check scout values /* ***** Allow QC operation here ***** */
 
         // if not choiceQC or LoadNoQC, treat as LoadScoutAsIs
 		if (!m_bChoiceQC)				
 		{
-			if (!m_bLoadNoQC)	
-			{
-                m_bApproved_Check=IsApprovedAction(m_CurrAPI);//scout->scoutCheck table
-						ReconcileQCData();
-			}
 			
         // ********** delete existing and insert new records *************
 
@@ -93,8 +94,7 @@ namespace IxnoVik
             m_dbOracle.DeleteExistingRecord(m_listPrefix,  m_LOAD_DATASET, "WELL", m_well_hdr.REFNUM);
 			}
 		
-		if (!m_bLoadNoQC) { m_well_hdr=m_well_hdr_ScoChk; }
-		else {m_well_hdr_ScoChk=m_well_hdr;}
+		m_well_hdr_ScoChk=m_well_hdr;
 			    
             Load_WELL_HDR();
             Load_WEH_HDR();
@@ -120,8 +120,7 @@ namespace IxnoVik
                       m_dbOracle.DeleteExistingRecord(m_listPrefix_Reverse,  m_LOAD_DATASET,"WEH",m_weh_hdr.REFNUM);
                   }			
 			   if (m_ldw.sco_well_xist) 
-				  { m_well_hdr= m_well_hdr_Sco; 
-					  m_well_hdr.REFNUM = m_ldw.sco_well_refnum;
+				  { m_well_hdr.REFNUM = m_ldw.sco_well_refnum;
                       m_dbOracle.DeleteExistingRecord(m_listPrefix,  m_LOAD_DATASET, "WELL", m_well_hdr.REFNUM);
 				  }
 

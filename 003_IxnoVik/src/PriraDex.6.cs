@@ -187,7 +187,7 @@ namespace IxnoVik
                 return;
 
 
-            if (tmpStructs.Count > 1)
+            if (tmpStructs.Count > 0)
             {
                 PopulateHDRDetailInfo(szAPI);
             }

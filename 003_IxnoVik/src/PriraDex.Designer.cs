@@ -555,6 +555,7 @@ namespace IxnoVik
             {
               Load_Data();
             }
+            del6_SetResult(m_LoadResult);
 
             del4_StopLoading(1);
             m_bGUIready = true;
