@@ -690,10 +690,6 @@ namespace EgDbMgrCommon
             return blockList;
         }
 
-        /// <summary>
-        /// Whether the scout dataset's tables are looked for in the login's own schema (user_tables) rather than in
-        /// every schema it sees (all_tables) when they are dropped.
-        /// </summary>
         public bool UseLocalPath { get; set; }
 
         /// <summary>
@@ -709,16 +705,15 @@ namespace EgDbMgrCommon
         }
 
         /// <summary>
-        /// Drops the tables <DS>_<prefix> that exist, and their sequences.
+        /// Drops the tables <DS>_<prefix> of the login's schema that exist, and their sequences, as CreateCloneDS finds them.
         /// </summary>
         public void DropOOSADataset(string strDataset, List<string> listPrefix)
         {
-            string strCatalogue = UseLocalPath ? "user_tables" : "all_tables";
             foreach (string strPrefix in listPrefix)
             {
                 string strTable = (strDataset + "_" + strPrefix).ToUpper();
                 OracleDataReader dataReader;
-                DoQuery("select table_name from " + strCatalogue + " where table_name = :P_TABLENAME", out dataReader,
+                DoQuery("select table_name from user_tables where table_name = :P_TABLENAME", out dataReader,
                         new OracleParameter("P_TABLENAME", strTable));
                 if (dataReader.HasRows)
                     DoExecuteNonQuery("drop table " + strTable);

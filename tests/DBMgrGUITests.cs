@@ -33,10 +33,6 @@ namespace Backend.Tests
             m_db.M_oraConnection.Close();
         }
 
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
 
         string Rows(string sql)
         {
@@ -53,7 +49,7 @@ namespace Backend.Tests
         {
             Form2dImport form = new Form2dImport { DbOracle = m_db, M_strUID = TestLogin.UID };
             MessageBoxes.Click(form, "Form2dImport_Load");
-            Field<ComboBox>(form, "comboBoxDS").Text = strDS;
+            MessageBoxes.Field<ComboBox>(form, "comboBoxDS").Text = strDS;
             return form;
         }
 
@@ -83,7 +79,7 @@ namespace Backend.Tests
                     Assert.Equal(ConnectionState.Open, form.DbOracle.M_oraConnection.State);
                     Assert.Equal(new[] { TestLogin.UID, TestLogin.PWD, TestLogin.SERVER }, new[] { form.M_strUID, form.M_strPwd, form.M_strServer });
                 }
-                Assert.Contains("TEMPLATE", (List<string>)Field<ComboBox>(forms[1], "comboBoxDS").DataSource);
+                Assert.Contains("TEMPLATE", (List<string>)MessageBoxes.Field<ComboBox>(forms[1], "comboBoxDS").DataSource);
                 forms[0].DbOracle.M_oraConnection.Close();
             }
         }
@@ -146,8 +142,8 @@ namespace Backend.Tests
         public void Import_StoresLinesPointsAndTheExtent(string strFormat, string strFile, string strLoaded, string strLines, string strExtent)
         {
             Form2dImport form = Form2d("T8I");
-            Field<RichTextBox>(form, "richTextFileBrowser").Text = Path.Combine(s_examples, strFile);
-            Field<ComboBox>(form, "comboBoxFileFormat").Text = strFormat;
+            MessageBoxes.Field<RichTextBox>(form, "richTextFileBrowser").Text = Path.Combine(s_examples, strFile);
+            MessageBoxes.Field<ComboBox>(form, "comboBoxFileFormat").Text = strFormat;
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 MessageBoxes.Click(form, "buttonImport2dFile_Click");
@@ -170,8 +166,8 @@ namespace Backend.Tests
                 " T8P-2               2001 28160000N091210000W 1984000  125000  24095124090000",
                 " T8P-1               1002 28153112N091204475W 1985532  123556  25195123140538" });
             Form2dImport form = Form2d("T8I");
-            Field<RichTextBox>(form, "richTextFileBrowser").Text = strFile;
-            Field<ComboBox>(form, "comboBoxFileFormat").Text = "SEGP1 ASCII Format";
+            MessageBoxes.Field<RichTextBox>(form, "richTextFileBrowser").Text = strFile;
+            MessageBoxes.Field<ComboBox>(form, "comboBoxFileFormat").Text = "SEGP1 ASCII Format";
             using (new MessageBoxes())
                 MessageBoxes.Click(form, "buttonImport2dFile_Click");
             File.Delete(strFile);

@@ -72,10 +72,6 @@ namespace Backend.Tests
             m_db.M_oraConnection.Close();
         }
 
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
 
         FormLoadDir LoadDir()
         {
@@ -88,10 +84,10 @@ namespace Backend.Tests
         // Selects a column of the sample line as the user does with the mouse, names it and applies it.
         static void Map(FormLoadDirUD form, string strColumn, int nStart, int nLength, string strType)
         {
-            Field<ListBox>(form, "listBoxAvailCols").SelectedItem = strColumn;
-            Field<RichTextBox>(form, "richTextBoxSampleRecord").Select(nStart, nLength);
+            MessageBoxes.Field<ListBox>(form, "listBoxAvailCols").SelectedItem = strColumn;
+            MessageBoxes.Field<RichTextBox>(form, "richTextBoxSampleRecord").Select(nStart, nLength);
             MessageBoxes.Click(form, "richTextBoxSampleRecord_MouseUp");
-            Field<ComboBox>(form, "comboBoxDataType").Text = strType;
+            MessageBoxes.Field<ComboBox>(form, "comboBoxDataType").Text = strType;
             MessageBoxes.Click(form, "buttonSave_Click");
         }
 
@@ -107,8 +103,8 @@ namespace Backend.Tests
                 MessageBoxes.Click(form, "button_LDS_Find_Click");
                 Assert.Equal(new[] { m_strWork }, dialogs.Folders);
             }
-            Assert.Equal(Path.Combine(s_examples, "mms.txt"), Field<TextBox>(form, "textBox_DWF_File").Text);
-            Assert.True(Field<Button>(form, "button_LDS_Load").Enabled);
+            Assert.Equal(Path.Combine(s_examples, "mms.txt"), MessageBoxes.Field<TextBox>(form, "textBox_DWF_File").Text);
+            Assert.True(MessageBoxes.Field<Button>(form, "button_LDS_Load").Enabled);
             Assert.Equal("WDIRLOADER_DEFDIR\t" + s_examples + "\nWDIRUDLOADER_DEFDIR\t/data/layouts\n", File.ReadAllText(strSettings));
         }
 
@@ -143,10 +139,10 @@ namespace Backend.Tests
         public void Load_StoresTheSurveyInANewDataset_OverwriteReplacesItWithTheComputedOne()
         {
             FormLoadDir form = LoadDir();
-            Field<TextBox>(form, "textBox_DWF_File").Text = Path.Combine(s_examples, "mms.txt");
-            Field<ComboBox>(form, "comboBox_LDS_WI").Text = "T9WT";
-            Field<RadioButton>(form, "radioButton_LDS_ND").Checked = true;
-            Field<TextBox>(form, "textBox_DWF_NewDataset").Text = "T9DIRT";
+            MessageBoxes.Field<TextBox>(form, "textBox_DWF_File").Text = Path.Combine(s_examples, "mms.txt");
+            MessageBoxes.Field<ComboBox>(form, "comboBox_LDS_WI").Text = "T9WT";
+            MessageBoxes.Field<RadioButton>(form, "radioButton_LDS_ND").Checked = true;
+            MessageBoxes.Field<TextBox>(form, "textBox_DWF_NewDataset").Text = "T9DIRT";
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 MessageBoxes.Click(form, "button_LDS_Load_Click");
@@ -158,10 +154,10 @@ namespace Backend.Tests
             Assert.Equal("7|177094123400", Scalar(m_db, strHeader));
             Assert.Equal("0|0|0|0.0000|0.0000|0.0000 500|1.25|45|499.9600|3.8600|3.8600 1000|3.5|47.5|999.5000|18.9700|18.0300 1500|6|50|1497.7400|50.2400|45.1400", Scalar(m_db, strSurvey));
 
-            Field<TextBox>(form, "textBox_DWF_File").Text = Path.Combine(s_examples, "schlumberger.txt");
-            Field<RadioButton>(form, "radioButton_LDS_Schl").Checked = true;
-            Field<RadioButton>(form, "radioButton_LDS_FE").Checked = true;
-            Field<CheckBox>(form, "checkBox_LDS_Overwrite").Checked = true;
+            MessageBoxes.Field<TextBox>(form, "textBox_DWF_File").Text = Path.Combine(s_examples, "schlumberger.txt");
+            MessageBoxes.Field<RadioButton>(form, "radioButton_LDS_Schl").Checked = true;
+            MessageBoxes.Field<RadioButton>(form, "radioButton_LDS_FE").Checked = true;
+            MessageBoxes.Field<CheckBox>(form, "checkBox_LDS_Overwrite").Checked = true;
             using (new MessageBoxes())
                 MessageBoxes.Click(form, "button_LDS_Load_Click");
             Assert.Equal("7|177094123400", Scalar(m_db, strHeader));
@@ -181,8 +177,8 @@ namespace Backend.Tests
                 Assert.Equal(new[] { "INTEGER", "FLOAT", "FLOAT", "FLOAT", "FLOAT", "FLOAT" }, form.M_strListChosenColType);
                 Assert.Equal(3, form.M_nLineCounter);
                 Assert.True(form.M_bComputeSurvey && form.checkBox_CompSurv.Checked);
-                Assert.Equal(File.ReadAllLines(Path.Combine(s_examples, "userdefined.txt"))[2], Field<RichTextBox>(form, "richTextBoxSampleRecord").Text);
-                Assert.Equal(new[] { "WELL_ID" }, Field<ListBox>(form, "listBoxAvailCols").Items.Cast<string>());
+                Assert.Equal(File.ReadAllLines(Path.Combine(s_examples, "userdefined.txt"))[2], MessageBoxes.Field<RichTextBox>(form, "richTextBoxSampleRecord").Text);
+                Assert.Equal(new[] { "WELL_ID" }, MessageBoxes.Field<ListBox>(form, "listBoxAvailCols").Items.Cast<string>());
             }
         }
 

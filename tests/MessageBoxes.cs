@@ -32,6 +32,11 @@ namespace Backend.Tests
 
         public void Dispose() { m_timer.Dispose(); }
 
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
         public static void Click(object target, string handler)
         {
             target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)

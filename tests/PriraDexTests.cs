@@ -35,16 +35,12 @@ namespace Backend.Tests
             m_form.Dispose();
         }
 
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-        }
 
         static List<string> CreateDataset(PriraDex form, string strName)
         {
             using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
             {
-                Field<ComboBox>(form, "comboBoxDS").Text = strName;
+                MessageBoxes.Field<ComboBox>(form, "comboBoxDS").Text = strName;
                 MessageBoxes.Click(form, "buttonCreateDS_Click");
                 return boxes.Texts;
             }
@@ -62,12 +58,12 @@ namespace Backend.Tests
             }
 
             m_form.Startup();
-            ComboBox comboBoxDS = Field<ComboBox>(m_form, "comboBoxDS");
+            ComboBox comboBoxDS = MessageBoxes.Field<ComboBox>(m_form, "comboBoxDS");
             Assert.Contains("T6CHECK", comboBoxDS.Items.Cast<string>());
             Assert.DoesNotContain("TEMPLATE", comboBoxDS.Items.Cast<string>());
             comboBoxDS.SelectedItem = "T6CHECK";
-            Assert.Equal("T6", Field<Label>(m_form, "la_Scout").Text);
-            Assert.Equal("T6CHECK", Field<Label>(m_form, "la_ScoutCheck").Text);
+            Assert.Equal("T6", MessageBoxes.Field<Label>(m_form, "la_Scout").Text);
+            Assert.Equal("T6CHECK", MessageBoxes.Field<Label>(m_form, "la_ScoutCheck").Text);
 
             Assert.Equal(new[] { "Create DS dataset  is not allowed " }, CreateDataset(m_form, ""));
         }
@@ -77,7 +73,7 @@ namespace Backend.Tests
         {
             DBMgrOracleTests.Sql(m_db, "insert into pipearea values ('T6AREA', 1, 300, null, 'T6', '17710', 'T6A')");
             m_form.Startup();
-            Dictionary<CommonType.EG_AREACODE_KEY, string> lookUp = Field<Dictionary<CommonType.EG_AREACODE_KEY, string>>(m_form, "m_AREACODE_LookUp");
+            Dictionary<CommonType.EG_AREACODE_KEY, string> lookUp = MessageBoxes.Field<Dictionary<CommonType.EG_AREACODE_KEY, string>>(m_form, "m_AREACODE_LookUp");
             CommonType.EG_AREACODE_KEY key = new CommonType.EG_AREACODE_KEY { SCOUT_AREA = "T6AREA", MINBLOCK = 1, MAXBLOCK = 300, BLOCKEXT = "" };
             Assert.Equal("T6", lookUp[key]);
         }
@@ -109,11 +105,11 @@ namespace Backend.Tests
         {
             if (strFile != null)
                 ChooseFile(form, Path.GetFullPath(Path.Combine(Example, strFile)));
-            Field<RadioButton>(form, strMode).Checked = true;
+            MessageBoxes.Field<RadioButton>(form, strMode).Checked = true;
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 MessageBoxes.Click(form, "button_Load_Click");
-                Thread thread = Field<Thread>(form, "thOOSA");
+                Thread thread = MessageBoxes.Field<Thread>(form, "thOOSA");
                 while (thread != null && thread.IsAlive)
                     Application.DoEvents();
                 Application.DoEvents();
@@ -133,22 +129,22 @@ namespace Backend.Tests
         {
             CreateDataset(m_form, "t6");
             m_form.Startup();
-            Field<ComboBox>(m_form, "comboBoxDS").SelectedItem = "T6CHECK";
+            MessageBoxes.Field<ComboBox>(m_form, "comboBoxDS").SelectedItem = "T6CHECK";
             Assert.Empty(Run(m_form, "earlier.oosa", "rb_choiceAL"));
             Assert.Equal("B001", Value("select WELL_NUMBER from T6CHECK_WELL_HDR where WELL_ID = '177104000200'"));
 
             Assert.Empty(Run(m_form, "wells.oosa", "rb_choiceQC"));
             Assert.Equal(1L, Convert.ToInt64(Value("select count(*) from T6CHECK_WELL_HDR")));
-            ComboBox comBo_WellIDs = Field<ComboBox>(m_form, "comBo_WellIDs");
+            ComboBox comBo_WellIDs = MessageBoxes.Field<ComboBox>(m_form, "comBo_WellIDs");
             Assert.Equal(new[] { "177104000100", "177104000200", "177104000300" }, comBo_WellIDs.Items.Cast<string>());
             comBo_WellIDs.SelectedIndex = 1;
-            Assert.Equal("B002", Field<TextBox>(m_form, "tb_HDR_Input_WellNo").Text);
-            Assert.Equal("B001", Field<TextBox>(m_form, "tb_HDR_ScoutCheck_WellNo").Text);
-            Assert.Equal(System.Drawing.Color.Aqua, Field<Label>(m_form, "label_WELLNO").BackColor);
-            Assert.NotEqual(System.Drawing.Color.Aqua, Field<Label>(m_form, "label_LEASENO").BackColor);
+            Assert.Equal("B002", MessageBoxes.Field<TextBox>(m_form, "tb_HDR_Input_WellNo").Text);
+            Assert.Equal("B001", MessageBoxes.Field<TextBox>(m_form, "tb_HDR_ScoutCheck_WellNo").Text);
+            Assert.Equal(System.Drawing.Color.Aqua, MessageBoxes.Field<Label>(m_form, "label_WELLNO").BackColor);
+            Assert.NotEqual(System.Drawing.Color.Aqua, MessageBoxes.Field<Label>(m_form, "label_LEASENO").BackColor);
 
-            Field<TextBox>(m_form, "tb_HDR_Input_WellNo").Text = "B003";
-            Field<CheckBox>(m_form, "ckBoxApprove").Checked = true;
+            MessageBoxes.Field<TextBox>(m_form, "tb_HDR_Input_WellNo").Text = "B003";
+            MessageBoxes.Field<CheckBox>(m_form, "ckBoxApprove").Checked = true;
             Assert.Empty(Run(m_form, null, "rb_choiceAL"));
             Assert.Equal("B003", Value("select WELL_NUMBER from T6CHECK_WELL_HDR where WELL_ID = '177104000200'"));
             Assert.Equal(3L, Convert.ToInt64(Value("select count(*) from T6CHECK_WELL_HDR")));
@@ -158,7 +154,7 @@ namespace Backend.Tests
                                                             "T6CHECK_WEH_HDR where WELL_ID = '177104000300'", "T6_WEH_DRLG group by REFNUM" }
                                                      .Select(from => Value("select max(REFNUM) from " + from))));
             Assert.Equal(new[] { "1", "1", "1", "0" }, new[] { "tb_TotalComplete", "tb_TotalActive", "tb_TotalNew", "tb_TotalSuspend" }
-                                                        .Select(name => Field<TextBox>(m_form, name).Text));
+                                                        .Select(name => MessageBoxes.Field<TextBox>(m_form, name).Text));
         }
 
         [Fact]
