@@ -157,14 +157,16 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Parsing_HemisphereSigns_SecondsToDegrees_LinesGroupedWhileConsecutive()
+        public void Parsing_HemisphereSigns_SecondsToDegrees_LinesGroupedWhileConsecutive_Direction()
         {
             string strFile = Path.GetTempFileName();
             File.WriteAllLines(strFile, new[] {
                 "H0100 T8 PARSING",
                 " T8P-1               1001 28153012S0912045.7E 1985432  123456  25095123140533",
                 " T8P-2               2001 28160000N091210000W 1984000  125000  24095124090000",
-                " T8P-1               1002 28153112N091204475W 1985532  123556  25195123140538" });
+                " T8P-1               1002 28153112N091204475W 1985532  123556  25195123140538",
+                " T8P-3               3001 28153012N091204575W 1985432  123456  25095123140533",
+                " T8P-3               3002 28153112N091204575W 1985432  123556  25195123140538" });
             Form2dImport form = Form2d("T8I");
             MessageBoxes.Field<RichTextBox>(form, "richTextFileBrowser").Text = strFile;
             MessageBoxes.Field<ComboBox>(form, "comboBoxFileFormat").Text = "SEGP1 ASCII Format";
@@ -173,7 +175,8 @@ namespace Backend.Tests
             File.Delete(strFile);
 
             Assert.Equal("-28.258367|91.346028", Rows("select round(lat, 6), round(lon, 6) from intellex.t8i_pts where point_num = 1001"));
-            Assert.Equal("T8P-1|1|1 T8P-2|1|1 T8P-1|2|1", Rows("select line_number, version, num_pts from intellex.t8i_hdr order by refnum"));
+            Assert.Equal("T8P-1|1|1 T8P-2|1|1 T8P-1|2|1 T8P-3|1|2", Rows("select line_number, version, num_pts from intellex.t8i_hdr order by refnum"));
+            Assert.Equal("0", Rows("select direction from intellex.t8i_hdr where line_number = 'T8P-3'"));   // due north
 
             object[] args = { null, 28, 59, 60.0 };
             form.GetType().GetMethod("GetDegDeg", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);

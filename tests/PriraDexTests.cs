@@ -145,6 +145,8 @@ namespace Backend.Tests
 
             MessageBoxes.Field<TextBox>(m_form, "tb_HDR_Input_WellNo").Text = "B003";
             MessageBoxes.Field<CheckBox>(m_form, "ckBoxApprove").Checked = true;
+            comBo_WellIDs.SelectedIndex = 2;
+            MessageBoxes.Field<CheckBox>(m_form, "ckBoxApprove").Checked = true;
             Assert.Empty(Run(m_form, null, "rb_choiceAL"));
             Assert.Equal("B003", Value("select WELL_NUMBER from T6CHECK_WELL_HDR where WELL_ID = '177104000200'"));
             Assert.Equal(3L, Convert.ToInt64(Value("select count(*) from T6CHECK_WELL_HDR")));
@@ -153,6 +155,9 @@ namespace Backend.Tests
             Assert.Equal("1 2 3 3", string.Join(" ", new[] { "T6CHECK_WELL_HDR where WELL_ID = '177104000200'", "T6CHECK_WELL_HDR where WELL_ID = '177104000100'",
                                                             "T6CHECK_WEH_HDR where WELL_ID = '177104000300'", "T6_WEH_DRLG group by REFNUM" }
                                                      .Select(from => Value("select max(REFNUM) from " + from))));
+            // the approved new well's drilling rows (the long remark in two) lie under its own REFNUM in both tables
+            Assert.Equal("3 3", string.Join(" ", new[] { "T6CHECK", "T6" }.Select(ds => Value("select count(*) from " + ds + "_WEH_DRLG d join " + ds +
+                                                                 "_WEH_HDR h on h.REFNUM = d.REFNUM where h.WELL_ID = '177104000300'"))));
             Assert.Equal(new[] { "1", "1", "1", "0" }, new[] { "tb_TotalComplete", "tb_TotalActive", "tb_TotalNew", "tb_TotalSuspend" }
                                                         .Select(name => MessageBoxes.Field<TextBox>(m_form, name).Text));
         }

@@ -1300,7 +1300,7 @@ namespace DBMgrGUI
                 }
                 else if (dAdjC == 0)
                 {
-                    dDir = 0;
+                    dDir = 90;
                     if (dOppC < 0)
                     {
                         dDir = 270;
