@@ -67,7 +67,7 @@ namespace IxnoVik
 		if (!m_bChoiceQC && !m_bLoadNoQC)
 			{
                 m_bApproved_Check=IsApprovedAction(m_CurrAPI);//scout->scoutCheck table
-						ReconcileQCData();
+						this.Invoke(new MethodInvoker(ReconcileQCData));
 			}
 
         Update_QC_Ctrls(1);         // display scout values

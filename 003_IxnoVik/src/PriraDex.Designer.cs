@@ -336,7 +336,7 @@ namespace IxnoVik
     public void LoadPriraDex()
     {
       m_bGUIready = false;
-      INITIALIZE();
+      this.Invoke(new MethodInvoker(INITIALIZE));
       if (m_APIsInProgress.Count > 0)
       {
         m_APIsInProgress.Clear();
@@ -574,6 +574,11 @@ namespace IxnoVik
     }
     private void OnDone()
     {
+      if (this.InvokeRequired)
+      {
+        this.Invoke(new MethodInvoker(OnDone));
+        return;
+      }
       m_bGUIready = true;
       comBo_WellIDs.SelectedIndex = 0;
     }
