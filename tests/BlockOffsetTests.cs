@@ -20,13 +20,13 @@ namespace Backend.Tests
         readonly FormVerify m_form;
         readonly MessageBoxes m_boxes = new MessageBoxes();
         const string Cleanup = "delete from rensanor.gulf_mexico_lbv where refnum = 99902;" +
-            "delete from rensanor.gulf_mexico_lbi where areacode = '99999'; delete from rensanor.gulf_mexico_lbd where areacode = '99999'";
+            "delete from rensanor.gulf_mexico_lbi where areacode = '99999'; delete from rensanor.gulf_mexico_lbd where areacode in ('9999', '99999')";
 
         public BlockOffsetTests()
         {
-            // area 99999: a block with no vertices, then one with vertices
+            // area 99999: a block with no vertices, then one with vertices; before it the area code 9999, not of five digits
             DBMgrOracleTests.Sql(m_db, Cleanup);
-            DBMgrOracleTests.Sql(m_db, "insert into rensanor.gulf_mexico_lbd values ('99999', -93.0, -93.1, 27.1, 27.0, 3, 1);" +
+            DBMgrOracleTests.Sql(m_db, "insert into rensanor.gulf_mexico_lbd values ('9999', -93.0, -93.1, 27.1, 27.0, 3, 1), ('99999', -93.0, -93.1, 27.1, 27.0, 3, 1);" +
                 "insert into rensanor.gulf_mexico_lbi values ('99999', 1, null, 99901), ('99999', 2, null, 99902);" +
                 "insert into rensanor.gulf_mexico_lbv values (99902, 1, 27.1, -93.1), (99902, 2, 27.1, -93.0), (99902, 3, 27.0, -93.1)");
             TestLogin.Saved();
@@ -95,7 +95,57 @@ namespace Backend.Tests
             string xy = Array.Find(lines, l => l.StartsWith("XY:"));
             Assert.Equal(11, xy.Split(',').Length);
             Assert.Equal(new[] { "BLK:,1, ", "BLK:,2, " }, Array.FindAll(File.ReadAllLines(Path.Combine(m_dir, "LBI_info", "99999_LBI.dat")), l => l.StartsWith("BLK:")));
+            Assert.Equal(4, Directory.GetFiles(Path.Combine(m_dir, "LBI_info")).Length);
             Assert.Empty(m_boxes.Texts);
+        }
+
+        // Shows the dialog of type T that the action opens, answered as given.
+        static void Answer<T>(Action action, Action<T> answer) where T : Form
+        {
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                        if (form is T && form.Visible) { timer.Stop(); answer((T)form); break; }
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        [Fact]
+        public void Start_WithoutLogin_OpensAndLoginThenReadsTheLookups_KeepingAnAddedZone()
+        {
+            TestLogin.None();
+            using (FormVerify form = new FormVerify())
+            {
+                Answer<FormLogIn>(form.Show, login => login.DialogResult = DialogResult.Cancel);
+                Assert.Equal(new[] { "Unable to access Oracle" }, m_boxes.Texts);
+                Assert.True(form.Visible);
+
+                for (int i = 0; i < 2; i++)
+                {
+                    Answer<FormLogIn>(() => MessageBoxes.Click(form, "bu_Login_Click"), login =>
+                    {
+                        login.StrUID = TestLogin.UID; login.StrPW = TestLogin.PWD; login.StrServer = TestLogin.SERVER;
+                        login.DialogResult = DialogResult.OK;
+                    });
+                    ComboBox zones = MessageBoxes.Field<ComboBox>(form, "combo_Zone");
+                    if (i == 1)   // More...: 118 UTM
+                        Answer<EGProjectionGUI>(() => zones.SelectedIndex = 7, projection =>
+                        {
+                            MessageBoxes.Field<ListBox>(projection, "listBoxZone").SelectedIndex = 7;
+                            projection.DialogResult = DialogResult.OK;
+                        });
+                }
+                MessageBoxes.Field<ComboBox>(form, "combo_Zone").SelectedIndex = 0;
+                MessageBoxes.Field<ComboBox>(form, "combo_Zone").SelectedIndex = 8;
+                Assert.Equal("118 UTM", MessageBoxes.Field<ComboBox>(form, "combo_Zone").Text);
+                Assert.Equal(118, MessageBoxes.Field<int>(form, "m_iZone"));
+                Assert.Equal(new[] { "GULF_MEXICO", "SHIP_SHOAL" }, (List<string>)MessageBoxes.Field<ComboBox>(form, "comboBoxDS").DataSource);
+            }
+            Assert.Single(m_boxes.Texts);
         }
 
         [Fact]
@@ -138,6 +188,20 @@ namespace Backend.Tests
 
             Assert.Equal(new[] { x, y, lat, lon }, new[] { Text("tb_X"), Text("tb_Y"), Text("tb_Lat"), Text("tb_Lon") });
             Assert.Equal(outOfBound, m_boxes.Texts.FindAll(t => t == "Corner Call is out-of-bound").Count);
+        }
+
+        [Fact]
+        public void ComputeOffset_FromAPointTheBlockLacks_SaysSo()
+        {
+            LoadBlock("17710", "191", "A");
+            Click("rb_NorthOf", "rb_PointNS");
+            Control<TextBox>("tb_NS_Point").Text = "7";
+            Control<TextBox>("tb_NorthSouth_Offset").Text = "500";
+            Click("rb_WestOf", "rb_MaxX");
+            Control<TextBox>("tb_EastWest_Offset").Text = "500";
+            Click("bu_Compute_Offset");
+            Assert.Equal(new[] { "North-South Point must be from 1 to 6" }, m_boxes.Texts);
+            Assert.Equal("", Text("tb_Y"));
         }
 
         [Theory]

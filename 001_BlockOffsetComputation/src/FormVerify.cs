@@ -133,7 +133,8 @@ namespace BlockOffsetComputation
             string szCurrentDir = System.IO.Directory.GetCurrentDirectory();
             bool bIsSet = SetDllDirectory(szCurrentDir);
             
-            InitializeParameterLookup();
+            if (m_dbOracle != null && m_dbOracle.M_oraConnection != null)
+                InitializeParameterLookup();
 
             bu_Compute_Offset.Enabled = false;
         }
@@ -159,13 +160,16 @@ namespace BlockOffsetComputation
                 {
                     string szAreacode = columnInfo[i].ColValue;
                     if (szAreacode.Length != 5)
+                    {
+                        i += 6;
                         continue;
+                    }
 
                     int iZone = 0;
                     Int32.TryParse(columnInfo[i + 5].ColValue, out iZone);
 
                     string szFullLBIFileName = szPathLBI + @"\" + szAreacode + @"_LBI.dat";
-                    System.IO.FileStream lbiFile2 = System.IO.File.OpenWrite(szFullLBIFileName);
+                    System.IO.FileStream lbiFile2 = System.IO.File.Create(szFullLBIFileName);
                     System.IO.TextWriter tw = new System.IO.StreamWriter(lbiFile2);
                     System.IO.TextWriter twLL = new System.IO.StreamWriter(lbiFile2);
                     tw.WriteLine(columnInfo[i].ColValue);
@@ -282,11 +286,11 @@ namespace BlockOffsetComputation
 
             string szDir = System.IO.Directory.GetCurrentDirectory();
             string szAreacodeLookupXYFile = szDir + @"\AreacodeLookupXY.dat";
-            System.IO.FileStream lbiFile = System.IO.File.OpenWrite(szAreacodeLookupXYFile);
+            System.IO.FileStream lbiFile = System.IO.File.Create(szAreacodeLookupXYFile);
             System.IO.TextWriter tw = new System.IO.StreamWriter(lbiFile);
 
             string szAreacodeLookupLLFile = szDir + @"\AreacodeLookupLL.dat";
-            System.IO.FileStream llFile = System.IO.File.OpenWrite(szAreacodeLookupLLFile);
+            System.IO.FileStream llFile = System.IO.File.Create(szAreacodeLookupLLFile);
             System.IO.TextWriter twLL = new System.IO.StreamWriter(llFile);
 
             List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO> columnInfo = new List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO>();
@@ -373,6 +377,8 @@ namespace BlockOffsetComputation
                 }
             }
 
+            if (list_Default_Zone.Count > 0)
+                return;   // the zones added through More... keep their places after the default ones
             list_Default_Zone.Add(1);
             list_Default_Zone.Add(2);
             list_Default_Zone.Add(3);
@@ -1082,6 +1088,8 @@ namespace BlockOffsetComputation
                         if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_POINT)
                         {
                             int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
+                            if (!IsBlockPoint(i, "North-South"))
+                                return;
                             fYvalue = m_listXY[i-1].Y + dNSOffest;
                         }
                         else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_SL)  // that is N Offset From south line
@@ -1093,6 +1101,8 @@ namespace BlockOffsetComputation
                          if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_POINT)
                          {
                              int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
+                             if (!IsBlockPoint(i, "North-South"))
+                                 return;
                              fYvalue = m_listXY[i - 1].Y - dNSOffest;
                          }
                          else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_NL)  // That is S Offset From North line
@@ -1115,6 +1125,8 @@ namespace BlockOffsetComputation
                          if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_POINT)
                          {
                              int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
+                             if (!IsBlockPoint(i, "East-West"))
+                                 return;
                              fXvalue = m_listXY[i-1].X + dEWOffest;
                          }
                         else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_WL) // That is E Offset From West line
@@ -1126,6 +1138,8 @@ namespace BlockOffsetComputation
                         if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_POINT)
                         {
                             int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
+                            if (!IsBlockPoint(i, "East-West"))
+                                return;
                             fXvalue = m_listXY[i-1].X - dEWOffest;
                         }
                         else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_EL)  // that is W offset from east line
@@ -1357,7 +1371,7 @@ namespace BlockOffsetComputation
             //UPPER CASE NAME OF THE TEXT BOX 
             string eString = (sender as TextBox).Name.ToString().ToUpper();
 
-            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && eString.Contains("AREACODE") || eString.Contains("BLK") )
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && (eString.Contains("AREACODE") || eString.Contains("BLK")) )
             {
                 e.Handled = true;
                 MessageBox.Show("Please enter only numbers for " + eString);
@@ -1410,6 +1424,15 @@ namespace BlockOffsetComputation
                 {
                 }
             }
+        }
+
+        // true when i numbers one of the loaded block's points; else says which numbers do
+        bool IsBlockPoint(int i, string szDirection)
+        {
+            if (i >= 1 && i <= m_listXY.Count)
+                return true;
+            MessageBox.Show(szDirection + " Point must be from 1 to " + m_listXY.Count.ToString());
+            return false;
         }
 
         bool ComputeOffsetByAreaBlkExt()
@@ -1474,6 +1497,8 @@ namespace BlockOffsetComputation
                     if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_POINT)
                     {
                         int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
+                        if (!IsBlockPoint(i, "North-South"))
+                            return bReady;
                         fYvalue = m_listXY[i - 1].Y + dNSOffest;
                     }
                     else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_SL || m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_MINY)  // that is N Offset From south line
@@ -1485,6 +1510,8 @@ namespace BlockOffsetComputation
                     if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_POINT)
                     {
                         int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
+                        if (!IsBlockPoint(i, "North-South"))
+                            return bReady;
                         fYvalue = m_listXY[i - 1].Y - dNSOffest;
                     }
                     else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_NL || m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_MAXY)  // That is S Offset From North line
@@ -1507,6 +1534,8 @@ namespace BlockOffsetComputation
                     if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_POINT)
                     {
                         int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
+                        if (!IsBlockPoint(i, "East-West"))
+                            return bReady;
                         fXvalue = m_listXY[i - 1].X + dEWOffest;
                     }
                     else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_WL || m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_MINX) // That is E Offset From West line
@@ -1518,6 +1547,8 @@ namespace BlockOffsetComputation
                     if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_POINT)
                     {
                         int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
+                        if (!IsBlockPoint(i, "East-West"))
+                            return bReady;
                         fXvalue = m_listXY[i - 1].X - dEWOffest;
                     }
                     else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_EL || m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_MAXX)  // that is W offset from east line
@@ -1601,6 +1632,8 @@ namespace BlockOffsetComputation
                     if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_POINT)
                     {
                         int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
+                        if (!IsBlockPoint(i, "North-South"))
+                            return bReady;
                         NS_offset = YValue - m_listXY[i - 1].Y;
                     }
                     else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_SL || m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_MINY)  // that is N Offset From south line
@@ -1612,6 +1645,8 @@ namespace BlockOffsetComputation
                     if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_POINT)
                     {
                         int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
+                        if (!IsBlockPoint(i, "North-South"))
+                            return bReady;
                         NS_offset = m_listXY[i - 1].Y - YValue;
                     }
                     else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_NL || m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_MAXY)  // That is S Offset From North line
@@ -1635,6 +1670,8 @@ namespace BlockOffsetComputation
                     if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_POINT)
                     {
                         int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
+                        if (!IsBlockPoint(i, "East-West"))
+                            return bReady;
                         EW_offset = XValue - m_listXY[i - 1].X;
                     }
                     else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_WL || m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_MINX) // That is E Offset From West line
@@ -1646,6 +1683,8 @@ namespace BlockOffsetComputation
                     if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_POINT)
                     {
                         int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
+                        if (!IsBlockPoint(i, "East-West"))
+                            return bReady;
                         EW_offset = m_listXY[i - 1].X - XValue;
                     }
                     else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_EL || m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_MAXX)  // that is W offset from east line
@@ -1689,7 +1728,7 @@ namespace BlockOffsetComputation
                 return Found;
             }
             tb_Areacode.Text = lbd.Areacode;
-            m_UnixLib.LLdrv(dLat, dLon, ref X, ref Y, m_iZone, 0);
+            m_UnixLib.LLdrv(dLat, dLon, ref X, ref Y, lbd.Zone, 0);
             if (m_eEnterMode == E_ENTER_METHOD.eByLatLon)
             {
                 tb_X.Text = X.ToString("#0.00");
