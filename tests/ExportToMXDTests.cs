@@ -82,6 +82,30 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void CreateMXDFile_GroupsConcessionsAndPlansApart()
+        {
+            string shapes = Path.Combine(m_mxdFiles, "Shapefiles_GOM_LEASE_MAP1");
+            foreach (string ext in new[] { ".shp", ".shx", ".dbf" })
+                foreach (string name in new[] { "concessionArea", "planArea" })
+                    File.Copy(Path.Combine(shapes, "Leases" + ext), Path.Combine(shapes, name + ext));
+            using (var boxes = new MessageBoxes())
+                Assert.True(new EgMxdConverter().CreateMXDFile(true, false));
+            string mxd = File.ReadAllText(Path.Combine(m_mxdFiles, "GOM_LEASE_MAP1.mxd"));
+            Assert.Contains("Group layer concession_Layer", mxd);
+            Assert.Contains("Group layer plan_Layer", mxd);
+        }
+
+        [Fact]
+        public void PetroleumSymbol_SharesMarkersBetweenWellTypes()
+        {
+            var symbols = new EgPetroleumSymbol();
+            symbols.LoadPetroleumSymbol(new RgbColorClass());
+            foreach (string type in new[] { "UNDT", "VCW", "WSW" })
+                Assert.Same(symbols.GetSymbol("KIL"), symbols.GetSymbol(type));
+            Assert.NotSame(symbols.GetSymbol("UNKNOWN"), symbols.GetSymbol("KIL"));
+        }
+
+        [Fact]
         public void CreateMXDFile_StopsWithoutMapParam()
         {
             File.Delete(Path.Combine(m_mxdFiles, "map_param.txt"));

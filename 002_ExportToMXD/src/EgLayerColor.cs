@@ -134,6 +134,8 @@ namespace ExportToMXD
 
                         char[] delimiterChars = { ' ' };
                         string[] words = line.Split(delimiterChars);
+                        if (words.Length < 4)
+                            continue;
 
                         string strKey = words[0];
                         if (!m_dicLayerColor.ContainsKey(strKey))
@@ -278,7 +280,7 @@ namespace ExportToMXD
             colorTable = System.IO.File.OpenText(strFilePath); // Open file for reading
 
             string Record = colorTable.ReadLine();
-            while (Record[0] == '#')
+            while (Record != null && Record.StartsWith("#"))
             {
                 Record = colorTable.ReadLine();
             }
@@ -291,7 +293,7 @@ namespace ExportToMXD
                 {
                     System.Windows.Forms.MessageBox.Show("Internal Error");
                     colorTable.Close();    // Close the stream.
-                    break;
+                    return (false);
                 }
 
                 EgRGB rgb = new EgRGB();

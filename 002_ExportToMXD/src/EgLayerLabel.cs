@@ -171,7 +171,7 @@ namespace ExportToMXD
             if( annoProps != null )
             {
                 annoLProps.Add(annoProps);
-                geoFLyr.DisplayAnnotation = true;
+                geoFLyr.DisplayAnnotation = bDisplayAnno;
             }
         }
 

@@ -588,11 +588,11 @@ namespace ExportToMXD
                         }
                         else if (file.Name.Contains("plan"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eCONCESSIONS;
+                            pLayer = EgMxdCommon.E_EG_LAYER.ePLANS;
 
                             if (file.Name.Contains("planaSite"))
                             {
-                                pLayer = EgMxdCommon.E_EG_LAYER.eCONCESSIONS;
+                                pLayer = EgMxdCommon.E_EG_LAYER.ePLANS;
                             }
                             else
                             {
@@ -1575,7 +1575,7 @@ namespace ExportToMXD
         }
         #region Copy Folder to IGIS
 
-        private void CopyShapeFolderToIGIS()
+        private bool CopyShapeFolderToIGIS()
         {
             try
             {
@@ -1593,7 +1593,7 @@ namespace ExportToMXD
                 if (bIGISPresent == false)
                 {
                     MessageBox.Show("IGIS is not installed in this system", "Copy Folder To IGIS");
-                    return;
+                    return true;
                 }
 
                 string strIGISPath = EgUtRegistry.S_GetRegistry(EgUtRegistry.WorkPathIGIS, EgUtRegistry.WorkKey, true);
@@ -1646,7 +1646,9 @@ namespace ExportToMXD
             catch (Exception ex)
             {
                 MessageBox.Show("CopyShapeFolderToIGIS-" + ex.Message);
+                return false;
             }
+            return true;
         }
         #endregion
 
@@ -1676,7 +1678,8 @@ namespace ExportToMXD
 
                 if (bCopyToIGISfolder)
                 {
-                    CopyShapeFolderToIGIS();
+                    if (!CopyShapeFolderToIGIS())
+                        return false;
                 }
             }
             catch (Exception)
@@ -1912,6 +1915,7 @@ namespace ExportToMXD
             catch (Exception e)
             {
                 MessageBox.Show("CopyDirectory-" + e.Message);
+                throw;
             }
         }
 
@@ -1925,9 +1929,9 @@ namespace ExportToMXD
             info.Arguments = string.Format(strEnd, source, destination);
             var process = Process.Start(info);
 
-            process.WaitForExit();
-
             var result = process.StandardOutput.ReadToEnd();
+
+            process.WaitForExit();
 
             if (process.ExitCode != 0)
             {

@@ -202,6 +202,9 @@ namespace ExportToMXD
                                 else if (pStyleGalleryItem.ID == 161)
                                 {
                                     m_dicPetroSymbol.Add("KIL", markerSymbol);
+                                    m_dicPetroSymbol.Add("UNDT", markerSymbol);
+                                    m_dicPetroSymbol.Add("VCW", markerSymbol);
+                                    m_dicPetroSymbol.Add("WSW", markerSymbol);
                                 }
                                 else if (pStyleGalleryItem.ID == 6)
                                 {
@@ -249,12 +252,6 @@ namespace ExportToMXD
                                 else if (pStyleGalleryItem.ID == 28)
                                 {
                                     m_dicPetroSymbol.Add("SWDW", markerSymbol);
-                                }
-                                else if (pStyleGalleryItem.ID == 161)
-                                {
-                                    m_dicPetroSymbol.Add("UNDT", markerSymbol);
-                                    m_dicPetroSymbol.Add("VCW", markerSymbol);
-                                    m_dicPetroSymbol.Add("WSW", markerSymbol);
                                 }
                                 else if (pStyleGalleryItem.ID == 33)
                                 {
