@@ -132,6 +132,7 @@ namespace Backend.Tests
             MessageBoxes.Field<ComboBox>(m_form, "comboBoxDS").SelectedItem = "T6CHECK";
             Assert.Empty(Run(m_form, "earlier.oosa", "rb_choiceAL"));
             Assert.Equal("B001", Value("select WELL_NUMBER from T6CHECK_WELL_HDR where WELL_ID = '177104000200'"));
+            DBMgrOracleTests.Sql(m_db, "insert into T6CHECK_WEH_DRLG (REFNUM, REC_SEQ, SCOUT_DATE, REMARK) values (1, 9, '2023-12-01', '[EG_CORR] SPUD DATE')");
 
             Assert.Empty(Run(m_form, "wells.oosa", "rb_choiceQC"));
             Assert.Equal(1L, Convert.ToInt64(Value("select count(*) from T6CHECK_WELL_HDR")));
@@ -150,16 +151,26 @@ namespace Backend.Tests
             Assert.Empty(Run(m_form, null, "rb_choiceAL"));
             Assert.Equal("B003", Value("select WELL_NUMBER from T6CHECK_WELL_HDR where WELL_ID = '177104000200'"));
             Assert.Equal(3L, Convert.ToInt64(Value("select count(*) from T6CHECK_WELL_HDR")));
+            // EG's correction, older than both drilling records of 177104000200, goes back in once
+            Assert.Equal(1L, Convert.ToInt64(Value("select count(*) from T6CHECK_WEH_DRLG where REMARK like '[EG_CORR]%'")));
             Assert.Equal("177104000300", Value("select WELL_ID from T6_WELL_HDR"));
             // REFNUM: a well already there keeps its own, a new one gets MAX(REFNUM) + 1 of <DS>CHECK, and <DS> takes it over
             Assert.Equal("1 2 3 3", string.Join(" ", new[] { "T6CHECK_WELL_HDR where WELL_ID = '177104000200'", "T6CHECK_WELL_HDR where WELL_ID = '177104000100'",
                                                             "T6CHECK_WEH_HDR where WELL_ID = '177104000300'", "T6_WEH_DRLG group by REFNUM" }
                                                      .Select(from => Value("select max(REFNUM) from " + from))));
-            // the approved new well's drilling rows (the long remark in two) lie under its own REFNUM in both tables
-            Assert.Equal("3 3", string.Join(" ", new[] { "T6CHECK", "T6" }.Select(ds => Value("select count(*) from " + ds + "_WEH_DRLG d join " + ds +
-                                                                 "_WEH_HDR h on h.REFNUM = d.REFNUM where h.WELL_ID = '177104000300'"))));
+            // the approved new well's drilling, location and casing/completion rows (each long remark in two) lie under its own REFNUM in both tables
+            Assert.Equal("3 3 3 3 3 3", string.Join(" ", new[] { "T6CHECK", "T6" }.SelectMany(ds => new[] { "DRLG", "SPBHLOC", "CASCOMP" }.Select(table =>
+                Value("select count(*) from " + ds + "_WEH_" + table + " d join " + ds + "_WEH_HDR h on h.REFNUM = d.REFNUM where h.WELL_ID = '177104000300'")))));
             Assert.Equal(new[] { "1", "1", "1", "0" }, new[] { "tb_TotalComplete", "tb_TotalActive", "tb_TotalNew", "tb_TotalSuspend" }
                                                         .Select(name => MessageBoxes.Field<TextBox>(m_form, name).Text));
+
+            // a complete well that T6 numbers apart from T6CHECK: loaded again, all its T6 rows lie under T6's REFNUM
+            foreach (string strPrefix in new OOSA_IO().GetDSPrefix(CommonType.LoadType.UPDATE_SCOUT))
+                DBMgrOracleTests.Sql(m_db, "update T6_" + strPrefix + " set REFNUM = 9 where REFNUM = 3");
+            Assert.Empty(Run(m_form, "wells.oosa", "rb_choiceAL"));
+            Assert.Equal("1 3 3 1 1 3 1 1 1", string.Join(" ", new[] { "WEH_MAINT", "WEH_DRLG", "WEH_SPBHLOC", "WEH_ABHLOC", "WEH_CASE_INFO", "WEH_CASCOMP",
+                                                                          "WEH_COMP_INFO", "WELL_LOC", "WELL_OFFSHORE" }.Select(table =>
+                Value("select count(*) from T6_" + table + " where REFNUM = 9"))));
         }
 
         [Fact]

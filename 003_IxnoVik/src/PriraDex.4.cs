@@ -576,7 +576,7 @@ namespace IxnoVik
                         string szSQL = "insert into " + m_ScoutCheckDataset + "_WEH_DRLG ";
                         szSQL += "(REFNUM, REC_SEQ, SCOUT_DATE, REMARK)";
                         szSQL += " values(";
-                        szSQL += m_weh_drlg[nIndex - 1].REFNUM + ",";
+                        szSQL += m_weh_hdr.REFNUM + ",";
                         szSQL += nSeq + ",";
                         szSQL += AddField(szSub[1], 5) + ",";
                         szSQL += AddField(szSub[2], 4);

@@ -294,7 +294,7 @@ namespace IxnoVik
 				   { nSeq=nSeq+1;  
 				     strRemark=commands[j];
                      strSQL = "insert into " + tableNameStr + " values("; // construct sql 
-                     strSQL += m_weh_cascomp[i].REFNUM + ",";
+                     strSQL += m_weh_hdr.REFNUM + ",";
                      strSQL += nSeq + ",";
                      strSQL += QuoteText(m_weh_cascomp[i].DATA_TYPE) + ",";
                      strSQL += AddField(strRemark,4);
@@ -565,7 +565,7 @@ namespace IxnoVik
                            strSQL = "insert into " + tableNameStr + " (";
                            strSQL += "REFNUM, REC_SEQ, LOC_TYPE, REMARK) ";
                            strSQL += " values("; // construct sql 
-                           strSQL += m_weh_spbhloc[i].REFNUM + ",";
+                           strSQL += m_weh_hdr.REFNUM + ",";
                            strSQL += nSeq + ",";
                            strSQL += QuoteText(m_weh_spbhloc[i].LOC_TYPE) + ",";
                            strSQL += AddField(strRemark, 4);

@@ -188,6 +188,7 @@ namespace IxnoVik
                     int IXcount = 1; string szRemarks = m_weh_drlg[k].REMARK;
                     int IRmks_Length = szRemarks.Length;
                     List<string> lisRemarksSplit = new List<string>();
+                    string szPrevDATE = szDATE;   // the corrections before it went in with the records before
                     szDATE = m_Utility.QC_StringToString(m_weh_drlg[k].SCOUT_DATE);
                     if (bValid)
                     {
@@ -195,7 +196,7 @@ namespace IxnoVik
                         {
                             string szSCOUT_DATE;
                             szSCOUT_DATE = m_Utility.QC_StringToString(drlg.SCOUT_DATE);
-                            if (szSCOUT_DATE.CompareTo(szDATE) < 0)
+                            if (szSCOUT_DATE.CompareTo(szDATE) < 0 && szSCOUT_DATE.CompareTo(szPrevDATE) >= 0)
                             {
                                 nSeq++;
                                 string sqlstring;
@@ -243,7 +244,7 @@ namespace IxnoVik
                     sqlString = "insert into " + tableName;
                     sqlString += "(REFNUM, REC_SEQ, SCOUT_DATE,ACTIVITY, PRESDEP, HOLE_IND, MUD_WT, REMARK)";
                     sqlString += " values(";
-                    sqlString += m_weh_drlg[k].REFNUM + ",";  //REFNUM
+                    sqlString += m_weh_hdr.REFNUM + ",";  //REFNUM
                     sqlString += nSeq + ",";
                     sqlString += AddField(m_weh_drlg[k].SCOUT_DATE, 5) + ",";
                     sqlString += AddField(m_weh_drlg[k].ACTIVITY, 4) + ",";
@@ -276,7 +277,7 @@ namespace IxnoVik
                             szRemarks = lisRemarksSplit[j];
                             sqlString2 += "(REFNUM, REC_SEQ, REMARK)";
                             sqlString2 += " values(";
-                            sqlString2 += m_weh_drlg[k].REFNUM + ",";  //REFNUM
+                            sqlString2 += m_weh_hdr.REFNUM + ",";  //REFNUM
                             sqlString2 += nSeq + ",";
                             sqlString2 += AddField(szRemarks, 4);
                             sqlString2 += ")";
@@ -300,7 +301,7 @@ namespace IxnoVik
                             sqlstring = "insert into " + tableName;
                             sqlstring += "(REFNUM, REC_SEQ, SCOUT_DATE,ACTIVITY, PRESDEP, HOLE_IND, MUD_WT, REMARK)";
                             sqlstring += " values(";
-                            sqlstring += m_weh_drlg[k].REFNUM + ",";  //REFNUM
+                            sqlstring += m_weh_hdr.REFNUM + ",";  //REFNUM
                             sqlstring += nSeq + ",";
                             sqlstring += AddField(drlg.SCOUT_DATE, 5) + ",";
                             sqlstring += AddField(drlg.ACTIVITY, 4) + ",";
