@@ -8,13 +8,13 @@ using System.Windows.Forms;
 namespace Backend.Tests
 {
     // A MessageBox waits for a click under Xvfb: this closes each one the code shows on the
-    // test's thread, answering as told, and keeps its text.
+    // test's thread, answering as told (in turn, the last answer for the rest), and keeps its text.
     public sealed class MessageBoxes : IDisposable
     {
         readonly Timer m_timer = new Timer { Interval = 50 };
         public readonly List<string> Texts = new List<string>();
 
-        public MessageBoxes(DialogResult answer = DialogResult.OK)
+        public MessageBoxes(params DialogResult[] answers)
         {
             m_timer.Tick += delegate
             {
@@ -23,7 +23,7 @@ namespace Backend.Tests
                     if (form.GetType().Name != "MessageBoxForm" || !form.Visible) continue;
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Texts.Add((string)text.GetValue(form));
-                    form.DialogResult = answer;
+                    form.DialogResult = answers.Length == 0 ? DialogResult.OK : answers[Math.Min(Texts.Count - 1, answers.Length - 1)];
                     break;
                 }
             };

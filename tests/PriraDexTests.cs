@@ -36,9 +36,9 @@ namespace Backend.Tests
         }
 
 
-        static List<string> CreateDataset(PriraDex form, string strName)
+        static List<string> CreateDataset(PriraDex form, string strName, params DialogResult[] answers)
         {
-            using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+            using (MessageBoxes boxes = new MessageBoxes(answers.Length > 0 ? answers : new[] { DialogResult.Yes }))
             {
                 MessageBoxes.Field<ComboBox>(form, "comboBoxDS").Text = strName;
                 MessageBoxes.Click(form, "buttonCreateDS_Click");
@@ -49,8 +49,8 @@ namespace Backend.Tests
         [Fact]
         public void StartUp_ListsTheCheckDatasets_AndNamesTheScoutPair()
         {
-            Assert.Equal(new[] { "Are you sure that you want to Create DS dataset T6", "The suffix CHECK will be added to your selected dataset for consistency",
-                                 "Are you sure that you want to Create DS dataset T6" }, CreateDataset(m_form, "t6"));
+            Assert.Equal(new[] { "Are you sure that you want to Create DS dataset T6", "The suffix CHECK will be added to your selected dataset for consistency" },
+                         CreateDataset(m_form, "t6"));
             foreach (string strPrefix in new OOSA_IO().GetDSPrefix(CommonType.LoadType.UPDATE_SCOUT))
             {
                 Assert.True(m_db.IsTableExisted("T6_" + strPrefix));
@@ -66,6 +66,15 @@ namespace Backend.Tests
             Assert.Equal("T6CHECK", MessageBoxes.Field<Label>(m_form, "la_ScoutCheck").Text);
 
             Assert.Equal(new[] { "Create DS dataset  is not allowed " }, CreateDataset(m_form, ""));
+
+            // recreating the pair asks again before the scout dataset (T6) goes: No keeps its wells, Yes empties it
+            DBMgrOracleTests.Sql(m_db, "insert into T6_WELL_HDR (REFNUM, WELL_ID) values (1, '177104000100')");
+            foreach (DialogResult answer in new[] { DialogResult.No, DialogResult.Yes })
+            {
+                Assert.Equal(new[] { "dataset T6CHECK", "dataset T6" }, CreateDataset(m_form, "T6CHECK", DialogResult.Yes, answer)
+                                                                          .Select(text => text.Substring(text.LastIndexOf("dataset"))));
+                Assert.Equal(answer == DialogResult.No ? 1L : 0L, Convert.ToInt64(Value("select count(*) from T6_WELL_HDR")));
+            }
         }
 
         [Fact]
@@ -171,6 +180,21 @@ namespace Backend.Tests
             Assert.Equal("1 3 3 1 1 3 1 1 1", string.Join(" ", new[] { "WEH_MAINT", "WEH_DRLG", "WEH_SPBHLOC", "WEH_ABHLOC", "WEH_CASE_INFO", "WEH_CASCOMP",
                                                                           "WEH_COMP_INFO", "WELL_LOC", "WELL_OFFSHORE" }.Select(table =>
                 Value("select count(*) from T6_" + table + " where REFNUM = 9"))));
+        }
+
+        [Fact]
+        public void QcOnly_OfAProposedBottomInABlockNotThere_ComputesItFromTheSurface()
+        {
+            CreateDataset(m_form, "t6");
+            m_form.Startup();
+            MessageBoxes.Field<ComboBox>(m_form, "comboBoxDS").SelectedItem = "T6CHECK";
+            string strFile = Path.Combine(Path.GetTempPath(), "proposed.oosa");
+            string[] lines = File.ReadAllLines(Path.Combine(Example, "wells.oosa"));
+            File.WriteAllLines(strFile, new[] { lines[5], lines[6].Replace("  190  ", "  999  ") });
+            Assert.Empty(Run(m_form, strFile, "rb_choiceQC"));
+            Assert.Equal(1m, MessageBoxes.Field<NumericUpDown>(m_form, "bu_UpdownForBottomQC").Maximum);
+            Assert.Equal(new[] { "999", "28.929142", "-91.206238" }, new[] { "tb_HDR_Compute_Bott_Blk", "tb_HDR_Compute_BottLat", "tb_HDR_Compute_BottLon" }
+                                                                   .Select(name => MessageBoxes.Field<TextBox>(m_form, name).Text));
         }
 
         [Fact]

@@ -370,29 +370,22 @@ namespace IxnoVik
                     }
                     else
                     {
-                        if (strTemp.Contains("REFNUM"))
-                        {
-                            m_QC_SPBH_File.LogMsg("REFNUM "+ m_weh_hdr.REFNUM, 0);
-                        }
-                        m_QC_SPBH_File.LogMsg("SEQ " + ePBHL.SEQ , 0);
-                        m_QC_SPBH_File.LogMsg("TYPE " + ePBHL.TYPE , 0);
-                        m_QC_SPBH_File.LogMsg("bFound " + ePBHL.bFound , 0);
-                        m_QC_SPBH_File.LogMsg("Area " + ePBHL.Area, 0);
-                        m_QC_SPBH_File.LogMsg("inputLat " + ePBHL.inputLat, 0);
-                        m_QC_SPBH_File.LogMsg("inputLong " + ePBHL.inputLong, 0);
-                        m_QC_SPBH_File.LogMsg("ComputeLat " + ePBHL.ComputeLat, 0);
-                        m_QC_SPBH_File.LogMsg("ComputeLon " + ePBHL.ComputeLon, 0);
-                        m_QC_SPBH_File.LogMsg("ComputeX " + ePBHL.ComputeX, 0);
-                        m_QC_SPBH_File.LogMsg("ComputeY " + ePBHL.ComputeY, 0);
-                        m_QC_SPBH_File.LogMsg("NSOffset " + ePBHL.NSOffset + " " + ePBHL.NSDir, 0);
-                        m_QC_SPBH_File.LogMsg("EWOffset " + ePBHL.EWOffset + " " + ePBHL.EWDir, 0);
-                        List<String> strRemarkList = new List<string>();
-                        m_Utility.SplitRemarks(ePBHL.Remark, 50, ref strRemarkList);
-                        foreach (String strRemark in strRemarkList)
-                        {
-                            m_QC_SPBH_File.LogMsg("Remark " + strRemark, 0);
-                        }
-                        m_QC_SPBH_File.LogMsg(" ", 0);
+                        // the lines OutputToFile_SPBH writes: a name, then its value(s)
+                        string[] strWords = strTemp.Split(' ');
+                        string strValue = strTemp.Length > strWords[0].Length ? strTemp.Substring(strWords[0].Length + 1) : "";
+                        if (strWords[0] == "SEQ") ePBHL.SEQ = m_Utility.GetIntegerFromString(strValue);
+                        if (strWords[0] == "TYPE") ePBHL.TYPE = strValue;
+                        if (strWords[0] == "bFound") ePBHL.bFound = strValue == true.ToString();
+                        if (strWords[0] == "Area") ePBHL.Area = strValue;
+                        if (strWords[0] == "inputLat") ePBHL.inputLat = m_Utility.GetDoubleFromString(strValue);
+                        if (strWords[0] == "inputLong") ePBHL.inputLong = m_Utility.GetDoubleFromString(strValue);
+                        if (strWords[0] == "ComputeLat") ePBHL.ComputeLat = m_Utility.GetDoubleFromString(strValue);
+                        if (strWords[0] == "ComputeLon") ePBHL.ComputeLon = m_Utility.GetDoubleFromString(strValue);
+                        if (strWords[0] == "ComputeX") ePBHL.ComputeX = m_Utility.GetDoubleFromString(strValue);
+                        if (strWords[0] == "ComputeY") ePBHL.ComputeY = m_Utility.GetDoubleFromString(strValue);
+                        if (strWords[0] == "NSOffset" && strWords.Length > 2) { ePBHL.NSOffset = m_Utility.GetIntegerFromString(strWords[1]); ePBHL.NSDir = strWords[2]; }
+                        if (strWords[0] == "EWOffset" && strWords.Length > 2) { ePBHL.EWOffset = m_Utility.GetIntegerFromString(strWords[1]); ePBHL.EWDir = strWords[2]; }
+                        if (strWords[0] == "Remark") ePBHL.Remark += strValue;
                     }
                 }
             }
@@ -431,9 +424,9 @@ namespace IxnoVik
             ePBHL1.inputX = m_Utility.GetDoubleFromString(tb_HDR_input_SurfX.Text);
             ePBHL1.inputY = m_Utility.GetDoubleFromString(tb_HDR_input_SurfY.Text);
             ePBHL1.NSoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Surf_NSOffset.Text);
-            ePBHL1.NSdir = tb_HDR_input_Surf_NSdir.Text[0];
+            ePBHL1.NSdir = m_Utility.GetCompassFromString(tb_HDR_input_Surf_NSdir.Text);
             ePBHL1.EWoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Surf_EWOffset.Text);
-            ePBHL1.EWdir = tb_HDR_input_Surf_EWdir.Text[0];
+            ePBHL1.EWdir = m_Utility.GetCompassFromString(tb_HDR_input_Surf_EWdir.Text);
             UpdateSurface_INPUT_Info(ePBHL1);
 
             EgDbUtility.BOTOM_QC_STRUCT ePBHL2 = new EgDbUtility.BOTOM_QC_STRUCT();
@@ -445,9 +438,9 @@ namespace IxnoVik
             ePBHL2.inputLat = m_Utility.GetDoubleFromString(tb_HDR_input_BottLat.Text);
             ePBHL2.inputLon = m_Utility.GetDoubleFromString(tb_HDR_input_BottLon.Text);
             ePBHL2.NSoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Bott_NSOffset.Text);
-            ePBHL2.NSdir = tb_HDR_input_Bott_NSdir.Text[0];
+            ePBHL2.NSdir = m_Utility.GetCompassFromString(tb_HDR_input_Bott_NSdir.Text);
             ePBHL2.EWoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Bott_EWOffset.Text);
-            ePBHL2.EWdir = tb_HDR_input_Bott_EWdir.Text[0];
+            ePBHL2.EWdir = m_Utility.GetCompassFromString(tb_HDR_input_Bott_EWdir.Text);
             UpdateBottom_INPUT_Info(ePBHL2);
 
             Update_HDRDetail_Input();
@@ -461,14 +454,14 @@ namespace IxnoVik
                 {
                     int nIndex = 0;
                     WEH_DRLG_INFO_STRUCT eDrlgInfo = new WEH_DRLG_INFO_STRUCT();
-                    eDrlgInfo.REFNUM = m_Utility.GetIntegerFromString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString()); // convert string to integer/float etc
-                    eDrlgInfo.REC_SEQ = m_Utility.GetIntegerFromString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
-                    eDrlgInfo.SCOUT_DATE = m_Utility.QC_StringToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString()); // convert null string to empty string etc.
-                    eDrlgInfo.ACTIVITY = m_Utility.QC_StringToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
-                    eDrlgInfo.PRESDEP = m_Utility.GetIntegerFromString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
-                    eDrlgInfo.HOLE_IND = m_Utility.QC_StringToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
-                    eDrlgInfo.MUD_WT = m_Utility.GetFloatFromString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
-                    eDrlgInfo.REMARK = m_Utility.QC_StringToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value.ToString());
+                    eDrlgInfo.REFNUM = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value)); // convert string to integer/float etc
+                    eDrlgInfo.REC_SEQ = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value));
+                    eDrlgInfo.SCOUT_DATE = m_Utility.QC_StringToString(Convert.ToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value)); // convert null string to empty string etc.
+                    eDrlgInfo.ACTIVITY = m_Utility.QC_StringToString(Convert.ToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value));
+                    eDrlgInfo.PRESDEP = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value));
+                    eDrlgInfo.HOLE_IND = m_Utility.QC_StringToString(Convert.ToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value));
+                    eDrlgInfo.MUD_WT = m_Utility.GetFloatFromString(Convert.ToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value));
+                    eDrlgInfo.REMARK = m_Utility.QC_StringToString(Convert.ToString(dataGridView_INPUT.Rows[i].Cells[nIndex++].Value));
                     myDrlgInfoList.Add(eDrlgInfo);
                 }
 

@@ -636,10 +636,32 @@ namespace IxnoVik
                                                m_nCurrProj, m_strUID, m_strPW, m_strServer);
 
 
-                     eStrComp.inputLat = Math.Round(dLat, 6);
-                     eStrComp.inputLon = Math.Round(dLon, 6);
-                     eStrComp.inputX = Math.Round(dX, 2);
-                     eStrComp.inputY = Math.Round(dY, 2);
+                     if (nCoordFlag == 0) // if no exception.
+                     {
+                        eStrComp.inputLat = Math.Round(dLat, 6);
+                        eStrComp.inputLon = Math.Round(dLon, 6);
+                        eStrComp.inputX = Math.Round(dX, 2);
+                        eStrComp.inputY = Math.Round(dY, 2);
+                     }
+                     else
+                     {
+                        double xX = m_well_loc.SURF_X27;
+                        double xY = m_well_loc.SURF_Y27;
+
+                        float xyLat = 0;
+                        float xyLon = 0;
+
+                        if(chEWdir == 'E') xX += nEWtemp;
+                        if(chEWdir == 'W') xX -= nEWtemp;
+                        if(chNSdir == 'N') xY += nNStemp;
+                        if(chNSdir == 'S') xY -= nNStemp;
+                        m_EgLibWell.XYDRV_OOSA(ref xyLat, ref xyLon, xX, xY, m_nCurrProj, 0);
+                        eStrComp.inputLat = Math.Round((float)(xyLat), 6);
+                        eStrComp.inputLon = Math.Round((float)(xyLon), 6);
+
+                        eStrComp.inputX = Math.Round(xX, 2);
+                        eStrComp.inputY = Math.Round(xY, 2);
+                     }
 
                      eStrComp.type = 'C';
                      PopulateBottom_Info(eStrComp);
@@ -706,7 +728,7 @@ namespace IxnoVik
 
 
          bu_UpdownForBottomQC.Minimum = (decimal)1.0;
-         bu_UpdownForBottomQC.Maximum = (decimal)(mylist.Count / 3);
+         bu_UpdownForBottomQC.Maximum = (decimal)(mylist.Count / 2);
          bu_UpdownForBottomQC.Value = bu_UpdownForBottomQC.Maximum;
 
 

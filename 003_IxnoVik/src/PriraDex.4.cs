@@ -170,7 +170,7 @@ namespace IxnoVik
         public void QC_HeaderInfo()
         {
             //Update main window for API#
-            int nIndex = m_APIsInQC.BinarySearch(m_CurrAPI);
+            int nIndex = m_APIsInQC.IndexOf(m_CurrAPI);
             if (nIndex < 0) m_APIsInQC.Add(m_CurrAPI);
 
             if (comBo_WellIDs.FindString(m_CurrAPI) < 0) comBo_WellIDs.Items.Add(m_CurrAPI);

@@ -43,7 +43,8 @@ namespace IxnoVik
             dataGridView_WEH.Rows.Add("PLUG");
 
             List<WEH_HDR_STRUCT> wehOutputList = new List<WEH_HDR_STRUCT>();
-            myWEH_HDRInQCDicList.TryGetValue(szAPI, out wehOutputList);
+            if (!myWEH_HDRInQCDicList.TryGetValue(szAPI, out wehOutputList))
+                return;
 
             int iWell = wehOutputList.Count;
             if (iWell < 1)
@@ -116,30 +117,30 @@ namespace IxnoVik
             WEH_HDR_STRUCT inputStruct = new WEH_HDR_STRUCT();
 
             int iRow = 0;
-            inputStruct.REFNUM = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.WELL_ID = dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString();
-            inputStruct.SEQNUM = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.WELLKEY = dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString();
-            inputStruct.FIELD_DESC = dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString();
-            inputStruct.PERMIT_NUM = dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString();
-            inputStruct.TD_DATE = dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString();
-            inputStruct.SUSP_DATE = dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString();
-            inputStruct.PROP_TVD = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.ATD_OH = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.ATD_ST1 = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.ATD_ST2 = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.ATD_ST3 = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.ATD_ST4 = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.ATD_ST5 = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.ATD_ST6 = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.PLGBK_TD = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.PROP_MD = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.DEEPEST_MD = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.PRES_ATD = m_Utility.GetIntegerFromString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.HORIZONTAL = m_Utility.QC_StringToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.SUBSALT = m_Utility.QC_StringToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.EXPLORATRY = m_Utility.QC_StringToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
-            inputStruct.PLUG = m_Utility.QC_StringToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value.ToString());
+            inputStruct.REFNUM = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.WELL_ID = Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value);
+            inputStruct.SEQNUM = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.WELLKEY = Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value);
+            inputStruct.FIELD_DESC = Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value);
+            inputStruct.PERMIT_NUM = Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value);
+            inputStruct.TD_DATE = Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value);
+            inputStruct.SUSP_DATE = Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value);
+            inputStruct.PROP_TVD = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.ATD_OH = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.ATD_ST1 = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.ATD_ST2 = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.ATD_ST3 = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.ATD_ST4 = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.ATD_ST5 = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.ATD_ST6 = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.PLGBK_TD = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.PROP_MD = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.DEEPEST_MD = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.PRES_ATD = m_Utility.GetIntegerFromString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.HORIZONTAL = m_Utility.QC_StringToString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.SUBSALT = m_Utility.QC_StringToString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.EXPLORATRY = m_Utility.QC_StringToString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
+            inputStruct.PLUG = m_Utility.QC_StringToString(Convert.ToString(dataGridView_WEH.Rows[iRow++].Cells[1].Value));
             inputStruct.Type = 'I';
 
             Retrieve_HDRDetail_Input(m_CurrAPI);
@@ -151,7 +152,7 @@ namespace IxnoVik
                 List<WEH_HDR_STRUCT> newList = new List<WEH_HDR_STRUCT>();
                 newList.Add(inputStruct);
 
-                if (tmpStructs.Count > 1)
+                if (tmpStructs.Count > 0)
                 {
                     foreach (WEH_HDR_STRUCT eStruct in tmpStructs)
                     {
@@ -182,7 +183,8 @@ namespace IxnoVik
         public void RetrieveHDRDetailInfo(string szAPI)
         {
             List<WEH_HDR_STRUCT> tmpStructs = new List<WEH_HDR_STRUCT>();
-            myWEH_HDRInQCDicList.TryGetValue(szAPI, out tmpStructs);
+            if (!myWEH_HDRInQCDicList.TryGetValue(szAPI, out tmpStructs))
+                return;
             if (tmpStructs.Count < 1)
                 return;
 

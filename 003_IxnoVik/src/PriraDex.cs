@@ -96,6 +96,7 @@ namespace IxnoVik
 
         public void PriraDex_FormClosed(object sender, FormClosedEventArgs e)
         {
+            m_bCancel = true;
             if (thOOSA != null)
             {
                 if (thOOSA.IsAlive)
@@ -104,11 +105,11 @@ namespace IxnoVik
                     while (thOOSA.IsAlive)
                     {
                         thOOSA.Interrupt();
+                        thOOSA.Join(100);
                     }
                     thOOSA.Abort();
                 }
             }
-            m_bCancel = true;
         }
        
         public void buLogin_Click(object sender, EventArgs e)
@@ -210,7 +211,7 @@ namespace IxnoVik
             
 
             m_listPrefix_Reverse = new List<string>();
-            m_listPrefix_Reverse = m_listPrefix;
+            if (m_listPrefix != null) m_listPrefix_Reverse.AddRange(m_listPrefix);
             m_listPrefix_Reverse.Reverse();
             return bFoundDS;
         }
@@ -264,9 +265,6 @@ namespace IxnoVik
             m_dbOracle.DropOOSADataset(m_ScoutCheckDataset, listDsPreFix);
             bool bResult = m_dbOracle.Create_OOSA_Dataset(m_ScoutCheckDataset);
 
-            m_dbOracle.DropOOSADataset(m_ScoutDataset, listDsPreFix);
-            bResult = m_dbOracle.Create_OOSA_Dataset(m_ScoutDataset);
-
 
             bool bExisted = m_dbOracle.IsTableExisted(m_ScoutDataset + "_WELL_HDR");
             if (bExisted)
@@ -274,12 +272,14 @@ namespace IxnoVik
                 strMsg = "Are you sure that you want to " + strAction + " dataset " + m_ScoutDataset.ToUpper();
                 response = MessageBox.Show(strMsg, "Create Dataset",
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (response == DialogResult.No)
+                if (response == DialogResult.Yes)
                 {
                     m_dbOracle.DropOOSADataset(m_ScoutDataset, listDsPreFix);
                     bResult = m_dbOracle.Create_OOSA_Dataset(m_ScoutDataset);
                 }
             }
+            else
+                bResult = m_dbOracle.Create_OOSA_Dataset(m_ScoutDataset);
 
             m_bFreshTable = bResult;
 

@@ -78,8 +78,9 @@ namespace IxnoVik
             if (LenOfBuff < 12)
             {
                 buffs = buffs.PadRight(12-LenOfBuff,'0');
-                WellID = buffs;
             }
+            WellID = buffs;
+            bis = true;
             return bis;
         }
 
