@@ -166,12 +166,22 @@ namespace Backend.Tests
                 " T8P-2               2001 28160000N091210000W 1984000  125000  24095124090000",
                 " T8P-1               1002 28153112N091204475W 1985532  123556  25195123140538",
                 " T8P-3               3001 28153012N091204575W 1985432  123456  25095123140533",
-                " T8P-3               3002 28153112N091204575W 1985432  123556  25195123140538" });
+                " T8P-3               3002 28153112N091204575W 1985432  123556  25195123140538", "" });
             Form2dImport form = Form2d("T8I");
             MessageBoxes.Field<RichTextBox>(form, "richTextFileBrowser").Text = strFile;
             MessageBoxes.Field<ComboBox>(form, "comboBoxFileFormat").Text = "SEGP1 ASCII Format";
-            using (new MessageBoxes())
-                MessageBoxes.Click(form, "buttonImport2dFile_Click");
+            // on a machine that writes decimals with a comma
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (new MessageBoxes())
+                    MessageBoxes.Click(form, "buttonImport2dFile_Click");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
             File.Delete(strFile);
 
             Assert.Equal("-28.258367|91.346028", Rows("select round(lat, 6), round(lon, 6) from intellex.t8i_pts where point_num = 1001"));

@@ -68,7 +68,8 @@ namespace Backend.Tests
             else
                 m_key.SetValue(EgUtRegistry.WorkKey, m_oldWork);
             Sql(m_db, "drop table if exists intellex.t9wt_well_hdr; drop table if exists intellex.t9dirt_wdir_hdr; drop table if exists intellex.t9dirt_wdir_surv; " +
-                      "drop sequence if exists intellex.t9dirt_wdir_hdr_seq; drop sequence if exists intellex.t9dirt_wdir_surv_seq");
+                      "drop sequence if exists intellex.t9dirt_wdir_hdr_seq; drop sequence if exists intellex.t9dirt_wdir_surv_seq; drop table if exists intellex.t9dir_wdir_hdr; " +
+                      "drop table if exists intellex.t9dir_wdir_surv; drop sequence if exists intellex.t9dir_wdir_hdr_seq; drop sequence if exists intellex.t9dir_wdir_surv_seq");
             m_db.M_oraConnection.Close();
         }
 
@@ -162,6 +163,15 @@ namespace Backend.Tests
                 MessageBoxes.Click(form, "button_LDS_Load_Click");
             Assert.Equal("7|177094123400", Scalar(m_db, strHeader));
             Assert.Equal("0|0|0|0.0000|0.0000|0.0000 500|1.25|45|499.9603|3.8565|3.8565 1000|3.5|47.5|999.4988|18.9673|18.0257 1500|6|50|1497.7426|50.2430|45.1383", Scalar(m_db, strSurvey));
+
+            // a new name that begins another dataset's name is a new dataset
+            MessageBoxes.Field<RadioButton>(form, "radioButton_LDS_ND").Checked = true;
+            MessageBoxes.Field<TextBox>(form, "textBox_DWF_NewDataset").Text = "T9DIR";
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                MessageBoxes.Click(form, "button_LDS_Load_Click");
+                Assert.Equal(new[] { "Loaded 1 surveys and 4 stations into directional dataset T9DIR." }, boxes.Texts);
+            }
         }
 
         [Fact]
@@ -178,6 +188,12 @@ namespace Backend.Tests
                 Assert.Equal(3, form.M_nLineCounter);
                 Assert.True(form.M_bComputeSurvey && form.checkBox_CompSurv.Checked);
                 Assert.Equal(File.ReadAllLines(Path.Combine(s_examples, "userdefined.txt"))[2], MessageBoxes.Field<RichTextBox>(form, "richTextBoxSampleRecord").Text);
+                Assert.Equal(new[] { "WELL_ID" }, MessageBoxes.Field<ListBox>(form, "listBoxAvailCols").Items.Cast<string>());
+
+                // WELL_ID mapped, then the descriptor (which lacks it) read again: WELL_ID can be mapped again
+                Map(form, "WELL_ID", 0, 6, "STRING");
+                MessageBoxes.Field<TextBox>(form, "textBox_DescriptorFile").Text = Path.Combine(s_examples, "descriptor.txt");
+                MessageBoxes.Click(form, "buttonLoadDescFile_Click");
                 Assert.Equal(new[] { "WELL_ID" }, MessageBoxes.Field<ListBox>(form, "listBoxAvailCols").Items.Cast<string>());
             }
         }

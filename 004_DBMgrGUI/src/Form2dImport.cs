@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -163,6 +164,8 @@ namespace DBMgrGUI
 
             while ((sInput = sr.ReadLine()) != null)
             {
+                if (sInput.Trim().Length == 0)
+                    continue;
                 strType = sInput.Substring(0, 1);
                 if (!strType.Contains("H"))
                 {
@@ -265,7 +268,7 @@ namespace DBMgrGUI
                     iListLatMin.Add(iLatMin);
 
                     strValueRead = sInput.Substring(30, 4);
-                    Double.TryParse(strValueRead, out dLatSec);
+                    Double.TryParse(strValueRead, NumberStyles.Float, CultureInfo.InvariantCulture, out dLatSec);
 
                     if (strValueRead.Contains(".") == false)
                     {
@@ -286,7 +289,7 @@ namespace DBMgrGUI
                     iListLonMin.Add(iLonMin);
 
                     strValueRead = sInput.Substring(40, 4);
-                    Double.TryParse(strValueRead, out dLonSec);
+                    Double.TryParse(strValueRead, NumberStyles.Float, CultureInfo.InvariantCulture, out dLonSec);
 
                     if (strValueRead.Contains(".") == false)
                     {
@@ -446,6 +449,8 @@ namespace DBMgrGUI
 
             while ((sInput = sr.ReadLine()) != null)
             {
+                if (sInput.Trim().Length == 0)
+                    continue;
                 strType = sInput.Substring(0, 1);
                 if (!strType.Contains("H"))
                 {
@@ -549,7 +554,7 @@ namespace DBMgrGUI
 
                     strValueRead = sInput.Substring(30, 4);
 
-                    Double.TryParse(strValueRead, out dLatSec);
+                    Double.TryParse(strValueRead, NumberStyles.Float, CultureInfo.InvariantCulture, out dLatSec);
 
                     if (strValueRead.Contains(".") == false)
                     {
@@ -571,7 +576,7 @@ namespace DBMgrGUI
                     iListLonMin.Add(iLonMin);
 
                     strValueRead = sInput.Substring(40, 4);
-                    Double.TryParse(strValueRead, out dLonSec);
+                    Double.TryParse(strValueRead, NumberStyles.Float, CultureInfo.InvariantCulture, out dLonSec);
 
                     if (strValueRead.Contains(".") == false)
                     {
@@ -720,10 +725,12 @@ namespace DBMgrGUI
 
             while ((sInput = sr.ReadLine()) != null)
             {
+                    if (sInput.Length < 43)
+                        continue;   // no room for the seconds of a point's lat/lon
                     strValueRead = sInput.Substring(29, 4);
-                    bParsed = Double.TryParse(strValueRead, out dLatSec);
+                    bParsed = Double.TryParse(strValueRead, NumberStyles.Float, CultureInfo.InvariantCulture, out dLatSec);
                     strValueRead = sInput.Substring(39,4);
-                    bParsed = (Double.TryParse(strValueRead, out dLonSec) || bParsed); 
+                    bParsed = (Double.TryParse(strValueRead, NumberStyles.Float, CultureInfo.InvariantCulture, out dLonSec) || bParsed); 
            
                     if (bParsed == true)
                     {
@@ -823,7 +830,7 @@ namespace DBMgrGUI
 
                         strValueRead = sInput.Substring(29, 4);
 
-                        Double.TryParse(strValueRead, out dLatSec);
+                        Double.TryParse(strValueRead, NumberStyles.Float, CultureInfo.InvariantCulture, out dLatSec);
                         dListLatSec.Add(dLatSec);
 
                         strHemisphereNS = sInput.Substring(33, 1);
@@ -839,7 +846,7 @@ namespace DBMgrGUI
 
                         strValueRead = sInput.Substring(39, 4);
 
-                        Double.TryParse(strValueRead, out dLonSec);
+                        Double.TryParse(strValueRead, NumberStyles.Float, CultureInfo.InvariantCulture, out dLonSec);
                         dListLonSec.Add(dLonSec);
 
                         double dLat = 0;
@@ -1126,9 +1133,9 @@ namespace DBMgrGUI
                                                 + strListRefnum[i] + ",'" + EscapeSqlLiteral(strListLineName[i]) + "',"
                                                 + iListVersion[i] + "," + iListShotNum[0]
                                                 + "," + iListShotNum[iListShotNum.Count - 1] + "," + iListShotNum.Count
-                                                + "," + dMaxLat.ToString() + "," + dMinLat.ToString() + "," + dMaxLon.ToString()
-                                                + "," + dMinLon.ToString() + "," + iPosShotInc + "," + iNegShotInc
-                                                + "," + iPosFF + "," + iNegFF + "," + dDirection.ToString()
+                                                + "," + dMaxLat.ToString(CultureInfo.InvariantCulture) + "," + dMinLat.ToString(CultureInfo.InvariantCulture) + "," + dMaxLon.ToString(CultureInfo.InvariantCulture)
+                                                + "," + dMinLon.ToString(CultureInfo.InvariantCulture) + "," + iPosShotInc + "," + iNegShotInc
+                                                + "," + iPosFF + "," + iNegFF + "," + dDirection.ToString(CultureInfo.InvariantCulture)
                                                 + ",'" + EscapeSqlLiteral(textBoxContractor.Text.Trim()) + "','" + EscapeSqlLiteral(textBoxID.Text.Trim())
                                                 + "','" + EscapeSqlLiteral(textBoxSortField1.Text.Trim()) + "','" + EscapeSqlLiteral(textBoxSortField2.Text.Trim())
                                                 + "','" + EscapeSqlLiteral(textBoxSortField3.Text.Trim())
@@ -1165,9 +1172,9 @@ namespace DBMgrGUI
                                                 + strListRefnum[i] + ",'" + EscapeSqlLiteral(strListLineName[i]) + "',"
                                                 + iListVersion[i] + "," + iListShotNum[0]
                                                 + "," + iListShotNum[iListShotNum.Count - 1] + "," + iListShotNum.Count
-                                                + "," + dMaxLat.ToString() + "," + dMinLat.ToString() + "," + dMaxLon.ToString()
-                                                + "," + dMinLon.ToString() + "," + iPosShotInc + "," + iNegShotInc
-                                                + "," + iPosFF + "," + iNegFF + "," + dDirection.ToString()+ "," + iYear + "," + iMonth
+                                                + "," + dMaxLat.ToString(CultureInfo.InvariantCulture) + "," + dMinLat.ToString(CultureInfo.InvariantCulture) + "," + dMaxLon.ToString(CultureInfo.InvariantCulture)
+                                                + "," + dMinLon.ToString(CultureInfo.InvariantCulture) + "," + iPosShotInc + "," + iNegShotInc
+                                                + "," + iPosFF + "," + iNegFF + "," + dDirection.ToString(CultureInfo.InvariantCulture)+ "," + iYear + "," + iMonth
                                                 + ",'" + EscapeSqlLiteral(textBoxContractor.Text.Trim()) + "','" + EscapeSqlLiteral(textBoxID.Text.Trim())
                                                 + "','" + EscapeSqlLiteral(textBoxSortField1.Text.Trim()) + "','" + EscapeSqlLiteral(textBoxSortField2.Text.Trim())
                                                 + "','" + EscapeSqlLiteral(textBoxSortField3.Text.Trim())
@@ -1201,8 +1208,8 @@ namespace DBMgrGUI
                 strValues = strValues + ",'" + EscapeSqlLiteral(strListReshootCode[i].ToString()) + "'";
 
                 strValues = strValues + ",'A'";
-                strValues = strValues + "," + dListLat[i].ToString();
-                strValues = strValues + "," + dListLon[i].ToString();
+                strValues = strValues + "," + dListLat[i].ToString(CultureInfo.InvariantCulture);
+                strValues = strValues + "," + dListLon[i].ToString(CultureInfo.InvariantCulture);
                 strValues = strValues + "," + iListWD[i].ToString() + ")";
 
                 bRetVal |= DbOracle.Insert2dRecordToTable(strValues);

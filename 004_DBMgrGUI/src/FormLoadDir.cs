@@ -133,6 +133,10 @@ namespace DBMgrGUI
                 checkBox_LDS_Overwrite.Enabled = true;
                 label_LDS_LN.Enabled = false;
                 textBox_DWF_NewDataset.Enabled = false;
+                // Re-applied because this branch enables both checkboxes, which would otherwise
+                // leave one enabled while the other is checked.
+                checkBox_LDS_Drop_CheckedChanged(null, null);
+                checkBox_LDS_Overwrite_CheckedChanged(null, null);
             }
             else
             {
@@ -146,10 +150,6 @@ namespace DBMgrGUI
 
             // The well ID is cleared on every format or mode change.
             textBox_LDS_WellID.Clear();
-            // Re-applied because the existing-dataset branch enables both checkboxes, which would
-            // otherwise leave one enabled while the other is checked.
-            checkBox_LDS_Drop_CheckedChanged(null, null);
-            checkBox_LDS_Overwrite_CheckedChanged(null, null);
         }
 
         private void radioButton_LDS_FE_CheckedChanged(object sender, EventArgs e)
@@ -174,16 +174,16 @@ namespace DBMgrGUI
             string predefine_folder = "";
 
             // The base folder comes from a WORK_DIR value under a machine-wide key, which
-            // CreateSubKey opens or creates. If the value is missing, predefine_folder stays empty
+            // OpenSubKey opens for reading. If it or the value is missing, predefine_folder stays empty
             // and the paths below begin with a backslash, that is, relative to the current drive
             // root.
             Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine;
-            key = key.CreateSubKey(@"SOFTWARE\ENERGY GRAPHICS\INTELLEX");
+            key = key.OpenSubKey(@"SOFTWARE\ENERGY GRAPHICS\INTELLEX");
             if (key != null && key.GetValue("WORK_DIR") != null)
             {
                 predefine_folder = key.GetValue("WORK_DIR").ToString();
-                if(predefine_folder == null) { key.Close(); }
             }
+            if(key != null) { key.Close(); }
             // Ensures the settings folder exists so the settings file can be created after a pick.
             if (!Directory.Exists(predefine_folder + "\\DbMgrGUI\\"))
             {
@@ -307,7 +307,7 @@ namespace DBMgrGUI
             {
                 // A name already in the directional list turns the request into a load to that
                 // existing dataset, and the typed name is still used as the target.
-                int nRes = comboBox_LDS_WD.FindString(textBox_DWF_NewDataset.Text);
+                int nRes = comboBox_LDS_WD.FindStringExact(textBox_DWF_NewDataset.Text);
                 if(nRes > -1)
                 {
                     string strMessage = "Dataset " + textBox_DWF_NewDataset.Text + " already exists. No new dataset created.";

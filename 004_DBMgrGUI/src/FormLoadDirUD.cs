@@ -742,6 +742,7 @@ namespace DBMgrGUI
                     richTextBoxSampleRecord.Text = readLine;
                     break;
                 }
+                myReader.Close();
             }
 
             // The Load button stays disabled until Browse picks a file, and both flags are reset
@@ -1226,6 +1227,7 @@ namespace DBMgrGUI
                 // The start line is saved in the descriptor, so moving it counts as an edit.
                 m_bDescEdited = true;
             }
+            myReader.Close();
 
             toolStripStatusColInfoLabel.Text = "Please use the first line of directional data record.";
         }
@@ -1253,6 +1255,7 @@ namespace DBMgrGUI
                 }
                 m_bDescEdited = true;
             }
+            myReader.Close();
 
             toolStripStatusColInfoLabel.Text = "Please use the first line of directional data record.";
         }
@@ -1447,15 +1450,15 @@ namespace DBMgrGUI
                 {
                     string strWorkDir = "";
                     // The working folder comes from a registry value under LocalMachine, and
-                    // CreateSubKey opens the key or creates it. If the value is absent, strWorkDir
+                    // OpenSubKey opens the key for reading. If it or the value is absent, strWorkDir
                     // stays empty and the paths below begin with a backslash.
                     Microsoft.Win32.RegistryKey theKey = Microsoft.Win32.Registry.LocalMachine;
-                    theKey = theKey.CreateSubKey("SOFTWARE\\ENERGY GRAPHICS\\INTELLEX");
+                    theKey = theKey.OpenSubKey("SOFTWARE\\ENERGY GRAPHICS\\INTELLEX");
                     if (theKey != null && theKey.GetValue("WORK_DIR") != null)
                     {
                         strWorkDir = theKey.GetValue("WORK_DIR").ToString();
-                        if (strWorkDir == null) theKey.Close();
                     }
+                    if (theKey != null) theKey.Close();
                     System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
                     string strInitDestDir = "";
                     //check if destination dir exists, create if not
@@ -1595,12 +1598,12 @@ namespace DBMgrGUI
         {
             string strWorkDir = "";
             Microsoft.Win32.RegistryKey theKey = Microsoft.Win32.Registry.LocalMachine;
-            theKey = theKey.CreateSubKey("SOFTWARE\\ENERGY GRAPHICS\\INTELLEX");
+            theKey = theKey.OpenSubKey("SOFTWARE\\ENERGY GRAPHICS\\INTELLEX");
             if (theKey != null && theKey.GetValue("WORK_DIR") != null)
             {
                 strWorkDir = theKey.GetValue("WORK_DIR").ToString();
-                if (strWorkDir == null) theKey.Close();
             }
+            if (theKey != null) theKey.Close();
             System.Windows.Forms.OpenFileDialog openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
 
             string strInitDestDir = "";
@@ -1676,6 +1679,8 @@ namespace DBMgrGUI
                 StreamReader myReader = File.OpenText(M_strSavedColSetFileName);
                 string readLine = null;
                 listBoxSavedAttr.Items.Clear();
+                // the columns mapped before are free again; the descriptor takes its own
+                foreach (string strChosen in m_strListChosenColName) listBoxAvailCols.Items.Add(strChosen);
                 m_strListChosenColName.Clear();
                 m_strListChosenColFromLn.Clear();
                 m_strListChosenColToLn.Clear();
@@ -1820,6 +1825,7 @@ namespace DBMgrGUI
                                 m_bDescEdited = false;
                             }
                         }
+                        fileReader.Close();
                     }
                 }
                 myReader.Close();
