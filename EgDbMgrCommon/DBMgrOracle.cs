@@ -167,7 +167,9 @@ namespace EgDbMgrCommon
             while (dataReader2.Read())
             {
                 string strV = dataReader2[0].ToString();
-                Int32.TryParse(strV, System.Globalization.NumberStyles.Integer, null, out nVersion);
+                int nRowVersion = 0;
+                Int32.TryParse(strV, System.Globalization.NumberStyles.Integer, null, out nRowVersion);
+                nVersion = Math.Max(nVersion, nRowVersion);
             }
 
             nVersion++;
@@ -282,7 +284,7 @@ namespace EgDbMgrCommon
 
         public bool CreateNew2dDS(string strExistDS, string strDS)
         {
-            bool bReturn = false;
+            bool bReturn = true;
             string strSql = "";
 
             strDS = strDS.ToUpper();

@@ -69,6 +69,7 @@ namespace EgDbMgrCommon {
       Microsoft.Win32.RegistryKey key = Registry.LocalMachine;
       key = key.OpenSubKey(strPath);
       object objType = key == null ? null : key.GetValue(strKey);
+      if (key != null) key.Close();
       if (objType == null)
         return "not found";
       string str = objType.ToString();

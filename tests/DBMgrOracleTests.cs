@@ -27,8 +27,8 @@ namespace Backend.Tests
 
         public void Dispose()
         {
-            Sql(m_db, "drop table if exists intellex.t4_hdr; drop table if exists intellex.t4_pts; drop sequence if exists t4_hdr_seq");
-            Sql(m_db, "delete from intellex.shotpoint_dir_2d where db_name = 'T4'; delete from pipearea where scout_area = 'EAST CAMERON'");
+            Sql(m_db, "drop table if exists intellex.t4_hdr; drop table if exists intellex.t4_pts; drop sequence if exists t4_hdr_seq; drop sequence if exists t4s_hdr_seq");
+            Sql(m_db, "delete from intellex.shotpoint_dir_2d where db_name in ('T4', 'T4S'); delete from pipearea where scout_area = 'EAST CAMERON'");
             m_db.M_oraConnection.Close();
         }
 
@@ -55,13 +55,21 @@ namespace Backend.Tests
             m_db.Insert2dRecordToTable("insert into INTELLEX.T4_PTS (REFNUM, POINT_NUM, LAT, LON) values (INTELLEX.T4_HDR_SEQ.CURRVAL, 1, 28.5, -91.25)");
             m_db.Insert2dRecordToTable("insert into INTELLEX.T4_PTS (REFNUM, POINT_NUM, LAT, LON) values (INTELLEX.T4_HDR_SEQ.CURRVAL, 2, 28.75, -91.5)");
             Assert.Equal(2, m_db.Get2DLinenumVersion("T4_HDR", "l1"));
-            Assert.Equal("1", m_db.GetMaxRefnum("INTELLEX.T4_HDR"));
+            // the next version follows the highest, whatever order the rows come in
+            m_db.Insert2dRecordToTable("insert into INTELLEX.T4_HDR (REFNUM, LINE_NUMBER, VERSION) values (INTELLEX.T4_HDR_SEQ.NEXTVAL, 'l2', 3)");
+            m_db.Insert2dRecordToTable("insert into INTELLEX.T4_HDR (REFNUM, LINE_NUMBER, VERSION) values (INTELLEX.T4_HDR_SEQ.NEXTVAL, 'l2', 2)");
+            Assert.Equal(4, m_db.Get2DLinenumVersion("T4_HDR", "l2"));
+            Assert.Equal("3", m_db.GetMaxRefnum("INTELLEX.T4_HDR"));
             Assert.Equal("1", m_db.Get2DLineRefnum("select refnum from INTELLEX.T4_HDR where line_number like 'L1%'"));
 
             Assert.True(m_db.InsertShotpointDir2D("t4", "public"));
             Assert.Equal(28.75m, Scalar(m_db, "select MAXLAT from INTELLEX.SHOTPOINT_DIR_2D where DB_NAME = 'T4'"));
             Assert.Equal(-91.5m, Scalar(m_db, "select MINLONG from INTELLEX.SHOTPOINT_DIR_2D where DB_NAME = 'T4'"));
             Assert.Equal(DateTime.Today, Scalar(m_db, "select CREATION_DATE from INTELLEX.SHOTPOINT_DIR_2D where DB_NAME = 'T4'"));
+
+            // with no dataset to copy, only the sequence and the directory row
+            Assert.True(m_db.CreateNew2dDS(null, "t4s"));
+            Assert.Contains("T4S", m_db.Get2DDatasets());
         }
 
         [Fact]
