@@ -665,6 +665,8 @@ namespace IxnoVik
 
                 m_bApproved_Check = true;
             }
+            else
+                m_Approved_Dictionary.Remove(m_CurrAPI);   // unticked, or a field edited after the approval
         }
 
         private bool IsApprovedAction(String szAPI)

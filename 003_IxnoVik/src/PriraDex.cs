@@ -296,7 +296,10 @@ namespace IxnoVik
                     m_bDSExisted = true;
                 }
                 else
+                {
                     this.buttonCreateDS.Text = "Create DS";
+                    m_bDSExisted = false;
+                }
 
                 buttonCreateDS.Enabled = true;
                 comboBoxDS.Select(0, 0);
@@ -691,6 +694,7 @@ namespace IxnoVik
                 szStr += "SEQ".ToString().PadRight(5, ' ');
                 szStr += "SDATE".ToString().PadRight(10, ' ');
                 szStr += "REMARK";
+                m_QC_FINAL_File.LogMsg(szStr, 0);
                 PopulateLastDrlgInfo(m_CurrAPI);
             }
         }

@@ -39,7 +39,7 @@ namespace IxnoVik
             // Split in chunks of the given size
             //
             int len = szStr.Length;
-            int n = (len / size) + 1;
+            int n = (len + size - 1) / size;
             int from = 0;
             int to1 = size;
             string szbuff = null;
@@ -590,6 +590,7 @@ namespace IxnoVik
             p.StartInfo.FileName = "Wordpad.exe";
             p.StartInfo.Arguments = "\"" + strFileName1 + "\"";
             p.Start();
+            p.Dispose();
         }
 
 
