@@ -555,7 +555,7 @@ namespace IxnoVik
                 m_weh_hdr = eWell_WEH_HDR;
                 List<CommonType.WEH_DRLG_INFO_STRUCT> eDRLG_WEH_HDR_List = new List<CommonType.WEH_DRLG_INFO_STRUCT>();
                 bool bFound = myWEH_inputDRLGQCDicList.TryGetValue(m_CurrAPI, out eDRLG_WEH_HDR_List);
-                if (bFound) m_weh_drlg = eDRLG_WEH_HDR_List.ConvertAll(d => { d.REFNUM = m_weh_hdr.REFNUM; return d; });
+                if (bFound) m_weh_drlg = eDRLG_WEH_HDR_List;
             }
             #endregion
 
