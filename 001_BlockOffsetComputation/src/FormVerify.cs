@@ -16,8 +16,6 @@ namespace BlockOffsetComputation
 {
     public partial class FormVerify : Form
     {
-        static FormVerify() { }
-
         [DllImport("kernel32", CharSet = CharSet.Unicode)]
         public static extern bool SetDllDirectory(string pathName);
         [DllImport("kernel32", CharSet = CharSet.Unicode)]
@@ -90,7 +88,7 @@ namespace BlockOffsetComputation
             eByAreaBlkExt = 3
         }
 
-        E_ENTER_METHOD m_eEnterMode = 0;
+        E_ENTER_METHOD m_eEnterMode = E_ENTER_METHOD.eUnknown;
 
         public FormVerify()
         {
@@ -131,7 +129,7 @@ namespace BlockOffsetComputation
             }
 
             string szCurrentDir = System.IO.Directory.GetCurrentDirectory();
-            bool bIsSet = SetDllDirectory(szCurrentDir);
+            SetDllDirectory(szCurrentDir);
             
             if (m_dbOracle != null && m_dbOracle.M_oraConnection != null)
                 InitializeParameterLookup();
@@ -211,7 +209,7 @@ namespace BlockOffsetComputation
                             stringQuery += iRefNum.ToString();
                             stringQuery += @" order by PTNUM";
                             m_dbOracle.GetRecords(stringQuery, ref ORACLE_COLUMN_INFO_LBV);
-                            int NumRecordsLBV = ORACLE_COLUMN_INFO_LBV.Count();
+                            int NumRecordsLBV = ORACLE_COLUMN_INFO_LBV.Count;
                             if (NumRecordsLBV > 0)
                             {
                                 tstr = @"LL:";
@@ -226,7 +224,7 @@ namespace BlockOffsetComputation
                                 tstr = @"XY:";
                                 double dMinX = 0, dMaxX = 0;
                                 double dMinY = 0, dMaxY = 0;
-                                for (int k = 0; k < NumRecordsLBV; k++, k++)
+                                for (int k = 0; k < NumRecordsLBV; k += 2)
                                 {
                                     double dLat = 0, dLon = 0;
                                     Double.TryParse(ORACLE_COLUMN_INFO_LBV[k].ColValue, out dLat);
@@ -319,7 +317,7 @@ namespace BlockOffsetComputation
                     eLBD_XY.Zone = eLBD_LL.Zone;
                     i += 5;
 
-                    double dXMin = 0.0f, dYMin = 0.0f, dXMax = 0.0f, dYMax = 0.0f;
+                    double dXMin = 0.0, dYMin = 0.0, dXMax = 0.0, dYMax = 0.0;
                     m_UnixLib.LLdrv(dYmin, dXmin, ref dXMin, ref dYMin, eLBD_XY.Zone, 0);
                     m_UnixLib.LLdrv(dYmax, dXmax, ref dXMax, ref dYMax, eLBD_XY.Zone, 0);
                     eLBD_XY.dXMin = dXMin;
@@ -578,10 +576,9 @@ namespace BlockOffsetComputation
 
         private void DrawText(string str, PointF pos, Color clr, int textSize)
         {
-            string drawString = str;
             Font drawFont = new Font("Arial", textSize);
             SolidBrush drawBrush = new SolidBrush(clr);
-            g.DrawString(drawString, drawFont, drawBrush, pos.X, pos.Y);
+            g.DrawString(str, drawFont, drawBrush, pos.X, pos.Y);
         }
 
         public void DrawNSEW()
@@ -600,7 +597,7 @@ namespace BlockOffsetComputation
             if (m_listLatLon.Count < 1)
                 return;
             int iOffset = 20;
-            for (int i = 0; i < m_curvePointsBlock.Count() - 1; i++)
+            for (int i = 0; i < m_curvePointsBlock.Length - 1; i++)
             {
                 PointF pos = m_curvePointsBlock[i];
 
@@ -729,7 +726,7 @@ namespace BlockOffsetComputation
 
             string stringQuery = @"where AREACODE = '" + Areacode.Replace("'", "''") + "'";
             stringQuery += @" and LBNUM = " + Blk.ToString();
-            if (Ext.ToString().Length > 0)
+            if (Ext.Length > 0)
                 stringQuery += @" and LBEXT='" + szBlkChar[0].ToString().Replace("'", "''") + @"'";
             string szDataset = comboBoxDS.Text;
             if (!IsDatasetName(szDataset) || !m_dbOracle.IsTableExisted(szDataset + @"_LBI"))
@@ -738,7 +735,7 @@ namespace BlockOffsetComputation
             }
             else
             {
-                bool bIsGetItemSuccessful = m_dbOracle.GetIntItem("REFNUM", szDataset + @"_LBI", stringQuery, ref iRefnum);
+                m_dbOracle.GetIntItem("REFNUM", szDataset + @"_LBI", stringQuery, ref iRefnum);
                 stringQuery = @"select LAT,LON from " + szDataset + "_LBV where REFNUM = " + iRefnum.ToString();
                 stringQuery += @" order by PTNUM";
                 m_dbOracle.GetRecords(stringQuery, ref columnInfo);
@@ -1254,7 +1251,7 @@ namespace BlockOffsetComputation
         private void tb_Zone_KeyPress(object sender, KeyPressEventArgs e)
         {
             //UPPER CASE NAME OF THE TEXT BOX 
-            string eString = (sender as TextBox).Name.ToString().ToUpper();
+            string eString = (sender as TextBox).Name.ToUpper();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (e.KeyChar != '.'))
             {
                 e.Handled = true;
@@ -1264,7 +1261,7 @@ namespace BlockOffsetComputation
 
         private void tb_Zone2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            string eString = (sender as TextBox).Name.ToString().ToUpper();
+            string eString = (sender as TextBox).Name.ToUpper();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (e.KeyChar != '.'))
             {
                 e.Handled = true;
@@ -1275,7 +1272,7 @@ namespace BlockOffsetComputation
         private void tb_Validate_KeyPress(object sender, KeyPressEventArgs e)
         {
             //UPPER CASE NAME OF THE TEXT BOX 
-            string eString = (sender as TextBox).Name.ToString().ToUpper();
+            string eString = (sender as TextBox).Name.ToUpper();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (e.KeyChar != '.'))
             {
                 e.Handled = true;
@@ -1312,7 +1309,7 @@ namespace BlockOffsetComputation
         private void OnFloatingPoint_KeyPress(object sender, KeyPressEventArgs e)
         {
            //UPPER CASE NAME OF THE TEXT BOX 
-            string eString = (sender as TextBox).Name.ToString().Substring(3).ToUpper();
+            string eString = (sender as TextBox).Name.Substring(3).ToUpper();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (e.KeyChar != '.' && e.KeyChar != '-' && e.KeyChar != '+'))
             {
                 e.Handled = true;
@@ -1369,7 +1366,7 @@ namespace BlockOffsetComputation
         private void tb_AreaBlkExt_KeyPress(object sender, KeyPressEventArgs e)
         {
             //UPPER CASE NAME OF THE TEXT BOX 
-            string eString = (sender as TextBox).Name.ToString().ToUpper();
+            string eString = (sender as TextBox).Name.ToUpper();
 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && (eString.Contains("AREACODE") || eString.Contains("BLK")) )
             {
@@ -1404,7 +1401,7 @@ namespace BlockOffsetComputation
 
         private void tb_Zone_KeyUp(object sender, KeyEventArgs e)
         {
-            string eString = (sender as TextBox).Name.ToString().ToUpper();
+            string eString = (sender as TextBox).Name.ToUpper();
 
             if (!e.Handled)
             {
@@ -1416,7 +1413,7 @@ namespace BlockOffsetComputation
 
         private void tb_Zone2_KeyUp(object sender, KeyEventArgs e)
         {
-            string eString = (sender as TextBox).Name.ToString().ToUpper();
+            string eString = (sender as TextBox).Name.ToUpper();
 
             if (!e.Handled)
             {
@@ -1718,7 +1715,7 @@ namespace BlockOffsetComputation
         bool LoadBlockByLatLon(double dLat, double dLon)
         {
             bool Found = false;
-            double X=0.0f, Y=0.0f;
+            double X=0.0, Y=0.0;
 
             E_LBD_LL lbd = new E_LBD_LL();
             bool bDomainFound = FindAreaInfoByLatLon(dLat, dLon, out lbd);
@@ -1762,7 +1759,7 @@ namespace BlockOffsetComputation
         bool LoadBlockByLatLon2(double dLat, double dLon)
         {
             bool Found = false;
-            double X=0.0f, Y=0.0f;
+            double X=0.0, Y=0.0;
             List<E_LBD_LL> multiple_lbd = new List<E_LBD_LL>();
             bool bIsAreacodeFoundOriginally = true;
 
@@ -1879,7 +1876,7 @@ namespace BlockOffsetComputation
             tb_Blk.Text = tb_Ext.Text = ""; 
 
             double XValue, YValue;
-            double dLat = 0.0f, dLon = 0.0f;
+            double dLat = 0.0, dLon = 0.0;
             bool bZoneReady = false;
 
             if (m_eEnterMode == E_ENTER_METHOD.eByLatLon)
@@ -1936,7 +1933,7 @@ namespace BlockOffsetComputation
         private void tb_Areacode_Location_KeyPress(object sender, KeyPressEventArgs e)
         {
             //UPPER CASE NAME OF THE TEXT BOX 
-            string eString = (sender as TextBox).Name.ToString().ToUpper();
+            string eString = (sender as TextBox).Name.ToUpper();
 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' )
             {
