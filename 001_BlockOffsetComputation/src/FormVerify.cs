@@ -167,9 +167,9 @@ namespace BlockOffsetComputation
                     Int32.TryParse(columnInfo[i + 5].ColValue, out iZone);
 
                     string szFullLBIFileName = szPathLBI + @"\" + szAreacode + @"_LBI.dat";
-                    System.IO.FileStream lbiFile2 = System.IO.File.Create(szFullLBIFileName);
-                    System.IO.TextWriter tw = new System.IO.StreamWriter(lbiFile2);
-                    System.IO.TextWriter twLL = new System.IO.StreamWriter(lbiFile2);
+                    System.IO.FileStream lbiFile = System.IO.File.Create(szFullLBIFileName);
+                    System.IO.TextWriter tw = new System.IO.StreamWriter(lbiFile);
+                    System.IO.TextWriter twLL = new System.IO.StreamWriter(lbiFile);
                     tw.WriteLine(columnInfo[i].ColValue);
                     tw.WriteLine(columnInfo[i + 1].ColValue);
                     tw.WriteLine(columnInfo[i + 2].ColValue);
@@ -180,71 +180,71 @@ namespace BlockOffsetComputation
                     i += 6;
 
                     // GULF_MEXICO_LBI
-                    List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO> ORACLE_COLUMN_INFO_LBI = new List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO>();
+                    List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO> columnInfoLBI = new List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO>();
                     stringQuery = @" select LBNUM, nvl(lbext, ' '),  REFNUM from rensanor.GULF_MEXICO_LBI where AREACODE='";
                     stringQuery += szAreacode.Replace("'", "''");
                     stringQuery += @"' order by LBNUM";
-                    m_dbOracle.GetRecords(stringQuery, ref ORACLE_COLUMN_INFO_LBI);
-                    int NumRecordsLBI = ORACLE_COLUMN_INFO_LBI.Count;
+                    m_dbOracle.GetRecords(stringQuery, ref columnInfoLBI);
+                    int NumRecordsLBI = columnInfoLBI.Count;
                     if (NumRecordsLBI > 0)
                     {
                         for (int j = 0; j < NumRecordsLBI; j++)
                         {
                             int iLBNUM = -1, iRefNum = -1;
-                            Int32.TryParse(ORACLE_COLUMN_INFO_LBI[j].ColValue, out iLBNUM);
-                            Int32.TryParse(ORACLE_COLUMN_INFO_LBI[j + 2].ColValue, out iRefNum);
-                            char[] szLBEXT = ORACLE_COLUMN_INFO_LBI[j + 1].ColValue.ToCharArray();
+                            Int32.TryParse(columnInfoLBI[j].ColValue, out iLBNUM);
+                            Int32.TryParse(columnInfoLBI[j + 2].ColValue, out iRefNum);
+                            char[] szLBEXT = columnInfoLBI[j + 1].ColValue.ToCharArray();
 
                             char ch = szLBEXT[0];
                             string tstr = @"BLK:,";
-                            tstr += ORACLE_COLUMN_INFO_LBI[j].ColValue;
+                            tstr += columnInfoLBI[j].ColValue;
                             tstr += @",";
-                            tstr += ORACLE_COLUMN_INFO_LBI[j + 1].ColValue;
+                            tstr += columnInfoLBI[j + 1].ColValue;
                             tw.WriteLine(tstr);
                             j += 2;
 
                             // GULF_MEXICO_LBV
-                            List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO> ORACLE_COLUMN_INFO_LBV = new List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO>();
+                            List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO> columnInfoLBV = new List<EgDbMgrCommon.CommonType.ORACLE_COLUMN_INFO>();
                             stringQuery = @" select LAT, LON from rensanor.GULF_MEXICO_LBV where REFNUM=";
                             stringQuery += iRefNum.ToString();
                             stringQuery += @" order by PTNUM";
-                            m_dbOracle.GetRecords(stringQuery, ref ORACLE_COLUMN_INFO_LBV);
-                            int NumRecordsLBV = ORACLE_COLUMN_INFO_LBV.Count;
+                            m_dbOracle.GetRecords(stringQuery, ref columnInfoLBV);
+                            int NumRecordsLBV = columnInfoLBV.Count;
                             if (NumRecordsLBV > 0)
                             {
                                 tstr = @"LL:";
                                 for (int k = 0; k < NumRecordsLBV; k++)
                                 {
                                     tstr += @",";
-                                    tstr += ORACLE_COLUMN_INFO_LBV[k].ColValue;
+                                    tstr += columnInfoLBV[k].ColValue;
                                 }
                                 tw.WriteLine(tstr);
                                 tw.Flush();
 
                                 tstr = @"XY:";
-                                double dMinX = 0, dMaxX = 0;
-                                double dMinY = 0, dMaxY = 0;
+                                double dMinLat = 0, dMaxLat = 0;
+                                double dMinLon = 0, dMaxLon = 0;
                                 for (int k = 0; k < NumRecordsLBV; k += 2)
                                 {
                                     double dLat = 0, dLon = 0;
-                                    Double.TryParse(ORACLE_COLUMN_INFO_LBV[k].ColValue, out dLat);
-                                    Double.TryParse(ORACLE_COLUMN_INFO_LBV[k + 1].ColValue, out dLon);
+                                    Double.TryParse(columnInfoLBV[k].ColValue, out dLat);
+                                    Double.TryParse(columnInfoLBV[k + 1].ColValue, out dLon);
 
                                     if (k == 0)
                                     {
-                                        dMinX = dMaxX = dLat;
-                                        dMinY = dMaxY = dLon;
+                                        dMinLat = dMaxLat = dLat;
+                                        dMinLon = dMaxLon = dLon;
                                     }
                                     else
                                     {
-                                        if (dLat < dMinX)
-                                            dMinX = dLat;
-                                        if (dLat > dMaxX)
-                                            dMaxX = dLat;
-                                        if (dLon < dMinY)
-                                            dMinY = dLon;
-                                        if (dLon > dMaxY)
-                                            dMaxY = dLon;
+                                        if (dLat < dMinLat)
+                                            dMinLat = dLat;
+                                        if (dLat > dMaxLat)
+                                            dMaxLat = dLat;
+                                        if (dLon < dMinLon)
+                                            dMinLon = dLon;
+                                        if (dLon > dMaxLon)
+                                            dMaxLon = dLon;
                                     }
 
                                     double dX = 0, dY = 0;
@@ -257,13 +257,13 @@ namespace BlockOffsetComputation
                                 twLL.WriteLine(tstr);
                                 twLL.Flush();
                                 tstr = @"MinMaxLL:,";
-                                tstr += dMinX.ToString();
+                                tstr += dMinLat.ToString();
                                 tstr += @",";
-                                tstr += dMinY.ToString();
+                                tstr += dMinLon.ToString();
                                 tstr += @",";
-                                tstr += dMaxX.ToString();
+                                tstr += dMaxLat.ToString();
                                 tstr += @",";
-                                tstr += dMaxY.ToString();
+                                tstr += dMaxLon.ToString();
                                 twLL.WriteLine(tstr);
                                 twLL.Flush();
                             }
@@ -309,17 +309,17 @@ namespace BlockOffsetComputation
                     eLBD_XY.Areacode = columnInfo[i].ColValue;
                     eLBD_LL.Areacode = columnInfo[i].ColValue;
                     
-                    double dXmin = m_Utility.GetDoubleFromString(columnInfo[i + 1].ColValue);
-                    double dXmax = m_Utility.GetDoubleFromString(columnInfo[i + 2].ColValue);
-                    double dYmin = m_Utility.GetDoubleFromString(columnInfo[i + 3].ColValue);
-                    double dYmax = m_Utility.GetDoubleFromString(columnInfo[i + 4].ColValue);
+                    double dMinLon = m_Utility.GetDoubleFromString(columnInfo[i + 1].ColValue);
+                    double dMaxLon = m_Utility.GetDoubleFromString(columnInfo[i + 2].ColValue);
+                    double dMinLat = m_Utility.GetDoubleFromString(columnInfo[i + 3].ColValue);
+                    double dMaxLat = m_Utility.GetDoubleFromString(columnInfo[i + 4].ColValue);
                     eLBD_LL.Zone = m_Utility.GetIntegerFromString(columnInfo[i + 5].ColValue);
                     eLBD_XY.Zone = eLBD_LL.Zone;
                     i += 5;
 
                     double dXMin = 0.0, dYMin = 0.0, dXMax = 0.0, dYMax = 0.0;
-                    m_UnixLib.LLdrv(dYmin, dXmin, ref dXMin, ref dYMin, eLBD_XY.Zone, 0);
-                    m_UnixLib.LLdrv(dYmax, dXmax, ref dXMax, ref dYMax, eLBD_XY.Zone, 0);
+                    m_UnixLib.LLdrv(dMinLat, dMinLon, ref dXMin, ref dYMin, eLBD_XY.Zone, 0);
+                    m_UnixLib.LLdrv(dMaxLat, dMaxLon, ref dXMax, ref dYMax, eLBD_XY.Zone, 0);
                     eLBD_XY.dXMin = dXMin;
                     eLBD_XY.dYMin = dYMin;
                     eLBD_XY.dXMax = dXMax;
@@ -334,8 +334,8 @@ namespace BlockOffsetComputation
                     szTemp += eLBD_XY.Zone.ToString();
                     tw.WriteLine(szTemp);
 
-                    eLBD_LL.dMinLat = dYmin; eLBD_LL.dMinLon = dXmin;
-                    eLBD_LL.dMaxLat = dYmax; eLBD_LL.dMaxLon = dXmax;
+                    eLBD_LL.dMinLat = dMinLat; eLBD_LL.dMinLon = dMinLon;
+                    eLBD_LL.dMaxLat = dMaxLat; eLBD_LL.dMaxLon = dMaxLon;
                     eLBDll_Array.Add(eLBD_LL);
 
                     szTemp = eLBD_LL.Areacode + @",";
@@ -585,18 +585,18 @@ namespace BlockOffsetComputation
         {
             if (m_listLatLon.Count < 1)
                 return;
-            int iOffset = 30;
-            DrawText(NString, m_pointN, Color.Green, iOffset);
-            DrawText(EString, m_pointE, Color.Green, iOffset);
-            DrawText(SString, m_pointS, Color.Green, iOffset);
-            DrawText(WString, m_pointW, Color.Green, iOffset);
+            int iTextSize = 30;
+            DrawText(NString, m_pointN, Color.Green, iTextSize);
+            DrawText(EString, m_pointE, Color.Green, iTextSize);
+            DrawText(SString, m_pointS, Color.Green, iTextSize);
+            DrawText(WString, m_pointW, Color.Green, iTextSize);
         }
 
         public void DrawPointLabel()
         {
             if (m_listLatLon.Count < 1)
                 return;
-            int iOffset = 20;
+            int iTextSize = 20;
             for (int i = 0; i < m_curvePointsBlock.Length - 1; i++)
             {
                 PointF pos = m_curvePointsBlock[i];
@@ -606,7 +606,7 @@ namespace BlockOffsetComputation
                     pos.X = pos.X - m_iBlockMargin;
                 }
 
-                DrawText((i + 1).ToString(), pos, Color.Yellow, iOffset);
+                DrawText((i + 1).ToString(), pos, Color.Yellow, iTextSize);
             }
         }
 
@@ -1069,17 +1069,17 @@ namespace BlockOffsetComputation
                  }
                  g.Clear(Color.Black);  // clear the graphics screen
 
-                 float dNSOffest = m_Utility.GetFloatFromString(tb_NorthSouth_Offset.Text);
-                 float dEWOffest = m_Utility.GetFloatFromString(tb_EastWest_Offset.Text);
+                 float fNSOffset = m_Utility.GetFloatFromString(tb_NorthSouth_Offset.Text);
+                 float fEWOffset = m_Utility.GetFloatFromString(tb_EastWest_Offset.Text);
                  float fYvalue = 0.0F;
                  float fXvalue = 0.0F;
                  switch (m_iDirectionChoiceNS)
                  {
                      case E_DIRECTION_CHOICE.E_FNL:
-                         fYvalue = m_fYmax - dNSOffest;
+                         fYvalue = m_fYmax - fNSOffset;
                          break;
                      case E_DIRECTION_CHOICE.E_FSL:
-                         fYvalue = m_fYmin + dNSOffest;
+                         fYvalue = m_fYmin + fNSOffset;
                          break;
                      case E_DIRECTION_CHOICE.E_NORTH:
                         if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_POINT)
@@ -1087,11 +1087,11 @@ namespace BlockOffsetComputation
                             int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
                             if (!IsBlockPoint(i, "North-South"))
                                 return;
-                            fYvalue = m_listXY[i-1].Y + dNSOffest;
+                            fYvalue = m_listXY[i-1].Y + fNSOffset;
                         }
                         else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_SL)  // that is N Offset From south line
                      {
-                            fYvalue = m_fYmin + dNSOffest;
+                            fYvalue = m_fYmin + fNSOffset;
                         }
                         break;
                      case E_DIRECTION_CHOICE.E_SOUTH:
@@ -1100,11 +1100,11 @@ namespace BlockOffsetComputation
                              int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
                              if (!IsBlockPoint(i, "North-South"))
                                  return;
-                             fYvalue = m_listXY[i - 1].Y - dNSOffest;
+                             fYvalue = m_listXY[i - 1].Y - fNSOffset;
                          }
                          else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_NL)  // That is S Offset From North line
                          {
-                            fYvalue = m_fYmax - dNSOffest;
+                            fYvalue = m_fYmax - fNSOffset;
                         }
                          break;
                  }
@@ -1113,10 +1113,10 @@ namespace BlockOffsetComputation
                  switch (m_iDirectionChoiceEW)
                  {
                      case E_DIRECTION_CHOICE.E_FWL:
-                         fXvalue = m_fXmin + dEWOffest;
+                         fXvalue = m_fXmin + fEWOffset;
                          break;
                      case E_DIRECTION_CHOICE.E_FEL:
-                         fXvalue = m_fXmax - dEWOffest;
+                         fXvalue = m_fXmax - fEWOffset;
                          break;
                      case E_DIRECTION_CHOICE.E_EAST:
                          if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_POINT)
@@ -1124,11 +1124,11 @@ namespace BlockOffsetComputation
                              int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
                              if (!IsBlockPoint(i, "East-West"))
                                  return;
-                             fXvalue = m_listXY[i-1].X + dEWOffest;
+                             fXvalue = m_listXY[i-1].X + fEWOffset;
                          }
                         else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_WL) // That is E Offset From West line
                      {
-                            fXvalue = m_fXmin + dEWOffest;
+                            fXvalue = m_fXmin + fEWOffset;
                         }
                         break;
                      case E_DIRECTION_CHOICE.E_WEST:
@@ -1137,11 +1137,11 @@ namespace BlockOffsetComputation
                             int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
                             if (!IsBlockPoint(i, "East-West"))
                                 return;
-                            fXvalue = m_listXY[i-1].X - dEWOffest;
+                            fXvalue = m_listXY[i-1].X - fEWOffset;
                         }
                         else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_EL)  // that is W offset from east line
                         {
-                            fXvalue = m_fXmax - dEWOffest;
+                            fXvalue = m_fXmax - fEWOffset;
                         }
                         break;
                  }
@@ -1478,17 +1478,17 @@ namespace BlockOffsetComputation
             }
             g.Clear(Color.Black);  // clear the graphics screen
 
-            float dNSOffest = m_Utility.GetFloatFromString(tb_NorthSouth_Offset.Text);
-            float dEWOffest = m_Utility.GetFloatFromString(tb_EastWest_Offset.Text);
+            float fNSOffset = m_Utility.GetFloatFromString(tb_NorthSouth_Offset.Text);
+            float fEWOffset = m_Utility.GetFloatFromString(tb_EastWest_Offset.Text);
             float fYvalue = 0.0F;
             float fXvalue = 0.0F;
             switch (m_iDirectionChoiceNS)
             {
                 case E_DIRECTION_CHOICE.E_FNL:
-                    fYvalue = m_fYmax - dNSOffest;
+                    fYvalue = m_fYmax - fNSOffset;
                     break;
                 case E_DIRECTION_CHOICE.E_FSL:
-                    fYvalue = m_fYmin + dNSOffest;
+                    fYvalue = m_fYmin + fNSOffset;
                     break;
                 case E_DIRECTION_CHOICE.E_NORTH:
                     if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_POINT)
@@ -1496,11 +1496,11 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
                         if (!IsBlockPoint(i, "North-South"))
                             return bReady;
-                        fYvalue = m_listXY[i - 1].Y + dNSOffest;
+                        fYvalue = m_listXY[i - 1].Y + fNSOffset;
                     }
                     else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_SL || m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_MINY)  // that is N Offset From south line
                     {
-                        fYvalue = m_fYmin + dNSOffest;
+                        fYvalue = m_fYmin + fNSOffset;
                     }
                     break;
                 case E_DIRECTION_CHOICE.E_SOUTH:
@@ -1509,11 +1509,11 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_NS_Point.Text);
                         if (!IsBlockPoint(i, "North-South"))
                             return bReady;
-                        fYvalue = m_listXY[i - 1].Y - dNSOffest;
+                        fYvalue = m_listXY[i - 1].Y - fNSOffset;
                     }
                     else if (m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_NL || m_iFromChoiceNS == E_FROM_CHOICE.E_FROM_MAXY)  // That is S Offset From North line
                     {
-                        fYvalue = m_fYmax - dNSOffest;
+                        fYvalue = m_fYmax - fNSOffset;
                     }
                     break;
             }
@@ -1522,10 +1522,10 @@ namespace BlockOffsetComputation
             switch (m_iDirectionChoiceEW)
             {
                 case E_DIRECTION_CHOICE.E_FWL:
-                    fXvalue = m_fXmin + dEWOffest;
+                    fXvalue = m_fXmin + fEWOffset;
                     break;
                 case E_DIRECTION_CHOICE.E_FEL:
-                    fXvalue = m_fXmax - dEWOffest;
+                    fXvalue = m_fXmax - fEWOffset;
                     break;
                 case E_DIRECTION_CHOICE.E_EAST:
                     if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_POINT)
@@ -1533,11 +1533,11 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
                         if (!IsBlockPoint(i, "East-West"))
                             return bReady;
-                        fXvalue = m_listXY[i - 1].X + dEWOffest;
+                        fXvalue = m_listXY[i - 1].X + fEWOffset;
                     }
                     else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_WL || m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_MINX) // That is E Offset From West line
                     {
-                        fXvalue = m_fXmin + dEWOffest;
+                        fXvalue = m_fXmin + fEWOffset;
                     }
                     break;
                 case E_DIRECTION_CHOICE.E_WEST:
@@ -1546,11 +1546,11 @@ namespace BlockOffsetComputation
                         int i = m_Utility.GetIntegerFromString(tb_EW_Point.Text);
                         if (!IsBlockPoint(i, "East-West"))
                             return bReady;
-                        fXvalue = m_listXY[i - 1].X - dEWOffest;
+                        fXvalue = m_listXY[i - 1].X - fEWOffset;
                     }
                     else if (m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_EL || m_iFromChoiceEW == E_FROM_CHOICE.E_FROM_MAXX)  // that is W offset from east line
                     {
-                        fXvalue = m_fXmax - dEWOffest;
+                        fXvalue = m_fXmax - fEWOffset;
                     }
                     break;
             }
