@@ -4,7 +4,7 @@
  * load, InitializeDialog copies that state into the controls, and UpdateDialog enables or disables
  * controls by format and dataset mode; every radio and checkbox handler leads back to UpdateDialog
  * or to the paired checkbox handlers. Find reads and rewrites a tab-separated settings file to
- * remember the last folder. Load copies the controls back into ImplLoadDir and calls Excecute. The
+ * remember the last folder. Load copies the controls back into ImplLoadDir and calls Execute. The
  * User Defined option opens FormLoadDirUD and keeps the column layout it returns.
  */
 using System;
@@ -21,7 +21,7 @@ namespace DBMgrGUI
     {
         /// <summary>
         /// Holds every load setting; it is read once at start-up and written back just before
-        /// Excecute, so it is the only state the handlers share.
+        /// Execute, so it is the only state the handlers share.
         /// </summary>
         private ImplLoadDir implLoadDir;
 
@@ -342,7 +342,7 @@ namespace DBMgrGUI
             }
 
             // An empty target name, from an empty new-name box or no combo selection, stops here
-            // before anything reaches Excecute.
+            // before anything reaches Execute.
             if(string.IsNullOrEmpty(implLoadDir.M_strDirDataset))
             {
                 MessageBox.Show("Please specify a valid directional dataset.");
@@ -350,7 +350,7 @@ namespace DBMgrGUI
             }
 
             // The credentials are the FormBase members.
-            implLoadDir.Excecute(M_strUID, M_strPwd, M_strServer);
+            implLoadDir.Execute(M_strUID, M_strPwd, M_strServer);
             // A dataset the load created is listed, and chosen, for the next load.
             comboBox_LDS_WD.DataSource = DbOracle.GetDirDatasets();
             comboBox_LDS_WD.SelectedIndex = comboBox_LDS_WD.FindStringExact(implLoadDir.M_strDirDataset);

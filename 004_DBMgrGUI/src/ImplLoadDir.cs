@@ -1,6 +1,6 @@
 /*
  * The settings of one directional survey load, as FormLoadDir shows and collects them, and the load
- * itself (Excecute), run with the login FormLoadDir hands on. Every format is read through the same
+ * itself (Execute), run with the login FormLoadDir hands on. Every format is read through the same
  * columns a FormLoadDirUD descriptor names: the user-defined one from the lists the dialog returns,
  * the others from their fixed layouts below. A survey is stored under the refnum of its well in the
  * well dataset: one <D>_WDIR_HDR row a well, one <D>_WDIR_SURV row a station.
@@ -70,7 +70,7 @@ namespace DBMgrGUI
         /// grouped by well, and each well's survey is stored unless the dataset has one already and
         /// Overwrite is off.
         /// </summary>
-        public void Excecute(string strUID, string strPwd, string strServer)
+        public void Execute(string strUID, string strPwd, string strServer)
         {
             List<string> names = M_strListChosenColName ?? new List<string>();
             List<string> froms = M_strListChosenColFromLn ?? new List<string>();
