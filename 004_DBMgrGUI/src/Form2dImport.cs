@@ -87,15 +87,15 @@ namespace DBMgrGUI
         {
             if (comboBoxFileFormat.Text == "SEGP1 ASCII Format")
             {
-                LoadSEGP1File(richTextFileBrowser.Text.ToString());
+                LoadSEGP1File(richTextFileBrowser.Text);
             }
             else if (comboBoxFileFormat.Text == "SEGP1_2 ASCII Format")
             {
-                LoadSEGP1_2File(richTextFileBrowser.Text.ToString());
+                LoadSEGP1_2File(richTextFileBrowser.Text);
             }
             else if (comboBoxFileFormat.Text == "UK00A ASCII Format")
             {
-                LoadUK00AFile(richTextFileBrowser.Text.ToString());
+                LoadUK00AFile(richTextFileBrowser.Text);
             }
         }
 
@@ -1205,7 +1205,7 @@ namespace DBMgrGUI
                 string strValues = "insert into INTELLEX." + comboBoxDS.Text + "_PTS ";
                 strValues = strValues + strInsertRecord + " VALUES (";
                 strValues = strValues + strRefnum + "," + iListShotNum[i].ToString();
-                strValues = strValues + ",'" + EscapeSqlLiteral(strListReshootCode[i].ToString()) + "'";
+                strValues = strValues + ",'" + EscapeSqlLiteral(strListReshootCode[i]) + "'";
 
                 strValues = strValues + ",'A'";
                 strValues = strValues + "," + dListLat[i].ToString(CultureInfo.InvariantCulture);
@@ -1382,7 +1382,7 @@ namespace DBMgrGUI
         bool InsertIntoShotpointDir2D()
         {
             bool bRetVal = false;
-            bRetVal |= DbOracle.InsertShotpointDir2D(comboBoxDS.Text.ToUpper().ToString(), "PUBLIC");
+            bRetVal |= DbOracle.InsertShotpointDir2D(comboBoxDS.Text.ToUpper(), "PUBLIC");
             return bRetVal;
         }
 

@@ -267,7 +267,7 @@ namespace DBMgrGUI
                 StreamWriter sw = new StreamWriter(fsSettingFile);
                 sw.Write("WDIRLOADER_DEFDIR");
                 sw.Write("\t");
-                sw.Write(strDefaultDir.ToString());
+                sw.Write(strDefaultDir);
                 sw.Write("\n");
 
                 // The user-defined folder is written back only if one was read, so it carries over
@@ -276,7 +276,7 @@ namespace DBMgrGUI
                 {
                     sw.Write("WDIRUDLOADER_DEFDIR");
                     sw.Write("\t");
-                    sw.Write(strUserDefaultDir.ToString());
+                    sw.Write(strUserDefaultDir);
                     sw.Write("\n");
                 }
 

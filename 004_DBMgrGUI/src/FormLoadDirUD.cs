@@ -1139,7 +1139,7 @@ namespace DBMgrGUI
                 if (idx != -1)
                 {
                     textBoxFromPos.Text = m_strListChosenColFromLn[idx];
-                    textBoxToPos.Text = Convert.ToString(m_strListChosenColToLn[idx]);
+                    textBoxToPos.Text = m_strListChosenColToLn[idx];
                     comboBoxDataType.Text = m_strListChosenColType[idx];
                 }
             }
@@ -1374,14 +1374,14 @@ namespace DBMgrGUI
                 {
                     aFileWriter.Write("WDIRLOADER_DEFDIR");
                     aFileWriter.Write("\t");
-                    aFileWriter.Write(strValueWDirLoader.ToString());
+                    aFileWriter.Write(strValueWDirLoader);
                     aFileWriter.Write("\n");
                 }
                 if (!string.IsNullOrEmpty(strValueWDirUDLoader))
                 {
                     aFileWriter.Write("WDIRUDLOADER_DEFDIR");
                     aFileWriter.Write("\t");
-                    aFileWriter.Write(strValueWDirUDLoader.ToString());
+                    aFileWriter.Write(strValueWDirUDLoader);
                     aFileWriter.Write("\n");
                 }
 
@@ -1551,13 +1551,13 @@ namespace DBMgrGUI
                     StreamWriter aFileWriter = new StreamWriter(aFile);
                     for (int i = 0; i < m_strListChosenColName.Count; i++)
                     {
-                        aFileWriter.Write(m_strListChosenColName[i].ToString());
+                        aFileWriter.Write(m_strListChosenColName[i]);
                         aFileWriter.Write("\t");
-                        aFileWriter.Write(m_strListChosenColFromLn[i].ToString());
+                        aFileWriter.Write(m_strListChosenColFromLn[i]);
                         aFileWriter.Write("\t");
-                        aFileWriter.Write(m_strListChosenColToLn[i].ToString());
+                        aFileWriter.Write(m_strListChosenColToLn[i]);
                         aFileWriter.Write("\t");
-                        aFileWriter.Write(m_strListChosenColType[i].ToString());
+                        aFileWriter.Write(m_strListChosenColType[i]);
                         aFileWriter.Write(aFileWriter.NewLine);
                     }
                     aFileWriter.Write(m_LineCounter.ToString());
