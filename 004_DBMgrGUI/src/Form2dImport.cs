@@ -1291,7 +1291,6 @@ namespace DBMgrGUI
         double GetDirection()
         {
             double dDir = 0;
-            double dAtan = 0;
             if ((iListXCoord.Count > 0) && (iListYCoord.Count > 0))
             {
                 double dOppC = iListYCoord[iListYCoord.Count - 1] - iListYCoord[0];
@@ -1316,15 +1315,14 @@ namespace DBMgrGUI
                 else 
                 {
                     dDir = Math.Atan(dOppC / dAdjC);
-                    dDir = dDir * 180 / 3.14159265358979323846;
+                    dDir = dDir * 180 / Math.PI;
 
                     if (dAdjC < 0)
                     {
                         dDir = dDir + 180;
                     }
                 }
-                dAtan = dDir;
-                dDir = 90 - dAtan;
+                dDir = 90 - dDir;
                 if (dDir < 0)
                 {
                     dDir = dDir + 360;
