@@ -920,8 +920,6 @@ namespace DBMgrGUI
         bool Insert2dRecordToHdrTable(e2dImportFormat eWhich)
         {
             bool bRetVal = false;
-            int iPosShotInc = 0;
-            int iNegShotInc = 0;
 
             int iNumListMembersToCheck = 0;
             int iCount = 0;
@@ -1073,36 +1071,33 @@ namespace DBMgrGUI
                 }
             }
 
-            iPosShotInc = iPosInc;
-            iNegShotInc = iNegInc;
-
             int iPosFF = 0;
             int iNegFF = 0;
 
-            if (iPosShotInc != 0)
+            if (iPosInc != 0)
             {
                 if (iListNormalPosShotNum.Count > 5)
                 {
-                    iPosFF = iListNormalPosShotNum[4] % iPosShotInc;
+                    iPosFF = iListNormalPosShotNum[4] % iPosInc;
                 }
                 else if (iListNormalPosShotNum.Count > 0)
                 {
-                    iPosFF = iListNormalPosShotNum[iListNormalPosShotNum.Count - 1] % iPosShotInc;
+                    iPosFF = iListNormalPosShotNum[iListNormalPosShotNum.Count - 1] % iPosInc;
                 }
                 else
                 {
                     iPosFF = 0;
                 }
             }
-            if (iNegShotInc != 0)
+            if (iNegInc != 0)
             {
                 if (iListNormalNegShotNum.Count > 5)
                 {
-                    iNegFF = iListNormalNegShotNum[4] % iNegShotInc;
+                    iNegFF = iListNormalNegShotNum[4] % iNegInc;
                 }
                 else if (iListNormalNegShotNum.Count > 0)
                 {
-                    iNegFF = iListNormalNegShotNum[iListNormalNegShotNum.Count - 1] % iNegShotInc;
+                    iNegFF = iListNormalNegShotNum[iListNormalNegShotNum.Count - 1] % iNegInc;
                 }
                 else
                 {
@@ -1134,7 +1129,7 @@ namespace DBMgrGUI
                                                 + iListVersion[i] + "," + iListShotNum[0]
                                                 + "," + iListShotNum[iListShotNum.Count - 1] + "," + iListShotNum.Count
                                                 + "," + dMaxLat.ToString(CultureInfo.InvariantCulture) + "," + dMinLat.ToString(CultureInfo.InvariantCulture) + "," + dMaxLon.ToString(CultureInfo.InvariantCulture)
-                                                + "," + dMinLon.ToString(CultureInfo.InvariantCulture) + "," + iPosShotInc + "," + iNegShotInc
+                                                + "," + dMinLon.ToString(CultureInfo.InvariantCulture) + "," + iPosInc + "," + iNegInc
                                                 + "," + iPosFF + "," + iNegFF + "," + dDirection.ToString(CultureInfo.InvariantCulture)
                                                 + ",'" + EscapeSqlLiteral(textBoxContractor.Text.Trim()) + "','" + EscapeSqlLiteral(textBoxID.Text.Trim())
                                                 + "','" + EscapeSqlLiteral(textBoxSortField1.Text.Trim()) + "','" + EscapeSqlLiteral(textBoxSortField2.Text.Trim())
@@ -1173,7 +1168,7 @@ namespace DBMgrGUI
                                                 + iListVersion[i] + "," + iListShotNum[0]
                                                 + "," + iListShotNum[iListShotNum.Count - 1] + "," + iListShotNum.Count
                                                 + "," + dMaxLat.ToString(CultureInfo.InvariantCulture) + "," + dMinLat.ToString(CultureInfo.InvariantCulture) + "," + dMaxLon.ToString(CultureInfo.InvariantCulture)
-                                                + "," + dMinLon.ToString(CultureInfo.InvariantCulture) + "," + iPosShotInc + "," + iNegShotInc
+                                                + "," + dMinLon.ToString(CultureInfo.InvariantCulture) + "," + iPosInc + "," + iNegInc
                                                 + "," + iPosFF + "," + iNegFF + "," + dDirection.ToString(CultureInfo.InvariantCulture)+ "," + iYear + "," + iMonth
                                                 + ",'" + EscapeSqlLiteral(textBoxContractor.Text.Trim()) + "','" + EscapeSqlLiteral(textBoxID.Text.Trim())
                                                 + "','" + EscapeSqlLiteral(textBoxSortField1.Text.Trim()) + "','" + EscapeSqlLiteral(textBoxSortField2.Text.Trim())
