@@ -70,13 +70,13 @@ namespace DBMgrGUI
         private void buttonFileBrowser_Click(object sender, EventArgs e)
         {
             string strFileName = null;
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.Title = "2D Import Files";
-            openFileDialog1.Filter = "All files (*.*)|*.*";
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Title = "2D Import Files";
+            openFileDialog.Filter = "All files (*.*)|*.*";
            
-            if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                strFileName = openFileDialog1.FileName;
+                strFileName = openFileDialog.FileName;
                 richTextFileBrowser.Clear();
                 richTextFileBrowser.SelectedText = strFileName;
             }
@@ -160,7 +160,7 @@ namespace DBMgrGUI
 
             StreamReader sr = File.OpenText(strFileName);
             string sInput;
-            string sPrevInput = null;
+            string strPrevLine = null;
 
             while ((sInput = sr.ReadLine()) != null)
             {
@@ -173,18 +173,18 @@ namespace DBMgrGUI
                     strCurLine = strCurLine.Trim();
                     strCurLine = strCurLine.TrimEnd();
 
-                    if ((sPrevInput != null) && (sPrevInput != strCurLine))
+                    if ((strPrevLine != null) && (strPrevLine != strCurLine))
                     {
-                        List<double> dTempList = new List<double>();
-                        List<double> dTempList2 = new List<double>();
+                        List<double> dListSortedLat = new List<double>();
+                        List<double> dListSortedLon = new List<double>();
 
-                        dTempList = SortDblList(dListLat);
-                        dTempList2 = SortDblList(dListLon);
+                        dListSortedLat = SortDblList(dListLat);
+                        dListSortedLon = SortDblList(dListLon);
 
-                        dMinLat = dTempList[0];
-                        dMaxLat = dTempList[dTempList.Count - 1];
-                        dMinLon = dTempList2[0];
-                        dMaxLon = dTempList2[dTempList2.Count - 1];
+                        dMinLat = dListSortedLat[0];
+                        dMaxLat = dListSortedLat[dListSortedLat.Count - 1];
+                        dMinLon = dListSortedLon[0];
+                        dMaxLon = dListSortedLon[dListSortedLon.Count - 1];
                         dDirection = GetDirection();
 
                         Insert2dRecordToHdrTable(e2dImportFormat.eSEGP1);
@@ -226,13 +226,13 @@ namespace DBMgrGUI
                         strCurLine = strCurLine.Trim();
                         strListLineName.Add(strCurLine);
 
-                        strRefnum = GetRefnum("INTELLEX." + comboBoxDS.Text + "_HDR", sPrevInput, strCurLine);
+                        strRefnum = GetRefnum("INTELLEX." + comboBoxDS.Text + "_HDR", strPrevLine, strCurLine);
                         strListRefnum.Add(strRefnum);
 
-                        iVersion = GetCurrent2DLineVersion(comboBoxDS.Text + "_HDR", sPrevInput, strCurLine);
+                        iVersion = GetCurrent2DLineVersion(comboBoxDS.Text + "_HDR", strPrevLine, strCurLine);
                         iListVersion.Add(iVersion);
 
-                        sPrevInput = strCurLine;
+                        strPrevLine = strCurLine;
                     }
 
                     strValueRead = sInput.Substring(17, 8);
@@ -352,17 +352,17 @@ namespace DBMgrGUI
                     iListSec.Add(iSec);
                 }
             }
-            if (sPrevInput == strCurLine)
+            if (strPrevLine == strCurLine)
             {
                 iNumLinesRead++;
 
-                List<double> dTempList = SortDblList(dListLat);
-                List<double> dTempList2 = SortDblList(dListLon);
+                List<double> dListSortedLat = SortDblList(dListLat);
+                List<double> dListSortedLon = SortDblList(dListLon);
 
-                dMinLat = dTempList[0];
-                dMaxLat = dTempList[dTempList.Count - 1];
-                dMinLon = dTempList2[0];
-                dMaxLon = dTempList2[dTempList2.Count - 1];
+                dMinLat = dListSortedLat[0];
+                dMaxLat = dListSortedLat[dListSortedLat.Count - 1];
+                dMinLon = dListSortedLon[0];
+                dMaxLon = dListSortedLon[dListSortedLon.Count - 1];
                 dDirection = GetDirection();
 
                 Insert2dRecordToHdrTable(e2dImportFormat.eSEGP1);
@@ -445,7 +445,7 @@ namespace DBMgrGUI
 
             StreamReader sr = File.OpenText(strFileName);
             string sInput;
-            string sPrevInput = null;
+            string strPrevLine = null;
 
             while ((sInput = sr.ReadLine()) != null)
             {
@@ -458,18 +458,18 @@ namespace DBMgrGUI
                     strCurLine = strCurLine.Trim();
                     strCurLine = strCurLine.TrimEnd();
 
-                    if((sPrevInput != null) && (sPrevInput != strCurLine))
+                    if((strPrevLine != null) && (strPrevLine != strCurLine))
                     {
-                        List<double> dTempList = new List<double>();
-                        List<double> dTempList2 = new List<double>();
+                        List<double> dListSortedLat = new List<double>();
+                        List<double> dListSortedLon = new List<double>();
 
-                        dTempList = SortDblList(dListLat);
-                        dTempList2 = SortDblList(dListLon);
+                        dListSortedLat = SortDblList(dListLat);
+                        dListSortedLon = SortDblList(dListLon);
 
-                        dMinLat = dTempList[0];
-                        dMaxLat = dTempList[dTempList.Count - 1];
-                        dMinLon = dTempList2[0];
-                        dMaxLon = dTempList2[dTempList2.Count - 1];
+                        dMinLat = dListSortedLat[0];
+                        dMaxLat = dListSortedLat[dListSortedLat.Count - 1];
+                        dMinLon = dListSortedLon[0];
+                        dMaxLon = dListSortedLon[dListSortedLon.Count - 1];
                         dDirection = GetDirection();
 
                         Insert2dRecordToHdrTable(e2dImportFormat.eSEGP1);
@@ -511,13 +511,13 @@ namespace DBMgrGUI
                         strCurLine = strCurLine.Trim();
                         strListLineName.Add(strCurLine);
 
-                        strRefnum = GetRefnum("INTELLEX." + comboBoxDS.Text + "_HDR", sPrevInput, strCurLine);
+                        strRefnum = GetRefnum("INTELLEX." + comboBoxDS.Text + "_HDR", strPrevLine, strCurLine);
                         strListRefnum.Add(strRefnum);
 
-                        iVersion = GetCurrent2DLineVersion(comboBoxDS.Text + "_HDR", sPrevInput, strCurLine);
+                        iVersion = GetCurrent2DLineVersion(comboBoxDS.Text + "_HDR", strPrevLine, strCurLine);
                         iListVersion.Add(iVersion);
 
-                        sPrevInput = strCurLine;
+                        strPrevLine = strCurLine;
                     }
 
                     strValueRead = sInput.Substring(17, 8);
@@ -639,17 +639,17 @@ namespace DBMgrGUI
                     iListSec.Add(iSec);
                 }
             }
-            if (sPrevInput == strCurLine)
+            if (strPrevLine == strCurLine)
             {
                 iNumLinesRead++;
 
-                List<double> dTempList = SortDblList(dListLat);
-                List<double> dTempList2 = SortDblList(dListLon);
+                List<double> dListSortedLat = SortDblList(dListLat);
+                List<double> dListSortedLon = SortDblList(dListLon);
 
-                dMinLat = dTempList[0];
-                dMaxLat = dTempList[dTempList.Count - 1];
-                dMinLon = dTempList2[0];
-                dMaxLon = dTempList2[dTempList2.Count - 1];
+                dMinLat = dListSortedLat[0];
+                dMaxLat = dListSortedLat[dListSortedLat.Count - 1];
+                dMinLon = dListSortedLon[0];
+                dMaxLon = dListSortedLon[dListSortedLon.Count - 1];
                 dDirection = GetDirection();
 
                 Insert2dRecordToHdrTable(e2dImportFormat.eSEGP1);
@@ -695,7 +695,7 @@ namespace DBMgrGUI
             dListLat.Clear();
             dListLon.Clear();
 
-            string strType = "";
+            string strCurLine = "";
             string strHemisphereNS = "", strHemisphereEW = "";
             string strValueRead = "", strRefnum = "";
 
@@ -719,7 +719,7 @@ namespace DBMgrGUI
 
             StreamReader sr = File.OpenText(strFileName);
             string sInput;
-            string sPrevInput = null;
+            string strPrevLine = null;
 
             bool bParsed = false;
 
@@ -737,21 +737,21 @@ namespace DBMgrGUI
                         strValueRead = "";
                         dLatSec = 0.0;
                         dLonSec = 0.0;
-                        strType = sInput.Substring(0, 16);
-                        strType = strType.Trim();
-                        strType = strType.TrimEnd();
-                        if ((sPrevInput != null) && (sPrevInput != strType))
+                        strCurLine = sInput.Substring(0, 16);
+                        strCurLine = strCurLine.Trim();
+                        strCurLine = strCurLine.TrimEnd();
+                        if ((strPrevLine != null) && (strPrevLine != strCurLine))
                         {
-                            List<double> dTempList = new List<double>();
-                            List<double> dTempList2 = new List<double>();
+                            List<double> dListSortedLat = new List<double>();
+                            List<double> dListSortedLon = new List<double>();
 
-                            dTempList = SortDblList(dListLat);
-                            dTempList2 = SortDblList(dListLon);
+                            dListSortedLat = SortDblList(dListLat);
+                            dListSortedLon = SortDblList(dListLon);
 
-                            dMinLat = dTempList[0];
-                            dMaxLat = dTempList[dTempList.Count - 1];
-                            dMinLon = dTempList2[0];
-                            dMaxLon = dTempList2[dTempList2.Count - 1];
+                            dMinLat = dListSortedLat[0];
+                            dMaxLat = dListSortedLat[dListSortedLat.Count - 1];
+                            dMinLon = dListSortedLon[0];
+                            dMaxLon = dListSortedLon[dListSortedLon.Count - 1];
                             dDirection = GetDirection();
 
                             Insert2dRecordToHdrTable(e2dImportFormat.eUK00A);
@@ -783,18 +783,18 @@ namespace DBMgrGUI
                             dListLon.Clear();
                         }
 
-                        if (!strListLineName.Contains(strType))
+                        if (!strListLineName.Contains(strCurLine))
                         {
-                            strType = strType.Trim();
-                            strListLineName.Add(strType);
+                            strCurLine = strCurLine.Trim();
+                            strListLineName.Add(strCurLine);
 
-                            strRefnum = GetRefnum("INTELLEX." + comboBoxDS.Text + "_HDR", sPrevInput, strType);
+                            strRefnum = GetRefnum("INTELLEX." + comboBoxDS.Text + "_HDR", strPrevLine, strCurLine);
                             strListRefnum.Add(strRefnum);
 
-                            iVersion = GetCurrent2DLineVersion(comboBoxDS.Text + "_HDR", sPrevInput, strType);
+                            iVersion = GetCurrent2DLineVersion(comboBoxDS.Text + "_HDR", strPrevLine, strCurLine);
                             iListVersion.Add(iVersion);
 
-                            sPrevInput = strType;
+                            strPrevLine = strCurLine;
                         }
 
                         strValueRead = sInput.Substring(16, 7);
@@ -885,17 +885,17 @@ namespace DBMgrGUI
                     }
     
             }
-            if (sPrevInput == strType)
+            if (strPrevLine == strCurLine)
             {
                 iNumLinesRead++;
 
-                List<double> dTempList = SortDblList(dListLat);
-                List<double> dTempList2 = SortDblList(dListLon);
+                List<double> dListSortedLat = SortDblList(dListLat);
+                List<double> dListSortedLon = SortDblList(dListLon);
 
-                dMinLat = dTempList[0];
-                dMaxLat = dTempList[dTempList.Count - 1];
-                dMinLon = dTempList2[0];
-                dMaxLon = dTempList2[dTempList2.Count - 1];
+                dMinLat = dListSortedLat[0];
+                dMaxLat = dListSortedLat[dListSortedLat.Count - 1];
+                dMinLon = dListSortedLon[0];
+                dMaxLon = dListSortedLon[dListSortedLon.Count - 1];
                 dDirection = GetDirection();
 
                 Insert2dRecordToHdrTable(e2dImportFormat.eUK00A);
@@ -1156,10 +1156,10 @@ namespace DBMgrGUI
                         iYear = iListYear[i];
                         if ((iYear > 0) && (iListDayOfYear[i] > 0))
                         {
-                            DateTime dt1 = new DateTime(iYear,1,1);
-                            DateTime dt2 = dt1.AddDays(iListDayOfYear[i]-1);
+                            DateTime dtFirstDay = new DateTime(iYear,1,1);
+                            DateTime dtShot = dtFirstDay.AddDays(iListDayOfYear[i]-1);
                             
-                            iMonth = dt2.Month;
+                            iMonth = dtShot.Month;
                         }
                     }
                     string strValues = "insert into INTELLEX." + comboBoxDS.Text + "_HDR " + strInsertRecord
