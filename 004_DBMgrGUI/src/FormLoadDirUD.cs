@@ -1016,10 +1016,10 @@ namespace DBMgrGUI
                 }
                 // FindString returns the first display item that starts with the name, ignoring
                 // case.
-                int idx1 = listBoxSavedAttr.FindString(textBoxColName.Text);
-                if (idx1 != -1)
+                int idxSavedAttr = listBoxSavedAttr.FindString(textBoxColName.Text);
+                if (idxSavedAttr != -1)
                 {
-                    listBoxSavedAttr.Items.RemoveAt(idx1);
+                    listBoxSavedAttr.Items.RemoveAt(idxSavedAttr);
                 }
 
                 // The new mapping is appended at the end of all four lists; From and To are stored
@@ -1325,11 +1325,11 @@ namespace DBMgrGUI
                 while ((readLine = myReader.ReadLine()) != null)
                 {
                     string strTab = "\t";
-                    string[] strLine = readLine.Split(strTab.ToCharArray());
-                    if (strLine.Length == 2)
+                    string[] strFields = readLine.Split(strTab.ToCharArray());
+                    if (strFields.Length == 2)
                     {
-                        string strKeyWord = strLine[0];
-                        string strValue = strLine[1];
+                        string strKeyWord = strFields[0];
+                        string strValue = strFields[1];
                         if (strKeyWord.Contains("WDIRLOADER_DEFDIR"))
                         {
                             strValueWDirLoader = strValue;
@@ -1459,7 +1459,7 @@ namespace DBMgrGUI
                         strWorkDir = theKey.GetValue("WORK_DIR").ToString();
                     }
                     if (theKey != null) theKey.Close();
-                    System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+                    System.Windows.Forms.SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
                     string strInitDestDir = "";
                     //check if destination dir exists, create if not
                     if (!System.IO.Directory.Exists(strWorkDir + @"\DbMgrGUI\"))
@@ -1481,11 +1481,11 @@ namespace DBMgrGUI
                     }
                     else
                     {
-                        string strInitDir = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
-                        int nDividerPos = strInitDir.IndexOf(@"\");
+                        string strProcOwner = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
+                        int nDividerPos = strProcOwner.IndexOf(@"\");
                         nDividerPos++;
 
-                        string strUsername = strInitDir.Substring(nDividerPos, strInitDir.Length - nDividerPos);
+                        string strUsername = strProcOwner.Substring(nDividerPos, strProcOwner.Length - nDividerPos);
                         strInitDestDir = strWorkDir + @"\" + strUsername + @"\DbMgr\";
                         //create destination folder if not exist
                         if (!System.IO.Directory.Exists(strInitDestDir))
@@ -1494,14 +1494,13 @@ namespace DBMgrGUI
                         }
                     }
 
-                    saveFileDialog1.InitialDirectory = strInitDestDir;
-                    saveFileDialog1.Filter = "Text files (*.txt; *.dat)|*.txt; *.dat|All files (*.*)|*.*";
+                    saveFileDialog.InitialDirectory = strInitDestDir;
+                    saveFileDialog.Filter = "Text files (*.txt; *.dat)|*.txt; *.dat|All files (*.*)|*.*";
                     // An existing target file is deleted first because the descriptor is later
                     // opened with CreateNew, which fails when the file exists.
-                    if (DialogResult.OK == saveFileDialog1.ShowDialog())
+                    if (DialogResult.OK == saveFileDialog.ShowDialog())
                     {
-                        string strSaveFile = saveFileDialog1.FileName;
-                        m_strSavedColSetFileName = strSaveFile;
+                        m_strSavedColSetFileName = saveFileDialog.FileName;
                         if (System.IO.File.Exists(m_strSavedColSetFileName))
                         {
                             try
@@ -1604,7 +1603,7 @@ namespace DBMgrGUI
                 strWorkDir = theKey.GetValue("WORK_DIR").ToString();
             }
             if (theKey != null) theKey.Close();
-            System.Windows.Forms.OpenFileDialog openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog();
 
             string strInitDestDir = "";
             //check if destination dir exists, create if not
@@ -1625,11 +1624,11 @@ namespace DBMgrGUI
             }
             else
             {
-                string strInitDir = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
-                int nDividerPos = strInitDir.IndexOf(@"\");
+                string strProcOwner = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
+                int nDividerPos = strProcOwner.IndexOf(@"\");
                 nDividerPos++;
 
-                string strUsername = strInitDir.Substring(nDividerPos, strInitDir.Length - nDividerPos);
+                string strUsername = strProcOwner.Substring(nDividerPos, strProcOwner.Length - nDividerPos);
                 strInitDestDir = strWorkDir + @"\" + strUsername + @"\DbMgr\";
                 //create destination folder if not exist
                 if (!System.IO.Directory.Exists(strInitDestDir))
@@ -1638,11 +1637,11 @@ namespace DBMgrGUI
                 }
             }
 
-            openFileDialog1.InitialDirectory = strInitDestDir;
-            openFileDialog1.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
-            if (DialogResult.OK == openFileDialog1.ShowDialog())
+            openFileDialog.InitialDirectory = strInitDestDir;
+            openFileDialog.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
+            if (DialogResult.OK == openFileDialog.ShowDialog())
             {
-                textBox_DescriptorFile.Text = openFileDialog1.FileName;
+                textBox_DescriptorFile.Text = openFileDialog.FileName;
                 buttonLoadDescFile.Enabled = true;
                 buttonLoadDescFile_Click(sender, e);
                 // The folder of the chosen path.
@@ -1688,14 +1687,14 @@ namespace DBMgrGUI
                 while ((readLine = myReader.ReadLine()) != null)
                 {
                     string strTab = "\t";
-                    string[] strLine = readLine.Split(strTab.ToCharArray());
+                    string[] strFields = readLine.Split(strTab.ToCharArray());
                     // A four-field line is a mapping, in the layout Accept writes.
-                    if (strLine.Length == 4)
+                    if (strFields.Length == 4)
                     {
-                        string strName = strLine[0];
-                        string strFrom = strLine[1];
-                        string strTo = strLine[2];
-                        string strType = strLine[3];
+                        string strName = strFields[0];
+                        string strFrom = strFields[1];
+                        string strTo = strFields[2];
+                        string strType = strFields[3];
                         m_strListChosenColName.Add(strName);
                         m_strListChosenColFromLn.Add(strFrom);
                         m_strListChosenColToLn.Add(strTo);
@@ -1777,14 +1776,14 @@ namespace DBMgrGUI
 
                         listBoxAvailCols.Items.Remove(strColName); 
                     }
-                    else if (strLine.Length == 1)
+                    else if (strFields.Length == 1)
                     {
                         // reading file-based data
                         StreamReader fileReader = File.OpenText(m_strFileName);
                         string strLineReader = null;
                         int lnCount = 0;
 
-                        string strInt = strLine[0];
+                        string strInt = strFields[0];
                         int nInt = 0;
                         bool isInt = Int32.TryParse(strInt, out nInt);
                         if (isInt)
