@@ -197,24 +197,24 @@ namespace DBMgrGUI
             if (!string.IsNullOrEmpty(setting_file) && File.Exists(setting_file))
             {
                 StreamReader sr = File.OpenText(setting_file);
-                string o = null;
-                while ((o = sr.ReadLine()) != null)
+                string strLine = null;
+                while ((strLine = sr.ReadLine()) != null)
                 {
                     string delimStr = "\t";
                     char[] delim = delimStr.ToCharArray();
-                    string[] s = o.Split(delim);
-                    if (s.Length == 2)
+                    string[] strFields = strLine.Split(delim);
+                    if (strFields.Length == 2)
                     {
-                        string d = s[0];
-                        string p = s[1];
+                        string strKeyWord = strFields[0];
+                        string strValue = strFields[1];
 
-                        if (d.Contains("WDIRLOADER_DEFDIR"))
+                        if (strKeyWord.Contains("WDIRLOADER_DEFDIR"))
                         {
-                            strDefaultDir = p;
+                            strDefaultDir = strValue;
                         }
-                        if (d.Contains("WDIRUDLOADER_DEFDIR"))
+                        if (strKeyWord.Contains("WDIRUDLOADER_DEFDIR"))
                         {
-                            strUserDefaultDir = p;
+                            strUserDefaultDir = strValue;
                         }
                     }
                 }
