@@ -291,7 +291,7 @@ namespace DBMgrGUI
             this.lOADSCOUTToolStripMenuItem.Size = new System.Drawing.Size(219, 19);
             this.lOADSCOUTToolStripMenuItem.Text = "LOAD SCOUT";
             this.lOADSCOUTToolStripMenuItem.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-            this.lOADSCOUTToolStripMenuItem.Click += new System.EventHandler(this.LoadSCOUTMenuItem1_Click);
+            this.lOADSCOUTToolStripMenuItem.Click += new System.EventHandler(this.loadSCOUTToolStripMenuItem_Click);
             // 
             // tB_MainOption
             // 

@@ -194,7 +194,7 @@ namespace DBMgrGUI
             buttonLoad_Click(sender, e);
         }
 
-        private void LoadSCOUTMenuItem1_Click(object sender, EventArgs e)
+        private void loadSCOUTToolStripMenuItem_Click(object sender, EventArgs e)
         {
             m_MainChoice = 5;
             m_SubChoice = 1;
