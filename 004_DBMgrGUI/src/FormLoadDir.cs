@@ -414,7 +414,7 @@ namespace DBMgrGUI
         /// Hooked to Click rather than CheckedChanged, so it runs on every click, even when the
         /// button is already checked, which lets the user reopen the column layout dialog.
         /// </summary>
-        private void radioButton_LDS_UD_CheckedChanged(object sender, EventArgs e)
+        private void radioButton_LDS_UD_Click(object sender, EventArgs e)
         {
             UpdateDialog();
             if(radioButton_LDS_UD.Checked)
@@ -700,7 +700,7 @@ namespace DBMgrGUI
             this.radioButton_LDS_UD.TabStop = true;
             this.radioButton_LDS_UD.Text = "User Defined";
             this.radioButton_LDS_UD.UseVisualStyleBackColor = true;
-            this.radioButton_LDS_UD.Click += new System.EventHandler(this.radioButton_LDS_UD_CheckedChanged);
+            this.radioButton_LDS_UD.Click += new System.EventHandler(this.radioButton_LDS_UD_Click);
             // 
             // radioButton_LDS_OW
             // 
