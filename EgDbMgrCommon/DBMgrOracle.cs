@@ -94,7 +94,7 @@ namespace EgDbMgrCommon
             dataReader.Read();
             string strOwner = (string)dataReader[0];
 
-            List<string> dataset = new List<string>();
+            List<string> datasetList = new List<string>();
             string strSql = "select distinct db_name from " + strOwner + ".SHOTPOINT_DIR_2D";
 
 
@@ -103,10 +103,10 @@ namespace EgDbMgrCommon
             while (dataReader2.Read())
             {
                 string strDataset = (string)dataReader2[0];
-                dataset.Add(strDataset);
+                datasetList.Add(strDataset);
             }
 
-            return dataset;
+            return datasetList;
         }
 
         public string Get2DDatasetOwner(string strDS)
@@ -221,7 +221,7 @@ namespace EgDbMgrCommon
                     strOwner2 = strOwner2.ToUpper();
 
 
-                    OracleCommand oraCommand3 = m_oraConnection.CreateCommand();
+                    OracleCommand oraCommand = m_oraConnection.CreateCommand();
                     {
                         StrUser = StrUser.ToUpper();
                         strDbName = strDbName.ToUpper();
@@ -236,17 +236,17 @@ namespace EgDbMgrCommon
                         strQry += "AND DB_NAME = :P_DBNAME ";
                         strQry += "AND DB_ACCESS = :P_DBACCESS";
 
-                        oraCommand3.CommandText = strQry;
-                        oraCommand3.Parameters.Add(new OracleParameter("P_MINLAT", lat_min));
-                        oraCommand3.Parameters.Add(new OracleParameter("P_MAXLAT", lat_max));
-                        oraCommand3.Parameters.Add(new OracleParameter("P_MINLONG", lon_min));
-                        oraCommand3.Parameters.Add(new OracleParameter("P_MAXLONG", lon_max));
-                        oraCommand3.Parameters.Add(new OracleParameter("P_OWNER", StrUser));
-                        oraCommand3.Parameters.Add(new OracleParameter("P_DBNAME", strDbName));
-                        oraCommand3.Parameters.Add(new OracleParameter("P_DBACCESS", strDbAccess));
+                        oraCommand.CommandText = strQry;
+                        oraCommand.Parameters.Add(new OracleParameter("P_MINLAT", lat_min));
+                        oraCommand.Parameters.Add(new OracleParameter("P_MAXLAT", lat_max));
+                        oraCommand.Parameters.Add(new OracleParameter("P_MINLONG", lon_min));
+                        oraCommand.Parameters.Add(new OracleParameter("P_MAXLONG", lon_max));
+                        oraCommand.Parameters.Add(new OracleParameter("P_OWNER", StrUser));
+                        oraCommand.Parameters.Add(new OracleParameter("P_DBNAME", strDbName));
+                        oraCommand.Parameters.Add(new OracleParameter("P_DBACCESS", strDbAccess));
                         try
                         {
-                            oraCommand3.ExecuteNonQuery();
+                            oraCommand.ExecuteNonQuery();
                         }
                         catch (Exception ex)
                         {
@@ -425,36 +425,36 @@ namespace EgDbMgrCommon
             int i, nLength = listDSPrefix.Count;
             for (i = 0; i < nLength; i++)
             {
-                string strName = listDSPrefix[i];
-                string strName2 = strDS.ToUpper() + "_" + strName.ToUpper();
+                string strPrefix = listDSPrefix[i];
+                string strTable = strDS.ToUpper() + "_" + strPrefix.ToUpper();
                 bool bExisting = false;
                 strSql = "select table_name from user_tables where table_name = :P_TABLENAME";
-                DoQuery(strSql, out dataReader, new OracleParameter("P_TABLENAME", strName2));
+                DoQuery(strSql, out dataReader, new OracleParameter("P_TABLENAME", strTable));
                 if (dataReader.HasRows)
                 {
                     dataReader.Dispose();
-                    strSql = "drop table " + strDS.ToUpper() + "_" + strName.ToUpper();
+                    strSql = "drop table " + strDS.ToUpper() + "_" + strPrefix.ToUpper();
                     bReturn &= DoExecuteNonQuery(strSql);
                     strSql = "commit ";
                     bReturn &= DoExecuteNonQuery(strSql);
                     bExisting = true;
                 }
 
-                List<string> DSList = GetDatasets(strName.ToUpper());
+                List<string> DSList = GetDatasets(strPrefix.ToUpper());
                 if (DSList.Count > 0)  //Clone structure
                 {
                     string strAvailDS = DSList[0];
-                    bExisting = CreateCloneDS(strAvailDS, strDS.ToUpper(), strName.ToUpper());
+                    bExisting = CreateCloneDS(strAvailDS, strDS.ToUpper(), strPrefix.ToUpper());
                     strSql = "commit ";
                     bReturn &= DoExecuteNonQuery(strSql);
                 }
                 else
                 {
-                    MessageBox.Show("Need Info to create " + strName2, "Error");
+                    MessageBox.Show("Need Info to create " + strTable, "Error");
                 }
                 if (bExisting == true)
                 {
-                    string seqName = strDS.ToUpper() + "_" + strName.ToUpper() + "_SEQ";
+                    string seqName = strDS.ToUpper() + "_" + strPrefix.ToUpper() + "_SEQ";
                     strSql = "select sequence_name from user_sequences where sequence_name like :P_SEQNAME";
                     DoQuery(strSql, out dataReader, new OracleParameter("P_SEQNAME", seqName));
                     if (!dataReader.HasRows)
@@ -514,8 +514,8 @@ namespace EgDbMgrCommon
         {
             OracleDataReader dataReader;
             string strRefnum = null;
-            string strQuery2 = "SELECT NVL(max(refnum),0) from " + strTable;
-            DoQuery(strQuery2, out dataReader);
+            string strQuery = "SELECT NVL(max(refnum),0) from " + strTable;
+            DoQuery(strQuery, out dataReader);
             while (dataReader.Read())
             {
                 strRefnum = dataReader[0].ToString();
