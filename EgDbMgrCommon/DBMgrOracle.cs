@@ -59,8 +59,7 @@ namespace EgDbMgrCommon
             DoQuery(strQuery, out dataReader);
             while (dataReader.Read())
             {
-                string strTable = (string)dataReader[0];
-                wellList.Add(strTable);
+                wellList.Add((string)dataReader[0]);
             }
 
             return wellList;
@@ -76,8 +75,7 @@ namespace EgDbMgrCommon
             DoQuery(strQuery, out dataReader);
             while (dataReader.Read())
             {
-                string strTable = (string)dataReader[0];
-                dirList.Add(strTable);
+                dirList.Add((string)dataReader[0]);
             }
 
             return dirList;
@@ -102,8 +100,7 @@ namespace EgDbMgrCommon
             DoQuery(strSql, out dataReader2);
             while (dataReader2.Read())
             {
-                string strDataset = (string)dataReader2[0];
-                datasetList.Add(strDataset);
+                datasetList.Add((string)dataReader2[0]);
             }
 
             return datasetList;
@@ -166,9 +163,8 @@ namespace EgDbMgrCommon
             DoQuery(strSql, out dataReader2, new OracleParameter("P_LINENUM", (strLineNum + "%").ToUpper()));
             while (dataReader2.Read())
             {
-                string strV = dataReader2[0].ToString();
                 int nRowVersion = 0;
-                Int32.TryParse(strV, System.Globalization.NumberStyles.Integer, null, out nRowVersion);
+                Int32.TryParse(dataReader2[0].ToString(), System.Globalization.NumberStyles.Integer, null, out nRowVersion);
                 nVersion = Math.Max(nVersion, nRowVersion);
             }
 
@@ -369,8 +365,7 @@ namespace EgDbMgrCommon
             DoQuery(strQuery, out dataReader);
             while (dataReader.Read())
             {
-                string strStage = (string)dataReader[0];
-                strColList.Add(strStage);
+                strColList.Add((string)dataReader[0]);
             }
             return strColList;
         }
@@ -659,8 +654,7 @@ namespace EgDbMgrCommon
             DoQuery(strQuery, out dataReader);
             while (dataReader.Read())
             {
-                string strTable = (string)dataReader[0];
-                blockList.Add(strTable);
+                blockList.Add((string)dataReader[0]);
             }
 
             return blockList;
