@@ -68,11 +68,11 @@ namespace EgDbMgrCommon {
     public static string S_GetRegistry(string strPath, string strKey, bool bAttachUserName) {
       Microsoft.Win32.RegistryKey key = Registry.LocalMachine;
       key = key.OpenSubKey(strPath);
-      object objType = key == null ? null : key.GetValue(strKey);
+      object objValue = key == null ? null : key.GetValue(strKey);
       if (key != null) key.Close();
-      if (objType == null)
+      if (objValue == null)
         return "not found";
-      string str = objType.ToString();
+      string str = objValue.ToString();
       //if bAttachUserName is TRUE, make user account folder path
       if (bAttachUserName == true) {
         string strUserName = WindowsIdentity.GetCurrent().Name;
