@@ -125,9 +125,9 @@ namespace EgDbMgrCommon
         /// <summary>
         /// One line in the reader's log: the table being read, the well, the message key and text.
         /// </summary>
-        public void WriteErrorLogToFile(string strMsgKey, int nCode, string strMsg, int nSeverity, int nOption)
+        public void WriteErrorLogToFile(string strMsgKey, int nCode, string strMsg, int nSeverity, int nLevel)
         {
-            m_cEgLog.LogMsg(CurrTableKey + " " + m_strAPI + " " + strMsgKey + " (" + nCode + "/" + nSeverity + "): " + strMsg, nOption);
+            m_cEgLog.LogMsg(CurrTableKey + " " + m_strAPI + " " + strMsgKey + " (" + nCode + "/" + nSeverity + "): " + strMsg, nLevel);
         }
 
         /// <summary>
