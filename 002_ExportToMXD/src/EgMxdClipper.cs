@@ -1,6 +1,6 @@
 /*
  * Clips an input feature class to a boundary feature with the ArcGIS Analysis Clip tool and writes
- * the result as a shapefile. ClipShapfile cleans the output name, builds the tool and hands it to
+ * the result as a shapefile. ClipShapefile cleans the output name, builds the tool and hands it to
  * RunTool, which runs it and, on failure, shows the geoprocessor messages and returns null.
  */
 using System;
@@ -12,9 +12,9 @@ using ESRI.ArcGIS.esriSystem;
 using System.Windows.Forms;
 namespace ExportToMXD
 {
-    class EgMxdCipper
+    class EgMxdClipper
     {
-        public static object ClipShapfile(string clipFeature, string inFeature, string outFolder,ref string outFile)
+        public static object ClipShapefile(string clipFeature, string inFeature, string outFolder,ref string outFile)
         {
             Clip clip = new Clip();
             clip.clip_features = clipFeature;//boundary feature
