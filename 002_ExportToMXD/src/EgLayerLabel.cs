@@ -78,12 +78,12 @@ namespace ExportToMXD
             basicOverposterLayerProperties.PolygonPlacementMethod = esriOverposterPolygonPlacementMethod.esriAlwaysHorizontal;
 
             ILabelEngineLayerProperties labelEngineLayerProperties = new LabelEngineLayerPropertiesClass();
-            labelEngineLayerProperties.BasicOverposterLayerProperties = basicOverposterLayerProperties as IBasicOverposterLayerProperties;
+            labelEngineLayerProperties.BasicOverposterLayerProperties = basicOverposterLayerProperties;
             labelEngineLayerProperties.Expression = strExpression;
 
             ITextSymbol pTextSymbol = new TextSymbolClass();
             pTextSymbol.Size = m_TextSize;
-            pTextSymbol.Color = m_TextColor as IColor;
+            pTextSymbol.Color = m_TextColor;
             labelEngineLayerProperties.Symbol = pTextSymbol;
 
             IAnnotateLayerProperties annotateLayerProperties = labelEngineLayerProperties as IAnnotateLayerProperties;
@@ -125,12 +125,12 @@ namespace ExportToMXD
             }
 
             ILabelEngineLayerProperties layerProps = new LabelEngineLayerPropertiesClass();
-            layerProps.BasicOverposterLayerProperties = basicOverposterLayerProperties as IBasicOverposterLayerProperties;
+            layerProps.BasicOverposterLayerProperties = basicOverposterLayerProperties;
             layerProps.Expression = strExpression;
 
             ITextSymbol pTextSymbol = new TextSymbolClass();
             pTextSymbol.Size = m_TextSize;
-            pTextSymbol.Color = m_TextColor as IColor;
+            pTextSymbol.Color = m_TextColor;
             layerProps.Symbol = pTextSymbol;
 
             if ((strClassName.Contains("projection_text")) || (strClassName.Contains("scale_text")) || (strClassName.Contains("titleblock_text")) || (strClassName.Contains("legend_text"))

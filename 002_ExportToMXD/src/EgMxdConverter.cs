@@ -766,7 +766,7 @@ namespace ExportToMXD
                                 {
                                     pFbProjtext = new ESRI.ArcGIS.Carto.GroupLayer();
                                     pFbProjtext.Name = "Fb_Projtext";
-                                    pCurrentGroupLayer.Add(pFbProjtext as ILayer);
+                                    pCurrentGroupLayer.Add(pFbProjtext);
 
                                 }
 
@@ -787,7 +787,7 @@ namespace ExportToMXD
                                 {
                                     pFbScaleText = new ESRI.ArcGIS.Carto.GroupLayer();
                                     pFbScaleText.Name = "Fb_Scaletext";
-                                    pCurrentGroupLayer.Add(pFbScaleText as ILayer);
+                                    pCurrentGroupLayer.Add(pFbScaleText);
 
                                 }
 
@@ -809,7 +809,7 @@ namespace ExportToMXD
                                 {
                                     pFbTitleblock = new ESRI.ArcGIS.Carto.GroupLayer();
                                     pFbTitleblock.Name = "Fb_Tibleblocktext";
-                                    pCurrentGroupLayer.Add(pFbTitleblock as ILayer);
+                                    pCurrentGroupLayer.Add(pFbTitleblock);
                                 }
                                 if (pFbTitleblock != null)
                                 {
@@ -838,7 +838,7 @@ namespace ExportToMXD
                                 {
                                     pFbGraphicfile = new ESRI.ArcGIS.Carto.GroupLayer();
                                     pFbGraphicfile.Name = "Fb_graphicfile";
-                                    pCurrentGroupLayer.Add(pFbGraphicfile as ILayer);
+                                    pCurrentGroupLayer.Add(pFbGraphicfile);
                                 }
                                 if (pFbGraphicfile != null)
                                 {
@@ -870,7 +870,7 @@ namespace ExportToMXD
                                     {
                                         pFbScaleText = new ESRI.ArcGIS.Carto.GroupLayer();
                                         pFbScaleText.Name = "Fb_Scaletext";
-                                        pCurrentGroupLayer.Add(pFbScaleText as ILayer);
+                                        pCurrentGroupLayer.Add(pFbScaleText);
 
                                     }
 
@@ -886,7 +886,7 @@ namespace ExportToMXD
                                     {
                                         pFbNortharrow = new ESRI.ArcGIS.Carto.GroupLayer();
                                         pFbNortharrow.Name = "Fb_Northarrow";
-                                        pCurrentGroupLayer.Add(pFbNortharrow as ILayer);
+                                        pCurrentGroupLayer.Add(pFbNortharrow);
 
                                     }
 
@@ -902,7 +902,7 @@ namespace ExportToMXD
                                     {
                                         pFbTitleblock = new ESRI.ArcGIS.Carto.GroupLayer();
                                         pFbTitleblock.Name = "Fb_Titleblock";
-                                        pCurrentGroupLayer.Add(pFbTitleblock as ILayer);
+                                        pCurrentGroupLayer.Add(pFbTitleblock);
 
                                     }
 
@@ -918,7 +918,7 @@ namespace ExportToMXD
                                     {
                                         pFbGraphicfile = new ESRI.ArcGIS.Carto.GroupLayer();
                                         pFbGraphicfile.Name = "Fb_graphicfile";
-                                        pCurrentGroupLayer.Add(pFbGraphicfile as ILayer);
+                                        pCurrentGroupLayer.Add(pFbGraphicfile);
                                     }
                                     if (pFbGraphicfile != null)
                                     {
@@ -942,7 +942,7 @@ namespace ExportToMXD
                                     {
                                         pFbScaleText = new ESRI.ArcGIS.Carto.GroupLayer();
                                         pFbScaleText.Name = "Fb_Scaletext";
-                                        pCurrentGroupLayer.Add(pFbScaleText as ILayer);
+                                        pCurrentGroupLayer.Add(pFbScaleText);
 
                                     }
 
@@ -958,7 +958,7 @@ namespace ExportToMXD
                                     {
                                         pFbNortharrow = new ESRI.ArcGIS.Carto.GroupLayer();
                                         pFbNortharrow.Name = "Fb_Northarrow";
-                                        pCurrentGroupLayer.Add(pFbNortharrow as ILayer);
+                                        pCurrentGroupLayer.Add(pFbNortharrow);
 
                                     }
 
@@ -974,7 +974,7 @@ namespace ExportToMXD
                                     {
                                         pFbTitleblock = new ESRI.ArcGIS.Carto.GroupLayer();
                                         pFbTitleblock.Name = "Fb_Titleblock";
-                                        pCurrentGroupLayer.Add(pFbTitleblock as ILayer);
+                                        pCurrentGroupLayer.Add(pFbTitleblock);
 
                                     }
 
@@ -990,7 +990,7 @@ namespace ExportToMXD
                                     {
                                         pFbGraphicfile = new ESRI.ArcGIS.Carto.GroupLayer();
                                         pFbGraphicfile.Name = "Fb_graphicfile";
-                                        pCurrentGroupLayer.Add(pFbGraphicfile as ILayer);
+                                        pCurrentGroupLayer.Add(pFbGraphicfile);
 
                                     }
 
@@ -1346,7 +1346,7 @@ namespace ExportToMXD
 
                         pFbLeaseLegend = new ESRI.ArcGIS.Carto.GroupLayer();
                         pFbLeaseLegend.Name = "Fb_Lease_Legend";
-                        pCurrentGroupLayer.Add(pFbLeaseLegend as ILayer);
+                        pCurrentGroupLayer.Add(pFbLeaseLegend);
 
                     }
 
@@ -1364,7 +1364,7 @@ namespace ExportToMXD
 
                         pFBWellLegend = new ESRI.ArcGIS.Carto.GroupLayer();
                         pFBWellLegend.Name = "Fb_Well_Legend";
-                        pCurrentGroupLayer.Add(pFBWellLegend as ILayer);
+                        pCurrentGroupLayer.Add(pFBWellLegend);
 
                     }
 
@@ -1381,7 +1381,7 @@ namespace ExportToMXD
 
                         pFbPlatformLegend = new ESRI.ArcGIS.Carto.GroupLayer();
                         pFbPlatformLegend.Name = "Fb_Platform_Legend";
-                        pCurrentGroupLayer.Add(pFbPlatformLegend as ILayer);
+                        pCurrentGroupLayer.Add(pFbPlatformLegend);
 
                     }
 
@@ -1398,7 +1398,7 @@ namespace ExportToMXD
 
                         pFbPipeLegend = new ESRI.ArcGIS.Carto.GroupLayer();
                         pFbPipeLegend.Name = "Fb_Pipeline_Legend";
-                        pCurrentGroupLayer.Add(pFbPipeLegend as ILayer);
+                        pCurrentGroupLayer.Add(pFbPipeLegend);
 
                     }
 
@@ -1415,7 +1415,7 @@ namespace ExportToMXD
 
                         pFbFieldLegend = new ESRI.ArcGIS.Carto.GroupLayer();
                         pFbFieldLegend.Name = "Fb_Field_Legend";
-                        pCurrentGroupLayer.Add(pFbFieldLegend as ILayer);
+                        pCurrentGroupLayer.Add(pFbFieldLegend);
 
                     }
 
@@ -1432,7 +1432,7 @@ namespace ExportToMXD
 
                         pFbFieldBlockLegend = new ESRI.ArcGIS.Carto.GroupLayer();
                         pFbFieldBlockLegend.Name = "Fb_FieldBlock_Legend";
-                        pCurrentGroupLayer.Add(pFbFieldBlockLegend as ILayer);
+                        pCurrentGroupLayer.Add(pFbFieldBlockLegend);
 
                     }
 
@@ -1449,7 +1449,7 @@ namespace ExportToMXD
 
                         pFbSandLegend = new ESRI.ArcGIS.Carto.GroupLayer();
                         pFbSandLegend.Name = "Fb_Sand_Legend";
-                        pCurrentGroupLayer.Add(pFbSandLegend as ILayer);
+                        pCurrentGroupLayer.Add(pFbSandLegend);
 
                     }
 
@@ -1466,7 +1466,7 @@ namespace ExportToMXD
 
                         pFbReservoirLegend = new ESRI.ArcGIS.Carto.GroupLayer();
                         pFbReservoirLegend.Name = "Fb_Reservoir_Legend";
-                        pCurrentGroupLayer.Add(pFbReservoirLegend as ILayer);
+                        pCurrentGroupLayer.Add(pFbReservoirLegend);
 
                     }
 
@@ -1483,7 +1483,7 @@ namespace ExportToMXD
 
                         pFbProspectLegend = new ESRI.ArcGIS.Carto.GroupLayer();
                         pFbProspectLegend.Name = "Fb_Prospect_Legend";
-                        pCurrentGroupLayer.Add(pFbProspectLegend as ILayer);
+                        pCurrentGroupLayer.Add(pFbProspectLegend);
 
                     }
 
@@ -1812,12 +1812,12 @@ namespace ExportToMXD
             }
             catch (System.IO.IOException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
                 return false;
             }
             catch (COMException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
                 return false;
             }
 

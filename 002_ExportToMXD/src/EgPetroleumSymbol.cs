@@ -48,7 +48,7 @@ namespace ExportToMXD
             {
                 if (listWellType.Contains(kvp.Key))
                 {
-                    IMarkerSymbol markerSym = kvp.Value as IMarkerSymbol;
+                    IMarkerSymbol markerSym = kvp.Value;
                     markerSym.Color = rgbColor;
                     
                     uniqueRenderer.AddValue(kvp.Key, "EgWellType", markerSym as ISymbol);
