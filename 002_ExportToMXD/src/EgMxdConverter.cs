@@ -574,7 +574,7 @@ namespace ExportToMXD
                                 EgLayerLabel layerLabel = new EgLayerLabel();
 
                                 layerLabel.SetTextColor(rgbColor.Red, rgbColor.Green, rgbColor.Blue);
-                                layerLabel.TextSize = (int)(fTextHeight * 72 + 0.5);
+                                layerLabel.TextSize = (int)(fTextHeight * EgMxdCommon.C_POINTS_PER_INCH + 0.5);
                                 layerLabel.PointPlacement = EgMxdCommon.E_POINT_PLACE.eBelowCenter;
                                 layerLabel.SetLayerColorAndAnnotation(pFeatureLayer, EgMxdCommon.E_GRAPHICS_TYPE.ePoint, strExp, strLabelClassName, 250000);
                             }
@@ -1067,14 +1067,12 @@ namespace ExportToMXD
                         else if (file.Name.Contains("CenterTickXY") || file.Name.Contains("LeftTickXY") || file.Name.Contains("RightTickXY") || file.Name.Contains("TopTickXY") || file.Name.Contains("BottomTickXY")
                             || file.Name.Contains("CenterTickLL") || file.Name.Contains("LeftTickLL") || file.Name.Contains("RightTickLL") || file.Name.Contains("TopTickLL") || file.Name.Contains("BottomTickLL"))
                         {
-                            string strTableName = file.Name;
-
                             int nTickHeight = 4;
                             bool bWithText = false;
                             string strExp = "[]";
                             EgMxdCommon.E_POINT_PLACE pointPlace = EgMxdCommon.E_POINT_PLACE.eAboveCenter;
 
-                            EgLayerLabel.GetTickmarkLabelParam(strTableName, ref nTickHeight, ref bWithText, ref strExp, ref pointPlace);
+                            EgLayerLabel.GetTickmarkLabelParam(file.Name, ref nTickHeight, ref bWithText, ref strExp, ref pointPlace);
 
                             ISimpleMarkerSymbol pSimpleMarkerSymbol = new SimpleMarkerSymbolClass();
                             pSimpleMarkerSymbol.Size = nTickHeight;
@@ -1159,10 +1157,8 @@ namespace ExportToMXD
                         IGroupLayer parentLayer;
                         if (parentLayerMap.TryGetValue(layerOrder, out parentLayer))
                         {
-                            ILayer layer = parentLayer;
-
-                            if (layer != null)
-                                pMap.AddLayer(layer);
+                            if (parentLayer != null)
+                                pMap.AddLayer(parentLayer);
                         }
 
                         List<IFeatureLayer> childLayers;
@@ -1767,8 +1763,7 @@ namespace ExportToMXD
                         }
                     }
 
-                    IFeatureLayer pBoundLayer = m_pMapBound;
-                    IGeoDataset pGeoDataset = pBoundLayer.FeatureClass as IGeoDataset;
+                    IGeoDataset pGeoDataset = m_pMapBound.FeatureClass as IGeoDataset;
                     IEnvelope pBoundExtent = pGeoDataset.Extent;
 
                     if (pBoundExtent.SpatialReference.Name != pMap.SpatialReference.Name)

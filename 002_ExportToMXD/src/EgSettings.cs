@@ -114,7 +114,7 @@ namespace ExportToMXD
                             // whichever of MXD_RECT_LAT or MXD_RECT_LON comes first.
                             if (strRealValue.Contains(strMoniker))
                             {
-                                strValue = array[2]; ;
+                                strValue = array[2];
                                 return true;
                             }
                         }
@@ -198,7 +198,6 @@ namespace ExportToMXD
                                 // The value token is split on commas, so "TOP,LEFT" becomes the
                                 // list TOP, LEFT.
                                 string[] listArray = strRealValue.Split(',');
-                                listText = new List<string>();
                                 for (int i = 0; i < listArray.Length; i++)
                                 {
                                     string s = listArray[i];
@@ -217,7 +216,6 @@ namespace ExportToMXD
                                 List<string> listText = new List<string>();
 
                                 string[] listArray = strRealValue.Split(',');
-                                listText = new List<string>();
                                 for (int i = 0; i < listArray.Length; i++)
                                 {
                                     string s = listArray[i];
