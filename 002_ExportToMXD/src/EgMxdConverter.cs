@@ -171,7 +171,7 @@ namespace ExportToMXD
 
                         IGeoFeatureLayer pB4AssignFeatureLayer = (IGeoFeatureLayer)pFeatureLayer;
 
-                        EgMxdCommon.E_EG_LAYER pLayer = EgMxdCommon.E_EG_LAYER.eEND;
+                        EgMxdCommon.E_EG_LAYER eLayer = EgMxdCommon.E_EG_LAYER.eEND;
                         bool bGroupLayer = false;
 
                         if (file.Name.Contains("well"))
@@ -190,7 +190,7 @@ namespace ExportToMXD
 
                                     string strLayerFileName = strValues[0];
 
-                                    pLayer = (EgMxdCommon.E_EG_LAYER)System.Convert.ToInt32(strValues[3], 10);
+                                    eLayer = (EgMxdCommon.E_EG_LAYER)System.Convert.ToInt32(strValues[3], 10);
 
                                     string strIGISFeatureType = strValues[4];
                                     string strIGISFeatureSubType = strValues[5];
@@ -202,7 +202,7 @@ namespace ExportToMXD
                                     }
                                 }
                             }
-                            pLayer = EgMxdCommon.E_EG_LAYER.eWELLS;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eWELLS;
                             if (!bFirstWellBottomhole && file.Name.Contains("wellBottom"))
                             {
                                 bFirstWellBottomhole = true;
@@ -332,7 +332,7 @@ namespace ExportToMXD
                         }
                         else if (file.Name.Contains("concession"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eCONCESSIONS;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eCONCESSIONS;
 
                             if (file.Name.Contains("concessionText"))
                             {
@@ -367,7 +367,7 @@ namespace ExportToMXD
                         }
                         else if (file.Name.Contains("leaseBlock"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eLEASEBLOCKS;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eLEASEBLOCKS;
 
                             if (file.Name.Contains("leaseBlockText"))
                             {
@@ -407,10 +407,10 @@ namespace ExportToMXD
 
                             IRgbColor rgbColor = new RgbColorClass();
 
-                            double fTextHeight = 8;
+                            double dTextHeight = 8;
 
 
-                            pLayer = EgMxdCommon.E_EG_LAYER.eLEASES;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eLEASES;
 
                             if (file.Name.Contains("LeasesText"))
                             {
@@ -431,7 +431,7 @@ namespace ExportToMXD
                                         string[] strValues = sLine.Split(delimiters);
                                         string strLayerFileName = strValues[0];
 
-                                        pLayer = (EgMxdCommon.E_EG_LAYER)System.Convert.ToInt32(strValues[3], 10);
+                                        eLayer = (EgMxdCommon.E_EG_LAYER)System.Convert.ToInt32(strValues[3], 10);
 
                                         string strIGISFeatureType = strValues[4];
                                         string strIGISFeatureSubType = strValues[5];
@@ -510,7 +510,7 @@ namespace ExportToMXD
 
                                 EgLayerLabel layerLabel = new EgLayerLabel();
 
-                                GetLeaseTextPositionColorHeight(pSettings, strTextKeyword, strTextFileKeyword, ref strTextPosition, ref rgbColor, ref fTextHeight);
+                                GetLeaseTextPositionColorHeight(pSettings, strTextKeyword, strTextFileKeyword, ref strTextPosition, ref rgbColor, ref dTextHeight);
 
                                 layerLabel.SetTextColor(rgbColor.Red, rgbColor.Green, rgbColor.Blue);
                                 layerLabel.SetTextColor(rgbColor.Red, rgbColor.Green, rgbColor.Blue);
@@ -546,7 +546,7 @@ namespace ExportToMXD
                                         string[] strValues = sLine.Split(delimiters);
                                         string strLayerFileName = strValues[0];
 
-                                        pLayer = (EgMxdCommon.E_EG_LAYER)System.Convert.ToInt32(strValues[3], 10);
+                                        eLayer = (EgMxdCommon.E_EG_LAYER)System.Convert.ToInt32(strValues[3], 10);
 
                                         string strIGISFeatureType = strValues[4];
                                         string strIGISFeatureSubType = strValues[5];
@@ -560,7 +560,7 @@ namespace ExportToMXD
                                     }
                                 }
 
-                                GetLeaseTextPositionColorHeight(pSettings, strParamPosition, strParamFile, ref strTextPosition, ref rgbColor, ref fTextHeight);
+                                GetLeaseTextPositionColorHeight(pSettings, strParamPosition, strParamFile, ref strTextPosition, ref rgbColor, ref dTextHeight);
 
                                 ISimpleMarkerSymbol pSimpleMarkerSymbol = new SimpleMarkerSymbolClass();
                                 pSimpleMarkerSymbol.Size = 0.001;
@@ -574,7 +574,7 @@ namespace ExportToMXD
                                 EgLayerLabel layerLabel = new EgLayerLabel();
 
                                 layerLabel.SetTextColor(rgbColor.Red, rgbColor.Green, rgbColor.Blue);
-                                layerLabel.TextSize = (int)(fTextHeight * EgMxdCommon.C_POINTS_PER_INCH + 0.5);
+                                layerLabel.TextSize = (int)(dTextHeight * EgMxdCommon.C_POINTS_PER_INCH + 0.5);
                                 layerLabel.PointPlacement = EgMxdCommon.E_POINT_PLACE.eBelowCenter;
                                 layerLabel.SetLayerColorAndAnnotation(pFeatureLayer, EgMxdCommon.E_GRAPHICS_TYPE.ePoint, strExp, strLabelClassName, 250000);
                             }
@@ -583,16 +583,16 @@ namespace ExportToMXD
                         }
                         else if (file.Name.Contains("planningArea"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.ePLANAREA;
+                            eLayer = EgMxdCommon.E_EG_LAYER.ePLANAREA;
                             AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("plan"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.ePLANS;
+                            eLayer = EgMxdCommon.E_EG_LAYER.ePLANS;
 
                             if (file.Name.Contains("planaSite"))
                             {
-                                pLayer = EgMxdCommon.E_EG_LAYER.ePLANS;
+                                eLayer = EgMxdCommon.E_EG_LAYER.ePLANS;
                             }
                             else
                             {
@@ -603,51 +603,51 @@ namespace ExportToMXD
                         }
                         else if (file.Name.Contains("threemile"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eTHREEMILES;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eTHREEMILES;
                             AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("8GLine"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.e8GLINES;
+                            eLayer = EgMxdCommon.E_EG_LAYER.e8GLINES;
                             AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("fairway"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eFAIRWAYS;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eFAIRWAYS;
                             AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("shoreline"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eSHORELINES;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eSHORELINES;
                             AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("waterDepth"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eWATERDEPTHS;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eWATERDEPTHS;
                         }
                         else if (file.Name.Contains("leaseTerm"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eLTI;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eLTI;
                             AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("pipeline"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.ePIPELINES;
+                            eLayer = EgMxdCommon.E_EG_LAYER.ePIPELINES;
                             AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("2DShotpoint"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eSHOTPOINTS2D;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eSHOTPOINTS2D;
                             AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("3DShotpoint"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eSHOTPOINTS3D;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eSHOTPOINTS3D;
                             AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("countyLine"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eCOUNTYLINE;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eCOUNTYLINE;
 
                             if (file.Name.Contains("countyLineText"))
                             {
@@ -679,7 +679,7 @@ namespace ExportToMXD
                         }
                         else if (file.Name.Contains("stateLine"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eSTATELINE;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eSTATELINE;
 
                             if (file.Name.Contains("stateLineText"))
                             {
@@ -711,42 +711,42 @@ namespace ExportToMXD
                         }
                         else if (file.Name.Contains("Fields"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eFIELD;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eFIELD;
                             AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("fieldBlock"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eFIELDBLK;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eFIELDBLK;
                             AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("sand"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eSAND;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eSAND;
                             AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("reservoir"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eRESERVOIR;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eRESERVOIR;
                             AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("prospect"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.ePROSPECT;
+                            eLayer = EgMxdCommon.E_EG_LAYER.ePROSPECT;
                             AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("unit"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eUNIT;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eUNIT;
                             AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("platform"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.ePLATFORMS;
+                            eLayer = EgMxdCommon.E_EG_LAYER.ePLATFORMS;
                             AssignLayerColorForSymbol(pB4AssignFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("apd"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eAPD;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eAPD;
                             m_pPetroSym.LoadESRISymbol();
 
                             ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
@@ -758,7 +758,7 @@ namespace ExportToMXD
                         {
                             bGroupLayer = true;
                             pCurrentGroupLayer = pFinalBorderLayer;
-                            pLayer = EgMxdCommon.E_EG_LAYER.eFINALBORDER;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eFINALBORDER;
 
                             if (file.Name.Contains("fbdr_projtext_text"))
                             {
@@ -1007,7 +1007,7 @@ namespace ExportToMXD
                         }
                         else if (file.Name.Contains("custom"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eCUSTOM;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eCUSTOM;
 
                             if (file.Name.Contains("_polyline"))
                             {
@@ -1029,7 +1029,7 @@ namespace ExportToMXD
                         }
                         else if (file.Name.Contains("tickmarkBoundary"))
                         {
-                            pLayer = EgMxdCommon.E_EG_LAYER.eTICKMARKS;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eTICKMARKS;
 
                             AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
 
@@ -1081,7 +1081,7 @@ namespace ExportToMXD
                             ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
                             pSimpleRenderer.Symbol = (ISymbol)pSimpleMarkerSymbol;
 
-                            pLayer = EgMxdCommon.E_EG_LAYER.eTICKMARKS;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eTICKMARKS;
                             AssignLayerColorForSymbol(pB4AssignFeatureLayer, file.Name);
 
                             if (bWithText)
@@ -1106,7 +1106,7 @@ namespace ExportToMXD
                             {
                                 m_pMapBound = pFeatureLayer;
                             }
-                            pLayer = EgMxdCommon.E_EG_LAYER.eEND;
+                            eLayer = EgMxdCommon.E_EG_LAYER.eEND;
                         }
 
                         if (bGroupLayer)
@@ -1123,9 +1123,9 @@ namespace ExportToMXD
                                     pCurrentGroupLayer.Add(pFeatureLayer);
                                 }
 
-                                if (!parentLayerMap.ContainsKey(pLayer))
+                                if (!parentLayerMap.ContainsKey(eLayer))
                                 {
-                                    parentLayerMap.Add(pLayer, pCurrentGroupLayer);
+                                    parentLayerMap.Add(eLayer, pCurrentGroupLayer);
                                 }
                             }
 
@@ -1134,13 +1134,13 @@ namespace ExportToMXD
                                 pCurrentSubGroupLayer.Expanded = false;
                             }
                         }
-                        else if (pLayer != EgMxdCommon.E_EG_LAYER.eEND && pFeatureLayer != null)
+                        else if (eLayer != EgMxdCommon.E_EG_LAYER.eEND && pFeatureLayer != null)
                         {
                             List<IFeatureLayer> layers;
-                            if (!childLayerMap.TryGetValue(pLayer, out layers))
+                            if (!childLayerMap.TryGetValue(eLayer, out layers))
                             {
                                 layers = new List<IFeatureLayer>();
-                                childLayerMap.Add(pLayer, layers);
+                                childLayerMap.Add(eLayer, layers);
                             }
                             layers.Add(pFeatureLayer);
                         }
@@ -1733,7 +1733,7 @@ namespace ExportToMXD
 
                 if (m_pMapBound != null)
                 {
-                    double fltMinX = 0, fltMinY = 0, fltMaxX = 0, fltMaxY = 0;
+                    double dMinX = 0, dMinY = 0, dMaxX = 0, dMaxY = 0;
 
                     string strBoundsFile = m_strWorkDir + C_SHAPE_FILE_FOLDER + m_strMapName + "\\FileFbdrBounds.txt";
                     if (File.Exists(strBoundsFile))
@@ -1751,13 +1751,13 @@ namespace ExportToMXD
                                     string strValue = strValues[1];
 
                                     if (strKey.Contains("FINALBORDER_BOUNDS_MINX"))
-                                        double.TryParse(strValue, out fltMinX);
+                                        double.TryParse(strValue, out dMinX);
                                     if (strKey.Contains("FINALBORDER_BOUNDS_MINY"))
-                                        double.TryParse(strValue, out fltMinY);
+                                        double.TryParse(strValue, out dMinY);
                                     if (strKey.Contains("FINALBORDER_BOUNDS_MAXX"))
-                                        double.TryParse(strValue, out fltMaxX);
+                                        double.TryParse(strValue, out dMaxX);
                                     if (strKey.Contains("FINALBORDER_BOUNDS_MAXY"))
-                                        double.TryParse(strValue, out fltMaxY);
+                                        double.TryParse(strValue, out dMaxY);
                                 }
                             }
                         }
@@ -1780,13 +1780,13 @@ namespace ExportToMXD
                         pActiveView.Extent = pBoundExtent;
                     }
 
-                    if (fltMinX != 0)
+                    if (dMinX != 0)
                     {
                         IEnvelope pBorderExtent = pActiveView.FullExtent;
-                        pBorderExtent.XMin = fltMinX;
-                        pBorderExtent.YMin = fltMinY;
-                        pBorderExtent.XMax = fltMaxX;
-                        pBorderExtent.YMax = fltMaxY;
+                        pBorderExtent.XMin = dMinX;
+                        pBorderExtent.YMin = dMinY;
+                        pBorderExtent.XMax = dMaxX;
+                        pBorderExtent.YMax = dMaxY;
                         pBorderExtent.Expand(1.2, 1.2, true);
                         pActiveView.Extent = pBorderExtent;
                     }
@@ -2092,8 +2092,8 @@ namespace ExportToMXD
             int nFontSize = 8;
             int nHorzJustify = 0;
             int nVertJustify = 0;
-            char fHorzJustify = 'c';
-            char fVertJustify = 'o';
+            char chHorzJustify = 'c';
+            char chVertJustify = 'o';
 
             m_layerColor.GetFontSize(strFileName + "_LineColor", out nFontSize);
             layerLabel.TextSize = nFontSize;
@@ -2101,16 +2101,16 @@ namespace ExportToMXD
 
             m_layerColor.GetHorzJustify(strFileName + "_LineColor", out nHorzJustify);
             m_layerColor.GetVertJustify(strFileName + "_LineColor", out nVertJustify);
-            fHorzJustify = (char)nHorzJustify;
-            fVertJustify = (char)nVertJustify;
+            chHorzJustify = (char)nHorzJustify;
+            chVertJustify = (char)nVertJustify;
 
-            if (fVertJustify == 'o')
+            if (chVertJustify == 'o')
             {
-                if (fHorzJustify == 'c')
+                if (chHorzJustify == 'c')
                 {
                     ePointPlace = EgMxdCommon.E_POINT_PLACE.eOnTopPoint;
                 }
-                else if (fHorzJustify == 'l')
+                else if (chHorzJustify == 'l')
                 {
                     ePointPlace = EgMxdCommon.E_POINT_PLACE.eCenterRight;
                 }
@@ -2119,13 +2119,13 @@ namespace ExportToMXD
                     ePointPlace = EgMxdCommon.E_POINT_PLACE.eCenterLeft;
                 }
             }
-            else if (fVertJustify == 'a')
+            else if (chVertJustify == 'a')
             {
-                if (fHorzJustify == 'c')
+                if (chHorzJustify == 'c')
                 {
                     ePointPlace = EgMxdCommon.E_POINT_PLACE.eAboveCenter;
                 }
-                else if (fHorzJustify == 'l')
+                else if (chHorzJustify == 'l')
                 {
                     ePointPlace = EgMxdCommon.E_POINT_PLACE.eAboveRight;
                 }
@@ -2136,11 +2136,11 @@ namespace ExportToMXD
             }
             else
             {
-                if (fHorzJustify == 'c')
+                if (chHorzJustify == 'c')
                 {
                     ePointPlace = EgMxdCommon.E_POINT_PLACE.eBelowCenter;
                 }
-                else if (fHorzJustify == 'l')
+                else if (chHorzJustify == 'l')
                 {
                     ePointPlace = EgMxdCommon.E_POINT_PLACE.eBelowRight;
                 }
