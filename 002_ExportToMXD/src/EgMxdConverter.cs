@@ -107,13 +107,13 @@ namespace ExportToMXD
 
             // Set to the correct shapefiles folder
             string strShapeFileFolder = "." + C_SHAPE_FILE_FOLDER + m_strMapName;
-            DirectoryInfo pShapeFile = new DirectoryInfo(strShapeFileFolder);
+            DirectoryInfo pShapeFileDir = new DirectoryInfo(strShapeFileFolder);
 
 
             string strSettingFile = strShapeFileFolder + "\\layerSettings.txt";
             EgLayerColor.LoadFile("");
 
-            if (pShapeFile.Exists && pShapeFile.GetFiles().Length > 0)
+            if (pShapeFileDir.Exists && pShapeFileDir.GetFiles().Length > 0)
             {
                 bool bFirstWellBottomhole = false;
 
@@ -133,12 +133,12 @@ namespace ExportToMXD
                 pStateLayer.Name = "stateLine_Layer";
                 IGroupLayer pFinalBorderLayer = new ESRI.ArcGIS.Carto.GroupLayer();
                 pFinalBorderLayer.Name = "finalborder_layer";
-                IGroupLayer pCustomxLayer = new ESRI.ArcGIS.Carto.GroupLayer();
-                pCustomxLayer.Name = "custom_layer";
+                IGroupLayer pCustomLayer = new ESRI.ArcGIS.Carto.GroupLayer();
+                pCustomLayer.Name = "custom_layer";
                 IGroupLayer pTickmarkLayer = new ESRI.ArcGIS.Carto.GroupLayer();
                 pTickmarkLayer.Name = "tickmark_Layer";
 
-                FileInfo[] listFiles = pShapeFile.GetFiles();
+                FileInfo[] listFiles = pShapeFileDir.GetFiles();
 
                 m_strClipFile = strShapeFileFolder + "\\MapBound.shp";
                 m_layerColor.FindLayerColor(strShapeFileFolder);
@@ -169,7 +169,7 @@ namespace ExportToMXD
                         pFeatureLayer.Name = pFeatureClass.AliasName;
                         pFeatureLayer.ScaleSymbols = true;
 
-                        IGeoFeatureLayer pB4AssignFeatureLayer = (IGeoFeatureLayer)pFeatureLayer;
+                        IGeoFeatureLayer pGeoFeatureLayer = (IGeoFeatureLayer)pFeatureLayer;
 
                         EgMxdCommon.E_EG_LAYER eLayer = EgMxdCommon.E_EG_LAYER.eEND;
                         bool bGroupLayer = false;
@@ -271,7 +271,7 @@ namespace ExportToMXD
 
                                     m_pPetroSym.AddPetroSymToRenderer(m_uniqueRenderer, FindWellType(pFeatureClass), rgbColor);
 
-                                    pB4AssignFeatureLayer.Renderer = m_uniqueRenderer;
+                                    pGeoFeatureLayer.Renderer = m_uniqueRenderer;
 
                                     // Labels
                                     string strLabelClassName = "welll_bottom_label";
@@ -292,7 +292,7 @@ namespace ExportToMXD
                                 m_pPetroSym = new EgPetroleumSymbol();
                                 m_pPetroSym.LoadPetroleumSymbol(rgbColor);
 
-                                ISimpleRenderer pSimple = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
+                                ISimpleRenderer pSimple = (ISimpleRenderer)pGeoFeatureLayer.Renderer;
 
                                 pSimple.Symbol = (ISymbol)m_pPetroSym.GetSymbol("WELLSURFACE");
 
@@ -303,14 +303,14 @@ namespace ExportToMXD
                             }
                             else if (file.Name.Contains("wellDir"))
                             {
-                                AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                                AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                             }
                             else if (file.Name.Contains("wellTexts"))
                             {
                                 ISimpleMarkerSymbol pSimpleMarkerSymbol = new SimpleMarkerSymbolClass();
                                 pSimpleMarkerSymbol.Size = 0.001;
 
-                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
+                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pGeoFeatureLayer.Renderer;
                                 pSimpleRenderer.Symbol = (ISymbol)pSimpleMarkerSymbol;
 
                                 string strLabelClassName = "WellText";
@@ -339,7 +339,7 @@ namespace ExportToMXD
                                 ISimpleMarkerSymbol pSimpleMarkerSymbol = new SimpleMarkerSymbolClass();
                                 pSimpleMarkerSymbol.Size = 0.001;
 
-                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
+                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pGeoFeatureLayer.Renderer;
                                 pSimpleRenderer.Symbol = (ISymbol)pSimpleMarkerSymbol;
 
                                 const string strExpression = "[AreaName]";
@@ -360,7 +360,7 @@ namespace ExportToMXD
                             }
                             else
                             {
-                                AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                                AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                             }
                             bGroupLayer = true;
                             pCurrentGroupLayer = pConcessionLayer;
@@ -388,14 +388,14 @@ namespace ExportToMXD
                                 ISimpleMarkerSymbol pSimpleMarkerSymbol = new SimpleMarkerSymbolClass();
                                 pSimpleMarkerSymbol.Size = 0.001;
 
-                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
+                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pGeoFeatureLayer.Renderer;
                                 pSimpleRenderer.Symbol = (ISymbol)pSimpleMarkerSymbol;
 
                                 layerLabel.SetLayerColorAndAnnotation(pFeatureLayer, EgMxdCommon.E_GRAPHICS_TYPE.ePoint, strExpression, strLabelClassName, 250000);
                             }
                             else
                             {
-                                AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                                AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                             }
 
                             bGroupLayer = true;
@@ -522,14 +522,14 @@ namespace ExportToMXD
                                 ISimpleMarkerSymbol pSimpleMarkerSymbol = new SimpleMarkerSymbolClass();
                                 pSimpleMarkerSymbol.Size = 0.001;
 
-                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
+                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pGeoFeatureLayer.Renderer;
                                 pSimpleRenderer.Symbol = (ISymbol)pSimpleMarkerSymbol;
 
                                 layerLabel.SetLayerColorAndAnnotation(pFeatureLayer, EgMxdCommon.E_GRAPHICS_TYPE.ePoint, strScript, strLabelClassName, 250000);
                             }
                             else
                             {
-                                AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                                AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                             }
 
 
@@ -537,10 +537,10 @@ namespace ExportToMXD
                             {
                                 string strParamPosition = "", strParamFile = "";
 
-                                using (StreamReader objReader2 = new StreamReader(strSettingFile))
+                                using (StreamReader objReader = new StreamReader(strSettingFile))
                                 {
                                     string sLine = "";
-                                    while ((sLine = objReader2.ReadLine()) != null)
+                                    while ((sLine = objReader.ReadLine()) != null)
                                     {
                                         char[] delimiters = new char[] { ' ' };
                                         string[] strValues = sLine.Split(delimiters);
@@ -565,7 +565,7 @@ namespace ExportToMXD
                                 ISimpleMarkerSymbol pSimpleMarkerSymbol = new SimpleMarkerSymbolClass();
                                 pSimpleMarkerSymbol.Size = 0.001;
 
-                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
+                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pGeoFeatureLayer.Renderer;
                                 pSimpleRenderer.Symbol = (ISymbol)pSimpleMarkerSymbol;
 
                                 string strLabelClassName = "LeaseText";
@@ -584,7 +584,7 @@ namespace ExportToMXD
                         else if (file.Name.Contains("planningArea"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.ePLANAREA;
-                            AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("plan"))
                         {
@@ -596,7 +596,7 @@ namespace ExportToMXD
                             }
                             else
                             {
-                                AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                                AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                             }
                             bGroupLayer = true;
                             pCurrentGroupLayer = pPlanLayer;
@@ -604,22 +604,22 @@ namespace ExportToMXD
                         else if (file.Name.Contains("threemile"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eTHREEMILES;
-                            AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("8GLine"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.e8GLINES;
-                            AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("fairway"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eFAIRWAYS;
-                            AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("shoreline"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eSHORELINES;
-                            AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("waterDepth"))
                         {
@@ -628,22 +628,22 @@ namespace ExportToMXD
                         else if (file.Name.Contains("leaseTerm"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eLTI;
-                            AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("pipeline"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.ePIPELINES;
-                            AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("2DShotpoint"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eSHOTPOINTS2D;
-                            AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("3DShotpoint"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eSHOTPOINTS3D;
-                            AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("countyLine"))
                         {
@@ -654,7 +654,7 @@ namespace ExportToMXD
                                 ISimpleMarkerSymbol pSimpleMarkerSymbol = new SimpleMarkerSymbolClass();
                                 pSimpleMarkerSymbol.Size = 0.001;
 
-                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
+                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pGeoFeatureLayer.Renderer;
                                 pSimpleRenderer.Symbol = (ISymbol)pSimpleMarkerSymbol;
 
                                 string strExpression = "[CountyName]&vbcr&[CountyCode]";
@@ -672,7 +672,7 @@ namespace ExportToMXD
                             }
                             else
                             {
-                                AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                                AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                             }
                             bGroupLayer = true;
                             pCurrentGroupLayer = pCountyLayer;
@@ -686,7 +686,7 @@ namespace ExportToMXD
                                 ISimpleMarkerSymbol pSimpleMarkerSymbol = new SimpleMarkerSymbolClass();
                                 pSimpleMarkerSymbol.Size = 0.001;
 
-                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
+                                ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pGeoFeatureLayer.Renderer;
                                 pSimpleRenderer.Symbol = (ISymbol)pSimpleMarkerSymbol;
 
                                 string strExpression = "[StateName]";
@@ -704,7 +704,7 @@ namespace ExportToMXD
                             }
                             else
                             {
-                                AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                                AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
                             }
                             bGroupLayer = true;
                             pCurrentGroupLayer = pStateLayer;
@@ -712,47 +712,47 @@ namespace ExportToMXD
                         else if (file.Name.Contains("Fields"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eFIELD;
-                            AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("fieldBlock"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eFIELDBLK;
-                            AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("sand"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eSAND;
-                            AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("reservoir"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eRESERVOIR;
-                            AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("prospect"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.ePROSPECT;
-                            AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("unit"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eUNIT;
-                            AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("platform"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.ePLATFORMS;
-                            AssignLayerColorForSymbol(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForSymbol(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("apd"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eAPD;
                             m_pPetroSym.LoadESRISymbol();
 
-                            ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
+                            ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pGeoFeatureLayer.Renderer;
                             pSimpleRenderer.Symbol = (ISymbol)m_pPetroSym.GetSymbol("APD");
 
-                            AssignLayerColorForAPD(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForAPD(pGeoFeatureLayer, file.Name);
                         }
                         else if (file.Name.Contains("fbdr"))
                         {
@@ -779,7 +779,7 @@ namespace ExportToMXD
 
                                 string strExp = "[ProjText]";
                                 string strLabelClassName = "projection_text";
-                                AssignLayerPropertyForText(pB4AssignFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
+                                AssignLayerPropertyForText(pGeoFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
                             }
                             else if (file.Name.Contains("fbdr_scaletext_text"))
                             {
@@ -799,7 +799,7 @@ namespace ExportToMXD
 
                                 string strExp = "[ScaleText]";
                                 string strLabelClassName = "scale_text";
-                                AssignLayerPropertyForText(pB4AssignFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
+                                AssignLayerPropertyForText(pGeoFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
 
 
                             }
@@ -819,7 +819,7 @@ namespace ExportToMXD
 
                                 string strExp = "[TitleBlock]";
                                 string strLabelClassName = "titleblock_text";
-                                AssignLayerPropertyForText(pB4AssignFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
+                                AssignLayerPropertyForText(pGeoFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
 
                             }
                             else if (file.Name.Contains("fbdr_legend_text"))
@@ -828,7 +828,7 @@ namespace ExportToMXD
 
                                 string strExp = "[LegendSym]";
                                 string strLabelClassName = "legend_text";
-                                AssignLayerPropertyForText(pB4AssignFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
+                                AssignLayerPropertyForText(pGeoFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
 
 
                             }
@@ -848,14 +848,14 @@ namespace ExportToMXD
 
                                 string strExp = "[GfText]";
                                 string strLabelClassName = "graphic_text";
-                                AssignLayerPropertyForText(pB4AssignFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
+                                AssignLayerPropertyForText(pGeoFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
 
                             }
                             else if (file.Name.Contains("_text"))
                             {
                                 string strExp = "[FBText]";
                                 string strLabelClassName = "fbdr_text";
-                                AssignLayerPropertyForText(pB4AssignFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
+                                AssignLayerPropertyForText(pGeoFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
                             }
                             else if (file.Name.Contains("_polygon"))
                             {
@@ -927,7 +927,7 @@ namespace ExportToMXD
                                     }
                                 }
 
-                                AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                                AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                             }
                             else if (file.Name.Contains("_polyline"))
                             {
@@ -1002,7 +1002,7 @@ namespace ExportToMXD
 
                                 }
 
-                                AssignLayerPropertyForPolyline(pB4AssignFeatureLayer, file.Name);
+                                AssignLayerPropertyForPolyline(pGeoFeatureLayer, file.Name);
                             }
                         }
                         else if (file.Name.Contains("custom"))
@@ -1011,27 +1011,27 @@ namespace ExportToMXD
 
                             if (file.Name.Contains("_polyline"))
                             {
-                                AssignLayerPropertyForPolyline(pB4AssignFeatureLayer, file.Name);
+                                AssignLayerPropertyForPolyline(pGeoFeatureLayer, file.Name);
                             }
                             else if (file.Name.Contains("_polygon"))
                             {
-                                AssignLayerColorForPolygon(pB4AssignFeatureLayer, file.Name);
+                                AssignLayerColorForPolygon(pGeoFeatureLayer, file.Name);
                             }
                             else if (file.Name.Contains("_text"))
                             {
                                 string strExp = "[CustomText]";
                                 string strLabelClassName = "custom_text";
-                                AssignLayerPropertyForText(pB4AssignFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
+                                AssignLayerPropertyForText(pGeoFeatureLayer, pFeatureLayer, file.Name, strExp, strLabelClassName);
                             }
 
                             bGroupLayer = true;
-                            pCurrentGroupLayer = pCustomxLayer;
+                            pCurrentGroupLayer = pCustomLayer;
                         }
                         else if (file.Name.Contains("tickmarkBoundary"))
                         {
                             eLayer = EgMxdCommon.E_EG_LAYER.eTICKMARKS;
 
-                            AssignLayerColorForPolyline(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForPolyline(pGeoFeatureLayer, file.Name);
 
                             bGroupLayer = true;
                             pCurrentGroupLayer = pTickmarkLayer;
@@ -1041,7 +1041,7 @@ namespace ExportToMXD
                             ISimpleMarkerSymbol pSimpleMarkerSymbol = new SimpleMarkerSymbolClass();
                             pSimpleMarkerSymbol.Size = 0.001;
 
-                            ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
+                            ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pGeoFeatureLayer.Renderer;
                             pSimpleRenderer.Symbol = (ISymbol)pSimpleMarkerSymbol;
 
                             string strLabelClassName = "Tickmark_label";
@@ -1078,11 +1078,11 @@ namespace ExportToMXD
                             pSimpleMarkerSymbol.Size = nTickHeight;
                             pSimpleMarkerSymbol.Style = esriSimpleMarkerStyle.esriSMSCross;
 
-                            ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pB4AssignFeatureLayer.Renderer;
+                            ISimpleRenderer pSimpleRenderer = (ISimpleRenderer)pGeoFeatureLayer.Renderer;
                             pSimpleRenderer.Symbol = (ISymbol)pSimpleMarkerSymbol;
 
                             eLayer = EgMxdCommon.E_EG_LAYER.eTICKMARKS;
-                            AssignLayerColorForSymbol(pB4AssignFeatureLayer, file.Name);
+                            AssignLayerColorForSymbol(pGeoFeatureLayer, file.Name);
 
                             if (bWithText)
                             {
@@ -1321,13 +1321,13 @@ namespace ExportToMXD
 
         private void AddBorderLegendGroup(IFeatureClass pFC, ILayer pLayer)
         {
-            List<string> pLegend = GetLegendType(pFC);
+            List<string> listLegend = GetLegendType(pFC);
 
             string strLegend = "";
 
-            for (int i = 0; i < pLegend.Count; i++)
+            for (int i = 0; i < listLegend.Count; i++)
             {
-                strLegend = pLegend[i];
+                strLegend = listLegend[i];
 
                 if (strLegend != "" && strLegend != " " && strLegend != "UNDEFINED")
                     break;
