@@ -45,7 +45,7 @@ namespace ExportToMXD {
       this.checkBox_CopyFiles = new System.Windows.Forms.CheckBox();
       this.SuspendLayout();
       //
-      //check_convert_mxd
+      // checkBoxMXD
       //
       this.checkBoxMXD.AutoSize = true;
       this.checkBoxMXD.Checked = true;
@@ -60,7 +60,7 @@ namespace ExportToMXD {
       this.checkBoxMXD.UseVisualStyleBackColor = true;
       this.checkBoxMXD.CheckedChanged += new System.EventHandler(this.checkBoxMXD_CheckedChanged);
       //
-      // button_ok
+      // buttonOK
       //
       this.buttonOK.Font = new System.Drawing.Font("Times New Roman", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.buttonOK.Location = new System.Drawing.Point(98, 147);
@@ -72,7 +72,7 @@ namespace ExportToMXD {
       this.buttonOK.UseVisualStyleBackColor = true;
       this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
       //
-      // button_cancle
+      // buttonCancel
       //
       this.buttonCancel.Font = new System.Drawing.Font("Times New Roman", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.buttonCancel.Location = new System.Drawing.Point(195, 147);
@@ -84,7 +84,7 @@ namespace ExportToMXD {
       this.buttonCancel.UseVisualStyleBackColor = true;
       this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
       //
-      // label_wait
+      // LabelWait
       //
       this.LabelWait.AutoSize = true;
       this.LabelWait.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -109,7 +109,7 @@ namespace ExportToMXD {
       this.checkBox_CopyFiles.Text = "Copy the IPC map files to the IGIS account folder";
       this.checkBox_CopyFiles.UseVisualStyleBackColor = true;
       //
-      // EG_Export_to_MXD
+      // EgExportToMXD
       //
       this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
