@@ -8,7 +8,7 @@ namespace ESRI.ArcGIS.AnalysisTools
 {
     using ESRI.ArcGIS.Geoprocessor;
 
-    // used: EgMxdCipper.cs:19-21,30 (dead code). Lower-case property names are the real spelling.
+    // used: EgMxdClipper.cs:19-21,30 (dead code). Lower-case property names are the real spelling.
     public class Clip : IGPProcess
     {
         public object clip_features { get; set; }

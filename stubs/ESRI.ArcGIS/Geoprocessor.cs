@@ -8,13 +8,13 @@ namespace ESRI.ArcGIS.Geoprocessor
 {
     using ESRI.ArcGIS.esriSystem;
 
-    // used: EgMxdCipper.cs:34 (parameter type), Clip must convert to it (compile).
+    // used: EgMxdClipper.cs:34 (parameter type), Clip must convert to it (compile).
     public interface IGPProcess { }
 
-    // used: EgMxdCipper.cs:31,34,54 -- dead code: EgMxdCipper.ClipShapfile is never called.
+    // used: EgMxdClipper.cs:31,34,54 -- dead code: EgMxdClipper.ClipShapefile is never called.
     public class Geoprocessor
     {
-        public bool OverwriteOutput { get; set; }                                   // EgMxdCipper.cs:38
+        public bool OverwriteOutput { get; set; }                                   // EgMxdClipper.cs:38
         public object Execute(IGPProcess process, ITrackCancel trackCancel) { return null; } // :41
         public int MessageCount { get { return 0; } }                              // :56,58
         public string GetMessage(int index) { return null; }                       // :60

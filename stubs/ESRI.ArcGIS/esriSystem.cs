@@ -37,7 +37,7 @@ namespace ESRI.ArcGIS.esriSystem
         public void Shutdown() { }
     }
 
-    // used: EgMxdCipper.cs:34 (parameter type only; 002 passes null)
+    // used: EgMxdClipper.cs:34 (parameter type only; 002 passes null)
     public interface ITrackCancel { }
 
     // used: EgMxdConverter.cs:1772-1773  (pBoundExtent as IClone).Clone() as IGeometry
