@@ -83,7 +83,7 @@ namespace ESRI.ArcGIS.Carto
     // ---- renderers ----------------------------------------------------------------
     public interface IFeatureRenderer { }
 
-    // cast: (ISimpleRenderer)pB4AssignFeatureLayer.Renderer -- 17 sites (e.g. :294, :1192)
+    // cast: (ISimpleRenderer)pGeoFeatureLayer.Renderer -- 17 sites (e.g. :294, :1192)
     public interface ISimpleRenderer
     {
         ISymbol Symbol { get; set; }
@@ -96,7 +96,7 @@ namespace ESRI.ArcGIS.Carto
         public override string ToString() { return "simple: " + Symbol; }
     }
 
-    // compile: "pB4AssignFeatureLayer.Renderer = m_uniqueRenderer;" (:273) needs it to convert
+    // compile: "pGeoFeatureLayer.Renderer = m_uniqueRenderer;" (:273) needs it to convert
     // to the Renderer property type.
     public interface IUniqueValueRenderer : IFeatureRenderer
     {
