@@ -156,7 +156,7 @@ namespace IxnoVik
             szMsg = sztype.PadRight(10, ' ');
             szMsg += eStruct.Area.PadRight(7, ' ');
             szMsg += m_Utility.QC_IntegerToString(eStruct.Blk).PadRight(5, ' ');
-            szMsg += eStruct.Ext.ToString().ToString().PadRight(3, ' ');
+            szMsg += eStruct.Ext.ToString().PadRight(3, ' ');
             szMsg += eStruct.LeaseNo.PadRight(10, ' ');
             szMsg += eStruct.WellType.PadRight(8, ' ');
             szMsg += eStruct.WellNo.PadRight(7, ' ');
@@ -178,7 +178,7 @@ namespace IxnoVik
             ShowHDRScoutCtrl(false);
             ShowHDRScoutCheckCtrl(false);
             bool bINPUT_SCOUTCHECK_different = false;
-            bool bINPUT_SCOUT_different = false; ;
+            bool bINPUT_SCOUT_different = false;
             bool bSCOUTCHECK_SCOUT_different = false;
             bool bHasScoutCheck = false;
             m_bDiff = false;

@@ -62,7 +62,7 @@ namespace IxnoVik
         }
        
         m_cEgLog.LogMsg(" ", LOGLEVEL.INFO);
-        m_cEgLog.LogMsg("--------------------" +  m_CurrAPI.ToString() + "--------------------", LOGLEVEL.INFO);
+        m_cEgLog.LogMsg("--------------------" +  m_CurrAPI + "--------------------", LOGLEVEL.INFO);
         
 		if (!m_bChoiceQC && !m_bLoadNoQC)
 			{
@@ -255,7 +255,7 @@ namespace IxnoVik
       ========================================================================================*/
 		public void Load_WEH_CASCOMP_INFO()
 		{
-           int nSize=m_weh_cascomp.Count;;
+           int nSize=m_weh_cascomp.Count;
 			if(nSize < 1) return; 
 		    //******************* load WEH_CASCOMP_DATA table ***********************
             string tableNameStr = m_LOAD_DATASET + "_WEH_CASCOMP";
@@ -320,7 +320,7 @@ namespace IxnoVik
       ========================================================================================*/
 		public void Load_WEH_COMP_INFO()
 		{
-            int nSize=m_weh_comp.Count;;
+            int nSize=m_weh_comp.Count;
             if(nSize < 1) return; 
 						/* allow multiple entries */
 		    //******************* load WEH_COMP_INFO table ***********************

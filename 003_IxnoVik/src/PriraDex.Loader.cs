@@ -62,8 +62,8 @@ namespace IxnoVik
       List<string> lisRemarksSplit = new List<string>();
       bool bValid = false;
       string strMsg = "            ";
-      strMsg += "SEQ".ToString().PadRight(8, ' ');
-      strMsg += "SDATE".ToString().PadRight(10, ' ');
+      strMsg += "SEQ".PadRight(8, ' ');
+      strMsg += "SDATE".PadRight(10, ' ');
       strMsg += "REMARK";
       m_QC_FINAL_File.LogMsg(strMsg, 0);
       if (m_bScoutCheck)
@@ -180,7 +180,7 @@ namespace IxnoVik
       string strInsertTable = "";
             try
             {
-                string szDATE = ""; ;
+                string szDATE = "";
                 int k = 0;
 
                 for (k = 0; k < Count; k++)
@@ -214,7 +214,7 @@ namespace IxnoVik
                                 int nReal = -121212;
                                 if (drlg.MUD_WT != -1212.1212f)
                                 {
-                                    float k1 = (float)drlg.MUD_WT * 10;
+                                    float k1 = drlg.MUD_WT * 10;
                                     nReal = (int)(k1);
                                 }
 
@@ -256,7 +256,7 @@ namespace IxnoVik
                     int nXXX = -121212;
                     if (m_weh_drlg[k].MUD_WT != -1212.1212f)
                     {
-                        float k1 = (float)m_weh_drlg[k].MUD_WT * 10;
+                        float k1 = m_weh_drlg[k].MUD_WT * 10;
                         nXXX = (int)(k1);
                     }
 
@@ -313,7 +313,7 @@ namespace IxnoVik
                             int nReal = -121212;
                             if (drlg.MUD_WT != -1212.1212f)
                             {
-                                float k1 = (float)drlg.MUD_WT * 10;
+                                float k1 = drlg.MUD_WT * 10;
                                 nReal = (int)(k1);
                             }
 
@@ -473,8 +473,7 @@ namespace IxnoVik
             {
               if (strLine.Contains("'"))
               {
-                string szXXX = strLine.Replace("'", " ");
-                strLine = szXXX;
+                strLine = strLine.Replace("'", " ");
               }
               string szRecType;
               szRecType = m_eEgOOSA.GetSubString(strLine, len, 6, 2);

@@ -16,7 +16,7 @@ namespace IxnoVik
                                   EgDbUtility.SURF_QC_STRUCT eScoDB)
       {
          EgDbUtility.SURF_QC_STRUCT eStructInput = new EgDbUtility.SURF_QC_STRUCT();
-         EgDbUtility.SURF_QC_STRUCT eStructCompute = new EgDbUtility.SURF_QC_STRUCT(); ;
+         EgDbUtility.SURF_QC_STRUCT eStructCompute = new EgDbUtility.SURF_QC_STRUCT();
          EgDbUtility.SURF_QC_STRUCT eScoutCheck = eScoChkDB;
          EgDbUtility.SURF_QC_STRUCT eScout = eScoDB;
 
@@ -48,7 +48,6 @@ namespace IxnoVik
          eStructInput.Ext        = m_Utility.GetBlkExtFromString(m_well_offshore.SURF_BEXT);
 
          // save for manual change compare source data.
-         m_Curr_SURF = new EgDbUtility.SURF_QC_STRUCT();
          m_Curr_SURF = eStructInput;
 
          double  dLat = 0, dLon = 0, dX = 0, dY = 0;
@@ -359,7 +358,7 @@ namespace IxnoVik
 
          strOut1 += m_Utility.QC_StringToString(eStruct.Area).PadRight(7, ' ');
          strOut1 += m_Utility.QC_IntegerToString(eStruct.Blk).PadRight(5, ' ');
-         strOut1 += m_Utility.QC_StringToString(eStruct.Ext.ToString()).ToString().PadRight(5, ' ');
+         strOut1 += m_Utility.QC_StringToString(eStruct.Ext.ToString()).PadRight(5, ' ');
 
          m_QC_FINAL_File.LogMsg(strOut1);
          return;
@@ -542,8 +541,8 @@ namespace IxnoVik
                         if(chNSdir == 'N') xY += nNStemp;
                         if(chNSdir == 'S') xY -= nNStemp;
                         m_EgLibWell.XYDRV_OOSA(ref xyLat, ref xyLon, xX, xY, m_nCurrProj, 0);
-                        eStrComp.inputLat = Math.Round((float)(xyLat), 6);
-                        eStrComp.inputLon = Math.Round((float)(xyLon), 6);
+                        eStrComp.inputLat = Math.Round(xyLat, 6);
+                        eStrComp.inputLon = Math.Round(xyLon, 6);
 
                         eStrComp.inputX = Math.Round(xX, 2);
                         eStrComp.inputY = Math.Round(xY, 2);
@@ -656,8 +655,8 @@ namespace IxnoVik
                         if(chNSdir == 'N') xY += nNStemp;
                         if(chNSdir == 'S') xY -= nNStemp;
                         m_EgLibWell.XYDRV_OOSA(ref xyLat, ref xyLon, xX, xY, m_nCurrProj, 0);
-                        eStrComp.inputLat = Math.Round((float)(xyLat), 6);
-                        eStrComp.inputLon = Math.Round((float)(xyLon), 6);
+                        eStrComp.inputLat = Math.Round(xyLat, 6);
+                        eStrComp.inputLon = Math.Round(xyLon, 6);
 
                         eStrComp.inputX = Math.Round(xX, 2);
                         eStrComp.inputY = Math.Round(xY, 2);
@@ -683,8 +682,6 @@ namespace IxnoVik
 
          if(bUseSurface) 
          {
-            EgDbUtility.BOTOM_QC_STRUCT eStructTemp2 = eStructSURF;
-
             double dLat = 0, dLon = 0, dX = 0, dY = 0;
             EgDbUtility.BOTOM_QC_STRUCT eStructCompute2 = new EgDbUtility.BOTOM_QC_STRUCT();
             eStructCompute2.type = 'C';
@@ -716,19 +713,19 @@ namespace IxnoVik
             eStructCompute2.inputY = Math.Round(dY, 2);
             eStructCompute2.type = 'C';
             eStructCompute2.Source = 'S';
-            PopulateBottom_Info(eStructTemp2);
+            PopulateBottom_Info(eStructSURF);
             PopulateBottom_Info(eStructCompute2);
 
             bool[] bAry = eStructInput.Compare(eStructCompute2);
             bSourceChg = bAry[bAry.Length - 1];
 
-            mylist.Add(eStructTemp2);
+            mylist.Add(eStructSURF);
             mylist.Add(eStructCompute2);
          } // if (bUseSurface)
 
 
-         bu_UpdownForBottomQC.Minimum = (decimal)1.0;
-         bu_UpdownForBottomQC.Maximum = (decimal)(mylist.Count / 2);
+         bu_UpdownForBottomQC.Minimum = 1;
+         bu_UpdownForBottomQC.Maximum = mylist.Count / 2;
          bu_UpdownForBottomQC.Value = bu_UpdownForBottomQC.Maximum;
 
 

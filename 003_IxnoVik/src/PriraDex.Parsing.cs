@@ -120,13 +120,12 @@ namespace IxnoVik
                 rtnVal = m_EgLibWell.XYDRV_OOSA(ref fLatLoc, ref fLonLoc, dTemp_X, dTemp_Y, m_nCurrProj, 0);
                 if (rtnVal)
                 {
-                    rtnVal = (IsLatLon(1, (float)fLatLoc) && (IsLatLon(2, (float)fLonLoc)));
-                    if (rtnVal) { fLatLoc = (float)fLatLoc; fLonLoc = (float)fLonLoc; }
+                    rtnVal = (IsLatLon(1, fLatLoc) && (IsLatLon(2, fLonLoc)));
                 }
                 if (!rtnVal) { fLatLoc = -1212.1212f; fLonLoc = -1212.1212f; }
             }
-            fLat = (float)fLatLoc;
-            fLon = (float)fLonLoc;
+            fLat = fLatLoc;
+            fLon = fLonLoc;
             return rtnVal;
         }
         public bool ComputeXYByLatLon(string szBuffer, int fromLatIdx, int fromLonIdx, out float dResultX, out float dResultY, string szMsg)
@@ -282,24 +281,20 @@ namespace IxnoVik
 
         public bool Parse_OOSA_WEH_DRLG(string szBuffer, out WEH_DRLG_INFO_STRUCT eNewDRLG)
         {
-            bool isOK = m_eEgOOSA.Parse_OOSA_WEH_DRLG(szBuffer, out eNewDRLG);
-            return isOK;
+            return m_eEgOOSA.Parse_OOSA_WEH_DRLG(szBuffer, out eNewDRLG);
         }
 
         public bool Parse_OOSA_WEH_COMP_INFO(string szBuffer, out WEH_COMP_INFO_STRUCT eCompInfo)
         {
-            bool isOK = m_eEgOOSA.Parse_OOSA_WEH_COMP_INFO(szBuffer, out eCompInfo);
-            return isOK;
+            return m_eEgOOSA.Parse_OOSA_WEH_COMP_INFO(szBuffer, out eCompInfo);
         }
         public bool Parse_OOSA_WEH_CASCOMP_INFO(string szBuffer, int RemFrom, int RemTo, out WEH_CASCOMP_STRUCT eCASCOMP_INFO)
         {
-            bool isOK = m_eEgOOSA.Parse_OOSA_WEH_CASCOMP_INFO(szBuffer, RemFrom, RemTo, out eCASCOMP_INFO);
-            return isOK;
+            return m_eEgOOSA.Parse_OOSA_WEH_CASCOMP_INFO(szBuffer, RemFrom, RemTo, out eCASCOMP_INFO);
         }
         public bool Parse_OOSA_WEH_CASE_INFO(string szBuffer, out WEH_CASE_INFO_STRUCT eCASE_INFO)
         {
-            bool isOK = m_eEgOOSA.Parse_OOSA_WEH_CASE_INFO(szBuffer, out eCASE_INFO);
-            return isOK;
+            return m_eEgOOSA.Parse_OOSA_WEH_CASE_INFO(szBuffer, out eCASE_INFO);
         }
         public bool Parse_OOSA_WEH_SPBHLOC(string szBuffer, out WEH_SPBHLOC_STRUCT eWEH_SPBHLOC)
         {
@@ -585,10 +580,9 @@ namespace IxnoVik
 
         public void bu_OpenLogFile_Click(object sender, EventArgs e)
         {
-            string strFileName1 = tbLogFilename.Text;
             Process p = new Process();
             p.StartInfo.FileName = "Wordpad.exe";
-            p.StartInfo.Arguments = "\"" + strFileName1 + "\"";
+            p.StartInfo.Arguments = "\"" + tbLogFilename.Text + "\"";
             p.Start();
             p.Dispose();
         }

@@ -572,7 +572,7 @@ namespace IxnoVik
                 strData += m_Utility.QC_StringToString(eStruct.EWdir.ToString()).PadRight(8, ' ');
             strData += m_Utility.QC_StringToString(eStruct.Area).PadRight(7, ' ');
             strData += m_Utility.QC_IntegerToString(eStruct.Blk).PadRight(5, ' ');
-            strData += m_Utility.QC_StringToString(eStruct.Ext.ToString()).ToString().PadRight(5, ' ');
+            strData += m_Utility.QC_StringToString(eStruct.Ext.ToString()).PadRight(5, ' ');
             m_QC_FINAL_File.LogMsg(strData, 0);
         }
     }

@@ -262,10 +262,8 @@ namespace IxnoVik
             ShowHDRScoutCheckCtrl(false);
             ShowHDRCtrl(false);
 
-            string API = szAPI;
-
             List<WELL_HDR_QC_STRUCT> eStructs = new List<WELL_HDR_QC_STRUCT>();
-            bool bret = myHDRInQCDicList.TryGetValue(API, out eStructs);
+            bool bret = myHDRInQCDicList.TryGetValue(szAPI, out eStructs);
             if (bret && eStructs.Count > 0)
             {
                 WELL_HDR_QC_STRUCT inputStruct = new WELL_HDR_QC_STRUCT();
@@ -511,8 +509,7 @@ namespace IxnoVik
             if (m_bGUIready == true)
             {
                 int iNum = (int)UpDown_API.Value;
-                string szAPI_ = m_APIsInQC[iNum - 1];
-                m_CurrAPI = szAPI_;
+                m_CurrAPI = m_APIsInQC[iNum - 1];
                 comBo_WellIDs.SelectedIndex = iNum - 1;
 
                 bool bCheck = false;
@@ -537,7 +534,7 @@ namespace IxnoVik
                 if (item.Contains(szAPI) == true)
                 {
 
-                    findWellkeyIndex = (int)lb_HDR_LastRemark.FindString(item, 0); //find the string index in Remark
+                    findWellkeyIndex = lb_HDR_LastRemark.FindString(item, 0); //find the string index in Remark
                     if (findWellkeyIndex >= 0)
                     {
                         lb_HDR_LastRemark.SelectedIndex = findWellkeyIndex; //Scroll down to curent box 
@@ -558,7 +555,7 @@ namespace IxnoVik
                 if (item.Contains(szAPI) == true)
                 {
 
-                    findWellkeyIndex = (int)list_Input_Drlg_Info.FindString(item, 0); //find the string index
+                    findWellkeyIndex = list_Input_Drlg_Info.FindString(item, 0); //find the string index
                     if (findWellkeyIndex < 0)
                         break;
 
@@ -579,7 +576,7 @@ namespace IxnoVik
                 if (item.Contains(szAPI) == true)
                 {
 
-                    findWellkeyIndex = (int)list_DB_Drlg_Info.FindString(item, 0); //find the string index
+                    findWellkeyIndex = list_DB_Drlg_Info.FindString(item, 0); //find the string index
                     if (findWellkeyIndex < 0)
                         break;
 
@@ -606,7 +603,7 @@ namespace IxnoVik
 
             if (iSelectedIndex >= 0)
             {
-                UpDown_API.Value = (decimal)iSelectedIndex + 1;
+                UpDown_API.Value = iSelectedIndex + 1;
 
                 string API = comBo_WellIDs.Text;
 

@@ -594,8 +594,7 @@ namespace IxnoVik
         }
          private bool GetEG_CORR_Remarks(string dataset, int REFNUM, char chType, out List<CommonType.WEH_DRLG_INFO_STRUCT> ListRemarks)
         {
-            List<CommonType.WEH_DRLG_INFO_STRUCT> listDrlgInfo  = m_dbOracle.GetEG_CORR_Remarks(dataset, REFNUM, chType);
-            ListRemarks = listDrlgInfo;
+            ListRemarks = m_dbOracle.GetEG_CORR_Remarks(dataset, REFNUM, chType);
             return false;
         }
 
@@ -691,8 +690,8 @@ namespace IxnoVik
             {
                 m_QC_FINAL_File.LogMsg("MOST RECENT DRILLING REMARK", 0);
                 string szStr = "            ";   // Spacing
-                szStr += "SEQ".ToString().PadRight(5, ' ');
-                szStr += "SDATE".ToString().PadRight(10, ' ');
+                szStr += "SEQ".PadRight(5, ' ');
+                szStr += "SDATE".PadRight(10, ' ');
                 szStr += "REMARK";
                 m_QC_FINAL_File.LogMsg(szStr, 0);
                 PopulateLastDrlgInfo(m_CurrAPI);
