@@ -177,7 +177,7 @@ namespace IxnoVik
         {
             ckBoxApprove.Checked = false;
             List<CommonType.EGI_OPERATORS_STRUCT> OpList = this.m_dbOracle.GetEGI_OpCode(this.tb_HDR_Input_OpName.Text);
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 OpCodeChooser chhoser = new OpCodeChooser(OpList, this.tb_HDR_Input_OpName.Text);
                 if (chhoser.ShowDialog() == DialogResult.OK)

@@ -222,7 +222,7 @@ namespace IxnoVik
                     else {
                     m_well_loc.BOTT_LAT27 = m_well_loc.SURF_LAT27; 
                     m_well_loc.BOTT_LONG27 = m_well_loc.SURF_LONG27; 
-                          WriteLogToFile("BHLatLonMissing", LOGMSG_CODE.NullData, "Load_WELL_LOC", ERR_SEVERITY.NOTICE, 0);
+                          WriteLogToFile("BHLatLonMissing", LOGMSG_CODE.NullData, "Load_WELL_LOC", ERR_SEVERITY.NOTICE, LOGLEVEL.INFO);
                     }
 
                 strSQL += "REFNUM, PRIORITY, LOCATION_TYPE, SOURCE, SURF_LAT, SURF_LONG, BOTT_LAT, BOTT_LONG)";
@@ -591,7 +591,7 @@ namespace IxnoVik
 		public void Load_WEH_ABHLOC()
 		{     // only one record per THENUM key
              int nSize=m_weh_abhloc.Count;
-			if(nSize >1) WriteLogToFile("MultipleRec", LOGMSG_CODE.DATA_FORMAT,nSize.ToString()+" Actual WEH_ABHLOC Records", ERR_SEVERITY.NOTICE, 0 );
+			if(nSize >1) WriteLogToFile("MultipleRec", LOGMSG_CODE.DATA_FORMAT,nSize.ToString()+" Actual WEH_ABHLOC Records", ERR_SEVERITY.NOTICE, LOGLEVEL.INFO );
             if(nSize< 1) return; 
 		   //******************* load WEH_ABHLOC_POINTS table ***********************
             string tableNameStr = m_LOAD_DATASET + "_WEH_ABHLOC";
@@ -639,8 +639,8 @@ namespace IxnoVik
 
                 ///************************* construct sql *************************
                 strSQL += m_well_hdr.REFNUM + ",";
-                if (m_well_hdr.MDEPTH==0) m_well_hdr.MDEPTH=-121212;
-                if (m_well_hdr.TVD==0) m_well_hdr.TVD=-121212;
+                if (m_well_hdr.MDEPTH==0) m_well_hdr.MDEPTH=EgDbUtility.NullInt;
+                if (m_well_hdr.TVD==0) m_well_hdr.TVD=EgDbUtility.NullInt;
 
                 strSQL += AddField(m_well_hdr.WELL_ID, 4) + ",";
                 strSQL += AddField(m_well_hdr.WELL_TYPE, 4) + ",";
@@ -686,9 +686,9 @@ namespace IxnoVik
             //code  1=int  2=real  3=double  4=alpha  5=date
 
             string strValue = null;
-            string strNullData1 = (-121212).ToString(); // float will roudup -121212.12 to -121212 ;only for Less Precision Loss
-            string strNullData2 = (-1212.1212f).ToString();
-            string strNullData3 = (-1212.1212).ToString();
+            string strNullData1 = EgDbUtility.NullInt.ToString(); // float will roudup -121212.12 to -121212 ;only for Less Precision Loss
+            string strNullData2 = EgDbUtility.NullFloat.ToString();
+            string strNullData3 = EgDbUtility.NullDouble.ToString();
             string strNullData5 = "NULL";
           if(obj==null) { return "NULL";}
             switch (code)

@@ -50,8 +50,8 @@ namespace IxnoVik
       }
       catch (Exception ex)
       {
-        m_cEgLogSQL.LogMsg(ex.ToString(), 0);
-        m_cEgLogSQL.LogMsg(sqlstring, 0);
+        m_cEgLogSQL.LogMsg(ex.ToString(), LOGLEVEL.INFO);
+        m_cEgLogSQL.LogMsg(sqlstring, LOGLEVEL.INFO);
         MessageBox.Show(ex.ToString());
       }
     }
@@ -65,7 +65,7 @@ namespace IxnoVik
       strMsg += "SEQ".PadRight(8, ' ');
       strMsg += "SDATE".PadRight(10, ' ');
       strMsg += "REMARK";
-      m_QC_FINAL_File.LogMsg(strMsg, 0);
+      m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
       if (m_bScoutCheck)
       {
         myList = new List<WEH_DRLG_INFO_STRUCT>();
@@ -90,18 +90,18 @@ namespace IxnoVik
               m_Utility.SplitRemarks(wxe.REMARK, WIDTH, ref lisRemarksSplit);
               string szSplit = lisRemarksSplit[0];
               strMsg += m_Utility.QC_StringToString(szSplit);
-              m_QC_FINAL_File.LogMsg(strMsg, 0);
+              m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
               for (int xx = 1; xx < count; xx++)
               {
                 strMsg = " ".PadRight(30, ' ');
                 strMsg += lisRemarksSplit[xx];
-                m_QC_FINAL_File.LogMsg(strMsg, 0);
+                m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
               }
             }
             else
             {
               strMsg += m_Utility.QC_StringToString(wxe.REMARK);
-              m_QC_FINAL_File.LogMsg(strMsg, 0);
+              m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
             }
           }
         }
@@ -128,18 +128,18 @@ namespace IxnoVik
               m_Utility.SplitRemarks(wxe.REMARK, WIDTH, ref lisRemarksSplit);
               string szSplit = lisRemarksSplit[0];
               strMsg += m_Utility.QC_StringToString(szSplit);
-              m_QC_FINAL_File.LogMsg(strMsg, 0);
+              m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
               for (int xx = 1; xx < count; xx++)
               {
                 strMsg = " ".PadRight(30, ' ');
                 strMsg += lisRemarksSplit[xx];
-                m_QC_FINAL_File.LogMsg(strMsg, 0);
+                m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
               }
             }
             else
             {
               strMsg += m_Utility.QC_StringToString(wxe.REMARK);
-              m_QC_FINAL_File.LogMsg(strMsg, 0);
+              m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
             }
           }
         }
@@ -211,8 +211,8 @@ namespace IxnoVik
 
                                 sqlstring += AddField(drlg.HOLE_IND, 4) + ",";
 
-                                int nReal = -121212;
-                                if (drlg.MUD_WT != -1212.1212f)
+                                int nReal = EgDbUtility.NullInt;
+                                if (drlg.MUD_WT != EgDbUtility.NullFloat)
                                 {
                                     float k1 = drlg.MUD_WT * 10;
                                     nReal = (int)(k1);
@@ -253,8 +253,8 @@ namespace IxnoVik
 
                     sqlString += AddField(m_weh_drlg[k].HOLE_IND, 4) + ",";
 
-                    int nXXX = -121212;
-                    if (m_weh_drlg[k].MUD_WT != -1212.1212f)
+                    int nXXX = EgDbUtility.NullInt;
+                    if (m_weh_drlg[k].MUD_WT != EgDbUtility.NullFloat)
                     {
                         float k1 = m_weh_drlg[k].MUD_WT * 10;
                         nXXX = (int)(k1);
@@ -310,8 +310,8 @@ namespace IxnoVik
                             sqlstring += AddField(drlg.HOLE_IND, 4) + ",";
 
 
-                            int nReal = -121212;
-                            if (drlg.MUD_WT != -1212.1212f)
+                            int nReal = EgDbUtility.NullInt;
+                            if (drlg.MUD_WT != EgDbUtility.NullFloat)
                             {
                                 float k1 = drlg.MUD_WT * 10;
                                 nReal = (int)(k1);
@@ -329,8 +329,8 @@ namespace IxnoVik
             }
             catch (Exception ex)
       {
-        m_cEgLogSQL.LogMsg(ex.ToString(), 0);
-        m_cEgLogSQL.LogMsg(strInsertTable, 0);
+        m_cEgLogSQL.LogMsg(ex.ToString(), LOGLEVEL.INFO);
+        m_cEgLogSQL.LogMsg(strInsertTable, LOGLEVEL.INFO);
         MessageBox.Show(ex.ToString());
       }
     }
@@ -442,9 +442,9 @@ namespace IxnoVik
       FileStream myFileStream;
       TextReader textReader; string strLine;
       rDateTime = DateTime.Now.ToString();
-      m_QC_SPBH_File.LogMsg("Start PBHL_File at " + rDateTime, 1);
-      m_QC_FINAL_File.LogMsg("Start QC " + m_strFileName + " at " + rDateTime, 1);
-      m_QC_FINAL_File.LogMsg(" ", 0);
+      m_QC_SPBH_File.LogMsg("Start PBHL_File at " + rDateTime, LOGLEVEL.FATAL);
+      m_QC_FINAL_File.LogMsg("Start QC " + m_strFileName + " at " + rDateTime, LOGLEVEL.FATAL);
+      m_QC_FINAL_File.LogMsg(" ", LOGLEVEL.INFO);
       nOOSA = 0;
       m_LoadResult.nNew = m_LoadResult.nActive = m_LoadResult.nComplete = m_LoadResult.nSuspend = 0;
       m_bInParsing = true;
@@ -458,8 +458,8 @@ namespace IxnoVik
       m_bFreshTable = m_nMaxRefNum_WELL > 1 ? false : true; m_bFreshTable = m_bFreshTable || (m_nMaxRefNum_WEH > 1 ? false : true);
 
       rDateTime = DateTime.Now.ToString();
-      m_cEgLog.LogMsg("Start Loading OOSA  at " + rDateTime, 0);
-      m_cEgLogSQL.LogMsg("Start Loading OOSA  at " + rDateTime, 0);
+      m_cEgLog.LogMsg("Start Loading OOSA  at " + rDateTime, LOGLEVEL.INFO);
+      m_cEgLogSQL.LogMsg("Start Loading OOSA  at " + rDateTime, LOGLEVEL.INFO);
       myFileStream = new FileStream(m_strFileName, FileMode.Open);
       using (myFileStream)
       {
@@ -543,8 +543,8 @@ namespace IxnoVik
           }
 
           rDateTime = DateTime.Now.ToString();
-          m_cEgLog.LogMsg("Complete Loading LoadEgOOSA  at " + rDateTime, 0);
-          m_cEgLogSQL.LogMsg("Complete Loading LoadEgOOSA  at " + rDateTime, 0);
+          m_cEgLog.LogMsg("Complete Loading LoadEgOOSA  at " + rDateTime, LOGLEVEL.INFO);
+          m_cEgLogSQL.LogMsg("Complete Loading LoadEgOOSA  at " + rDateTime, LOGLEVEL.INFO);
           m_bInParsing = false;
           textReader.Close();
           //Save to SQL
@@ -565,9 +565,9 @@ namespace IxnoVik
         catch (Exception ex)
         {
           rDateTime = DateTime.Now.ToString();
-          m_cEgLog.LogMsg("Interupted Loading LoadEgOOSA  at " + rDateTime, 0);
-          m_cEgLogSQL.LogMsg("Interupted Loading LoadEgOOSA  at " + rDateTime, 0);
-          WriteLogToFile("Exception", 10, ex.ToString(), 1, 0);
+          m_cEgLog.LogMsg("Interupted Loading LoadEgOOSA  at " + rDateTime, LOGLEVEL.INFO);
+          m_cEgLogSQL.LogMsg("Interupted Loading LoadEgOOSA  at " + rDateTime, LOGLEVEL.INFO);
+          WriteLogToFile("Exception", 10, ex.ToString(), 1, LOGLEVEL.INFO);
           MessageBox.Show(ex.ToString());
         }
       }
@@ -606,10 +606,10 @@ namespace IxnoVik
       m_QC_SPBH_File = new EgLog(true, "QC_PBHL", "OOSA");             //LOG FILE
       m_QC_FINAL_File = new EgLog(true, "QC_INFO", "QC");             //LOG FILE        
 
-      m_cEgLog.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, 1);
-      m_cEgLogSQL.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, 1);
-      m_QC_SPBH_File.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, 1);
-      m_QC_FINAL_File.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, 1);
+      m_cEgLog.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
+      m_cEgLogSQL.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
+      m_QC_SPBH_File.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
+      m_QC_FINAL_File.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
       tbLogFilename.Text = m_QC_FINAL_File.DebugFilename;
 
       m_cEgLog.Diagnostics = true;

@@ -108,13 +108,13 @@ namespace IxnoVik
         public bool ComputeLatLonByXY(string szBuffer, int from1, int to1, int from2, int to2, out float fLat, out float fLon, string szMsg)
         {
             int length = szBuffer.Length;
-            float fLatLoc = -1212.1212f; float fLonLoc = -1212.1212f;
-            double dTemp_X = -1212.1212, dTemp_Y = -1212.1212;
+            float fLatLoc = EgDbUtility.NullFloat; float fLonLoc = EgDbUtility.NullFloat;
+            double dTemp_X = EgDbUtility.NullDouble, dTemp_Y = EgDbUtility.NullDouble;
             bool rtnVal = m_eEgOOSA.ParseDouble(szBuffer, from1, to1, out dTemp_X, szMsg);
-            if (!rtnVal) { fLatLoc = -1212.1212f; fLonLoc = -1212.1212f; }
+            if (!rtnVal) { fLatLoc = EgDbUtility.NullFloat; fLonLoc = EgDbUtility.NullFloat; }
             else
                 rtnVal = m_eEgOOSA.ParseDouble(szBuffer, from2, to2, out dTemp_Y, szMsg);
-            if (!rtnVal) { fLatLoc = -1212.1212f; fLonLoc = -1212.1212f; }
+            if (!rtnVal) { fLatLoc = EgDbUtility.NullFloat; fLonLoc = EgDbUtility.NullFloat; }
             else
             {
                 rtnVal = m_EgLibWell.XYDRV_OOSA(ref fLatLoc, ref fLonLoc, dTemp_X, dTemp_Y, m_nCurrProj, 0);
@@ -122,7 +122,7 @@ namespace IxnoVik
                 {
                     rtnVal = (IsLatLon(1, fLatLoc) && (IsLatLon(2, fLonLoc)));
                 }
-                if (!rtnVal) { fLatLoc = -1212.1212f; fLonLoc = -1212.1212f; }
+                if (!rtnVal) { fLatLoc = EgDbUtility.NullFloat; fLonLoc = EgDbUtility.NullFloat; }
             }
             fLat = fLatLoc;
             fLon = fLonLoc;
@@ -132,14 +132,14 @@ namespace IxnoVik
         {
 
             int NumOfRecords = szBuffer.Length;
-            float fLatD = -1212.1212f;  // Latitude  values in degrees
-            float fLonD = -1212.1212f;
-            double dTemp_X = -1212.1212, dTemp_Y = -1212.1212;
+            float fLatD = EgDbUtility.NullFloat;  // Latitude  values in degrees
+            float fLonD = EgDbUtility.NullFloat;
+            double dTemp_X = EgDbUtility.NullDouble, dTemp_Y = EgDbUtility.NullDouble;
             bool rtnVal = m_eEgOOSA.ParseLatLon(szBuffer, fromLatIdx, fromLonIdx, out fLatD, out fLonD, szMsg);
             if (!rtnVal)
             {
-                dResultX = -1212.1212f;
-                dResultY = -1212.1212f;
+                dResultX = EgDbUtility.NullFloat;
+                dResultY = EgDbUtility.NullFloat;
                 return false;
             }
 
@@ -153,12 +153,12 @@ namespace IxnoVik
         {
             LAT_LON_STRUCT eLAT_LON;
             int len = eStruct.Count;
-            eLAT_LON.LAT = -1212.1212f;
-            eLAT_LON.LON = -1212.1212f;
+            eLAT_LON.LAT = EgDbUtility.NullFloat;
+            eLAT_LON.LON = EgDbUtility.NullFloat;
             for (int i = len - 1; i >= 0; i--)
             {
                 eLAT_LON = eStruct[i];
-                if (eLAT_LON.LAT != -1212.1212f && eLAT_LON.LON != -1212.1212f)
+                if (eLAT_LON.LAT != EgDbUtility.NullFloat && eLAT_LON.LON != EgDbUtility.NullFloat)
                     break;
             }
 
@@ -182,7 +182,7 @@ namespace IxnoVik
                 int nCountAreaCode = m_lisEG_AREACODE.Count;
                 {
                     m_cEgAreaLookup = new EgLog(true, "EgAreaCode", "CONFIG");
-                    m_cEgAreaLookup.LogMsg("Eg Area Lookup dictionary", 1);
+                    m_cEgAreaLookup.LogMsg("Eg Area Lookup dictionary", CommonType.LOGLEVEL.FATAL);
                     m_cEgAreaLookup.Diagnostics = true;
                 }
 
@@ -196,7 +196,7 @@ namespace IxnoVik
                     if (m_AREACODE_LookUp.ContainsKey(egAreaCodeKey) == false)
                     {
                         m_AREACODE_LookUp.Add(egAreaCodeKey, m_lisEG_AREACODE[i].SCCODE);
-                        m_cEgAreaLookup.LogMsg(egAreaCodeKey.SCOUT_AREA + " " + egAreaCodeKey.BLOCKEXT + " " + egAreaCodeKey.MINBLOCK + " " + egAreaCodeKey.MAXBLOCK + " " + m_lisEG_AREACODE[i].SCCODE, 0);
+                        m_cEgAreaLookup.LogMsg(egAreaCodeKey.SCOUT_AREA + " " + egAreaCodeKey.BLOCKEXT + " " + egAreaCodeKey.MINBLOCK + " " + egAreaCodeKey.MAXBLOCK + " " + m_lisEG_AREACODE[i].SCCODE, CommonType.LOGLEVEL.INFO);
                     }
                 }
                 m_cEgAreaLookup.Diagnostics = false;
@@ -480,10 +480,10 @@ namespace IxnoVik
             well_Loc.REFNUM = m_well_hdr.REFNUM;
             well_Loc.PRIORITY = 1;
             well_Loc.LOCATION_TYPE = "OFF";
-            well_Loc.SURF_LAT27 = -1212.1212f;
-            well_Loc.SURF_LONG27 = -1212.1212f;
-            well_Loc.SURF_X27 = -1212.1212158203125f;
-            well_Loc.SURF_Y27 = -1212.1212158203125f;
+            well_Loc.SURF_LAT27 = EgDbUtility.NullFloat;
+            well_Loc.SURF_LONG27 = EgDbUtility.NullFloat;
+            well_Loc.SURF_X27 = EgDbUtility.NullFloat;
+            well_Loc.SURF_Y27 = EgDbUtility.NullFloat;
             well_Loc.SOURCE = "OOSA";
 
             m_szProj = m_eEgOOSA.GetSubString(szBuffer, length, 479, 10).Trim(); // "TM_16";

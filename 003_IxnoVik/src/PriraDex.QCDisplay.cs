@@ -46,7 +46,7 @@ namespace IxnoVik
                             strTemp += m_Utility.QC_StringToString(eDrlgInfo.REMARK);
                             if (eDrlgInfo.REMARK.Contains("[EG_CORR]"))
                             {
-                                m_QC_FINAL_File.LogMsg(strTemp, 0);
+                                m_QC_FINAL_File.LogMsg(strTemp, LOGLEVEL.INFO);
                             }
                         }
                     }
@@ -87,7 +87,7 @@ namespace IxnoVik
                                     strTemp += m_Utility.QC_StringToString(eDrlgInfo.REMARK);
                                     if (eDrlgInfo.REMARK.Contains("[EG_CORR]"))
                                     {
-                                        m_QC_FINAL_File.LogMsg(strTemp, 0);
+                                        m_QC_FINAL_File.LogMsg(strTemp, LOGLEVEL.INFO);
                                     }
                                 }
                             }
@@ -320,27 +320,27 @@ namespace IxnoVik
       
         public void OutputToFile_SPBH(SPBH_QC_STRUCT ePBHLTemp)
         {                   
-            m_QC_SPBH_File.LogMsg("REFNUM "+ m_weh_hdr.REFNUM, 0);
-            m_QC_SPBH_File.LogMsg("SEQ " + ePBHLTemp.SEQ, 0);
-            m_QC_SPBH_File.LogMsg("TYPE " + ePBHLTemp.TYPE, 0);
-            m_QC_SPBH_File.LogMsg("bFound " + ePBHLTemp.bFound, 0);
-            m_QC_SPBH_File.LogMsg("Area " + ePBHLTemp.Area, 0);            
-            m_QC_SPBH_File.LogMsg("inputLat " + ePBHLTemp.inputLat, 0);
-            m_QC_SPBH_File.LogMsg("inputLong " + ePBHLTemp.inputLong, 0);
-            m_QC_SPBH_File.LogMsg("ComputeLat " + ePBHLTemp.ComputeLat, 0);                        
-            m_QC_SPBH_File.LogMsg("ComputeLon " + ePBHLTemp.ComputeLon, 0);                        
-            m_QC_SPBH_File.LogMsg("ComputeX " + ePBHLTemp.ComputeX, 0);                        
-            m_QC_SPBH_File.LogMsg("ComputeY " + ePBHLTemp.ComputeY, 0);                        
-            m_QC_SPBH_File.LogMsg("NSOffset " + ePBHLTemp.NSOffset+" "+ePBHLTemp.NSDir, 0);            
-            m_QC_SPBH_File.LogMsg("EWOffset " + ePBHLTemp.EWOffset+" "+ePBHLTemp.EWDir, 0);                        
+            m_QC_SPBH_File.LogMsg("REFNUM "+ m_weh_hdr.REFNUM, LOGLEVEL.INFO);
+            m_QC_SPBH_File.LogMsg("SEQ " + ePBHLTemp.SEQ, LOGLEVEL.INFO);
+            m_QC_SPBH_File.LogMsg("TYPE " + ePBHLTemp.TYPE, LOGLEVEL.INFO);
+            m_QC_SPBH_File.LogMsg("bFound " + ePBHLTemp.bFound, LOGLEVEL.INFO);
+            m_QC_SPBH_File.LogMsg("Area " + ePBHLTemp.Area, LOGLEVEL.INFO);            
+            m_QC_SPBH_File.LogMsg("inputLat " + ePBHLTemp.inputLat, LOGLEVEL.INFO);
+            m_QC_SPBH_File.LogMsg("inputLong " + ePBHLTemp.inputLong, LOGLEVEL.INFO);
+            m_QC_SPBH_File.LogMsg("ComputeLat " + ePBHLTemp.ComputeLat, LOGLEVEL.INFO);                        
+            m_QC_SPBH_File.LogMsg("ComputeLon " + ePBHLTemp.ComputeLon, LOGLEVEL.INFO);                        
+            m_QC_SPBH_File.LogMsg("ComputeX " + ePBHLTemp.ComputeX, LOGLEVEL.INFO);                        
+            m_QC_SPBH_File.LogMsg("ComputeY " + ePBHLTemp.ComputeY, LOGLEVEL.INFO);                        
+            m_QC_SPBH_File.LogMsg("NSOffset " + ePBHLTemp.NSOffset+" "+ePBHLTemp.NSDir, LOGLEVEL.INFO);            
+            m_QC_SPBH_File.LogMsg("EWOffset " + ePBHLTemp.EWOffset+" "+ePBHLTemp.EWDir, LOGLEVEL.INFO);                        
                        
             List<String> strRemarkList = new List<string>();
             m_Utility.SplitRemarks(ePBHLTemp.Remark, 50, ref strRemarkList);
             foreach (String strRemark in strRemarkList)
             {
-                m_QC_SPBH_File.LogMsg("Remark " + strRemark, 0);
+                m_QC_SPBH_File.LogMsg("Remark " + strRemark, LOGLEVEL.INFO);
             }
-            m_QC_SPBH_File.LogMsg(" ", 0);            
+            m_QC_SPBH_File.LogMsg(" ", LOGLEVEL.INFO);            
         }
 
         public void GetFromFile_SPBH(string API,out SPBH_QC_STRUCT ePBHLdata)
@@ -573,7 +573,7 @@ namespace IxnoVik
             strData += m_Utility.QC_StringToString(eStruct.Area).PadRight(7, ' ');
             strData += m_Utility.QC_IntegerToString(eStruct.Blk).PadRight(5, ' ');
             strData += m_Utility.QC_StringToString(eStruct.Ext.ToString()).PadRight(5, ' ');
-            m_QC_FINAL_File.LogMsg(strData, 0);
+            m_QC_FINAL_File.LogMsg(strData, LOGLEVEL.INFO);
         }
     }
 }

@@ -150,9 +150,9 @@ namespace IxnoVik
             del4_StopLoading(1);
           
            
-            m_cEgLog.LogMsg("button_Load_Click-" + m_strFileName, 1);
+            m_cEgLog.LogMsg("button_Load_Click-" + m_strFileName, LOGLEVEL.FATAL);
        
-            m_QC_FINAL_File.LogMsg("QC_FINAL_File-" + m_strFileName, 1);
+            m_QC_FINAL_File.LogMsg("QC_FINAL_File-" + m_strFileName, LOGLEVEL.FATAL);
 
             strDS = comboBoxDS.Text;
 
@@ -585,12 +585,12 @@ namespace IxnoVik
         public void LogLastDrlgInfo(string szInfo)
         {
             this.list_DB_Drlg_Info.Items.Add(szInfo);
-            m_cEgLog.LogMsg(szInfo, 0);
+            m_cEgLog.LogMsg(szInfo, LOGLEVEL.INFO);
         }
         public void LogInputDrlgInfo(string szInfo)
         {
             this.list_Input_Drlg_Info.Items.Add(szInfo);
-            m_cEgLog.LogMsg(szInfo, 0);
+            m_cEgLog.LogMsg(szInfo, LOGLEVEL.INFO);
         }
          private bool GetEG_CORR_Remarks(string dataset, int REFNUM, char chType, out List<CommonType.WEH_DRLG_INFO_STRUCT> ListRemarks)
         {
@@ -688,12 +688,12 @@ namespace IxnoVik
 
             if (bScoChkCorr || bScoCorr)
             {
-                m_QC_FINAL_File.LogMsg("MOST RECENT DRILLING REMARK", 0);
+                m_QC_FINAL_File.LogMsg("MOST RECENT DRILLING REMARK", LOGLEVEL.INFO);
                 string szStr = "            ";   // Spacing
                 szStr += "SEQ".PadRight(5, ' ');
                 szStr += "SDATE".PadRight(10, ' ');
                 szStr += "REMARK";
-                m_QC_FINAL_File.LogMsg(szStr, 0);
+                m_QC_FINAL_File.LogMsg(szStr, LOGLEVEL.INFO);
                 PopulateLastDrlgInfo(m_CurrAPI);
             }
         }
