@@ -188,9 +188,9 @@ namespace IxnoVik
             eWellHDRout = new EgDbUtility.WELL_HDR_QC_STRUCT();
             eWellHDRscoutChk = new EgDbUtility.WELL_HDR_QC_STRUCT();
             eWellHDRscout = new EgDbUtility.WELL_HDR_QC_STRUCT();
-            EgDbUtility.BOTOM_QC_STRUCT eDepBott = new EgDbUtility.BOTOM_QC_STRUCT();
+            EgDbUtility.BOTOM_QC_STRUCT eSCOCHKBott = new EgDbUtility.BOTOM_QC_STRUCT();
             EgDbUtility.BOTOM_QC_STRUCT eSCOBott = new EgDbUtility.BOTOM_QC_STRUCT();
-            EgDbUtility.SURF_QC_STRUCT SCSurfInput = new EgDbUtility.SURF_QC_STRUCT();
+            EgDbUtility.SURF_QC_STRUCT SCSurfScoutCheck = new EgDbUtility.SURF_QC_STRUCT();
             EgDbUtility.SURF_QC_STRUCT SCSurfScout = new EgDbUtility.SURF_QC_STRUCT();
 
             m_QC_FINAL_File.LogMsg(" ");
@@ -243,11 +243,11 @@ namespace IxnoVik
             eWellHDRout.EGIOpName = szEGIOpName;
             m_Curr_HDR = eWellHDRout;
 
-            SCSurfInput.type = 'D'; 
-            SCSurfInput.Source = '1';
-            SCSurfInput.Area = eWellHDRout.Area;
-            SCSurfInput.Blk = eWellHDRout.Blk;
-            SCSurfInput.Ext = eWellHDRout.Ext;
+            SCSurfScoutCheck.type = 'D'; 
+            SCSurfScoutCheck.Source = '1';
+            SCSurfScoutCheck.Area = eWellHDRout.Area;
+            SCSurfScoutCheck.Blk = eWellHDRout.Blk;
+            SCSurfScoutCheck.Ext = eWellHDRout.Ext;
 
             SCSurfScout.type = 'D';
             SCSurfScout.Source = '2';
@@ -286,36 +286,36 @@ namespace IxnoVik
                 else eWellHDRscoutChk.OpName = eWellHDRout.EGIOpName;
                 eWellHDRscoutChk.TVD = m_well_hdr_ScoChk.TVD;
 
-                eDepBott.Area = m_well_offshore_ScoChk.BOTT_AREA;
-                eDepBott.Blk = m_well_offshore_ScoChk.BOTT_BLOCK;
-                eDepBott.Ext = m_Utility.GetBlkExtFromString(m_well_offshore_ScoChk.BOTT_BEXT);
-                eDepBott.NSoffset = m_well_offshore_ScoChk.BOTT_NS_OFFSET;
-                eDepBott.NSdir = m_Utility.GetCompassFromString(m_well_offshore_ScoChk.BOTT_NS_TEXT);
-                eDepBott.NSdirEG = m_well_offshore_ScoChk.BOTT_NS_TEXT;
-                eDepBott.EWoffset = m_well_offshore_ScoChk.BOTT_EW_OFFSET;
-                eDepBott.EWdirEG = m_well_offshore_ScoChk.BOTT_EW_TEXT;
-                eDepBott.EWdir = m_Utility.GetCompassFromString(m_well_offshore_ScoChk.BOTT_EW_TEXT);
-                eDepBott.inputLat = m_well_loc_ScoChk.BOTT_LAT27;
-                eDepBott.inputLon = m_well_loc_ScoChk.BOTT_LONG27;
+                eSCOCHKBott.Area = m_well_offshore_ScoChk.BOTT_AREA;
+                eSCOCHKBott.Blk = m_well_offshore_ScoChk.BOTT_BLOCK;
+                eSCOCHKBott.Ext = m_Utility.GetBlkExtFromString(m_well_offshore_ScoChk.BOTT_BEXT);
+                eSCOCHKBott.NSoffset = m_well_offshore_ScoChk.BOTT_NS_OFFSET;
+                eSCOCHKBott.NSdir = m_Utility.GetCompassFromString(m_well_offshore_ScoChk.BOTT_NS_TEXT);
+                eSCOCHKBott.NSdirEG = m_well_offshore_ScoChk.BOTT_NS_TEXT;
+                eSCOCHKBott.EWoffset = m_well_offshore_ScoChk.BOTT_EW_OFFSET;
+                eSCOCHKBott.EWdirEG = m_well_offshore_ScoChk.BOTT_EW_TEXT;
+                eSCOCHKBott.EWdir = m_Utility.GetCompassFromString(m_well_offshore_ScoChk.BOTT_EW_TEXT);
+                eSCOCHKBott.inputLat = m_well_loc_ScoChk.BOTT_LAT27;
+                eSCOCHKBott.inputLon = m_well_loc_ScoChk.BOTT_LONG27;
 
-                SCSurfInput.inputLat = m_well_loc_ScoChk.SURF_LAT27;
-                SCSurfInput.inputLon = m_well_loc_ScoChk.SURF_LONG27;
-                SCSurfInput.NSoffset= m_well_offshore_ScoChk.SURF_NS_OFFSET;
-                SCSurfInput.NSdir = m_Utility.GetCompassFromString(m_well_offshore_ScoChk.SURF_NS_TEXT);
-                SCSurfInput.EWoffset = m_well_offshore_ScoChk.SURF_EW_OFFSET;
-                SCSurfInput.EWdir = m_Utility.GetCompassFromString(m_well_offshore_ScoChk.SURF_EW_TEXT);
-                SCSurfInput.NSdirEG = m_well_offshore_ScoChk.SURF_NS_TEXT;
-                SCSurfInput.EWdirEG = m_well_offshore_ScoChk.SURF_EW_TEXT;
+                SCSurfScoutCheck.inputLat = m_well_loc_ScoChk.SURF_LAT27;
+                SCSurfScoutCheck.inputLon = m_well_loc_ScoChk.SURF_LONG27;
+                SCSurfScoutCheck.NSoffset= m_well_offshore_ScoChk.SURF_NS_OFFSET;
+                SCSurfScoutCheck.NSdir = m_Utility.GetCompassFromString(m_well_offshore_ScoChk.SURF_NS_TEXT);
+                SCSurfScoutCheck.EWoffset = m_well_offshore_ScoChk.SURF_EW_OFFSET;
+                SCSurfScoutCheck.EWdir = m_Utility.GetCompassFromString(m_well_offshore_ScoChk.SURF_EW_TEXT);
+                SCSurfScoutCheck.NSdirEG = m_well_offshore_ScoChk.SURF_NS_TEXT;
+                SCSurfScoutCheck.EWdirEG = m_well_offshore_ScoChk.SURF_EW_TEXT;
 
                 bHasScoutCheck = true;
-                double lat = eDepBott.inputLat;
-                double lon = eDepBott.inputLon;
-                double y = 0.0;
+                double lat = eSCOCHKBott.inputLat;
+                double lon = eSCOCHKBott.inputLon;
                 double x = 0.0;
+                double y = 0.0;
 
-                m_EgLibWell.LLDRV_OOSA((float)lat, (float)lon, ref y, ref x, m_nCurrProj, 0);
-                eDepBott.inputX = Math.Round(y, 2);
-                eDepBott.inputY = Math.Round(x, 2);
+                m_EgLibWell.LLDRV_OOSA((float)lat, (float)lon, ref x, ref y, m_nCurrProj, 0);
+                eSCOCHKBott.inputX = Math.Round(x, 2);
+                eSCOCHKBott.inputY = Math.Round(y, 2);
             }
             bool bHasScout = false;
             if (m_bScout)
@@ -362,12 +362,12 @@ namespace IxnoVik
                 bHasScout = true;
                 double lat = eSCOBott.inputLat;
                 double lon = eSCOBott.inputLon; 
-                double y = 0.0;
                 double x = 0.0;
+                double y = 0.0;
 
-                m_EgLibWell.LLDRV_OOSA((float)lat, (float)lon, ref y, ref x, m_nCurrProj, 0);
-                eSCOBott.inputX = Math.Round(y, 2);
-                eSCOBott.inputY = Math.Round(x, 2);
+                m_EgLibWell.LLDRV_OOSA((float)lat, (float)lon, ref x, ref y, m_nCurrProj, 0);
+                eSCOBott.inputX = Math.Round(x, 2);
+                eSCOBott.inputY = Math.Round(y, 2);
             }
            
             ShowHDRScoutCheckCtrl(bHasScoutCheck);
@@ -427,8 +427,8 @@ namespace IxnoVik
             UpDown_API.Maximum++;
             UpDown_API.Minimum = 1;
             UpDown_API.Value = UpDown_API.Maximum;
-            QC_Surface_Info(SCSurfInput, SCSurfScout);
-            QC_Bottom_Info(eDepBott, eSCOBott);
+            QC_Surface_Info(SCSurfScoutCheck, SCSurfScout);
+            QC_Bottom_Info(eSCOCHKBott, eSCOBott);
             m_QC_FINAL_File.LogMsg(" ");
         }
 

@@ -364,7 +364,7 @@ namespace IxnoVik
          return;
       }
 
-      public void QC_Bottom_Info(EgDbUtility.BOTOM_QC_STRUCT eBottDB1, EgDbUtility.BOTOM_QC_STRUCT eBottDB2)
+      public void QC_Bottom_Info(EgDbUtility.BOTOM_QC_STRUCT eScoChkDB, EgDbUtility.BOTOM_QC_STRUCT eScoDB)
       {
          ClearBottomInfo();
 
@@ -423,21 +423,21 @@ namespace IxnoVik
 
          if (m_bScoutCheck)
          {
-            eBottDB1.type = 'D';
-            eBottDB1.Source = '1';
+            eScoChkDB.type = 'D';
+            eScoChkDB.Source = '1';
 
-            eBottDB1.bDirSurvey = m_bDirSurvey;
+            eScoChkDB.bDirSurvey = m_bDirSurvey;
 
-            PopulateBottom_Info(eBottDB1);
+            PopulateBottom_Info(eScoChkDB);
          }
 
          if (m_bScout)
          {
-            eBottDB2.type = 'D';
-            eBottDB2.Source = '2';
+            eScoDB.type = 'D';
+            eScoDB.Source = '2';
 
-            eBottDB2.bDirSurvey = m_bDirSurvey;
-            PopulateBottom_Info(eBottDB2);
+            eScoDB.bDirSurvey = m_bDirSurvey;
+            PopulateBottom_Info(eScoDB);
          }
 
          bool bSourceChg = false;
@@ -683,23 +683,23 @@ namespace IxnoVik
          if(bUseSurface) 
          {
             double dLat = 0, dLon = 0, dX = 0, dY = 0;
-            EgDbUtility.BOTOM_QC_STRUCT eStructCompute2 = new EgDbUtility.BOTOM_QC_STRUCT();
-            eStructCompute2.type = 'C';
-            eStructCompute2.Area = m_well_offshore.SURF_AREA;
-            eStructCompute2.Blk = m_well_offshore.SURF_BLOCK;
-            eStructCompute2.Ext = m_Utility.GetBlkExtFromString(m_well_offshore.SURF_BEXT);
-            eStructCompute2.NSoffset = m_well_offshore.SURF_NS_OFFSET;
-            eStructCompute2.NSdir = m_Utility.GetCompassFromString(m_well_offshore.SURF_NS_TEXT);
-            eStructCompute2.EWoffset = m_well_offshore.SURF_EW_OFFSET;
-            eStructCompute2.EWdir = m_Utility.GetCompassFromString(m_well_offshore.SURF_EW_TEXT);
+            EgDbUtility.BOTOM_QC_STRUCT eStructCompute = new EgDbUtility.BOTOM_QC_STRUCT();
+            eStructCompute.type = 'C';
+            eStructCompute.Area = m_well_offshore.SURF_AREA;
+            eStructCompute.Blk = m_well_offshore.SURF_BLOCK;
+            eStructCompute.Ext = m_Utility.GetBlkExtFromString(m_well_offshore.SURF_BEXT);
+            eStructCompute.NSoffset = m_well_offshore.SURF_NS_OFFSET;
+            eStructCompute.NSdir = m_Utility.GetCompassFromString(m_well_offshore.SURF_NS_TEXT);
+            eStructCompute.EWoffset = m_well_offshore.SURF_EW_OFFSET;
+            eStructCompute.EWdir = m_Utility.GetCompassFromString(m_well_offshore.SURF_EW_TEXT);
 
-            string strArea = eStructCompute2.Area;
-            int nBlk = eStructCompute2.Blk;
-            char chExt = eStructCompute2.Ext;
-            int nNStemp = eStructCompute2.NSoffset;
-            int nEWtemp = eStructCompute2.EWoffset;
-            char chNSdir = eStructCompute2.NSdir;
-            char chEWdir = eStructCompute2.EWdir;
+            string strArea = eStructCompute.Area;
+            int nBlk = eStructCompute.Blk;
+            char chExt = eStructCompute.Ext;
+            int nNStemp = eStructCompute.NSoffset;
+            int nEWtemp = eStructCompute.EWoffset;
+            char chNSdir = eStructCompute.NSdir;
+            char chEWdir = eStructCompute.EWdir;
 
             m_EgLibWell.ComputeWellLocByAreaBlkExt((int)EgEngDataDictionaryClass.eProjectType.OffShoreGulfOfMexico,
                                                    strArea, nBlk, chExt,
@@ -707,20 +707,20 @@ namespace IxnoVik
                                                    nNStemp, chNSdir, nEWtemp, chEWdir,
                                                    m_nCurrProj, m_strUID, m_strPW, m_strServer);
 
-            eStructCompute2.inputLat = Math.Round(dLat, 6);
-            eStructCompute2.inputLon = Math.Round(dLon, 6);
-            eStructCompute2.inputX = Math.Round(dX, 2);
-            eStructCompute2.inputY = Math.Round(dY, 2);
-            eStructCompute2.type = 'C';
-            eStructCompute2.Source = 'S';
+            eStructCompute.inputLat = Math.Round(dLat, 6);
+            eStructCompute.inputLon = Math.Round(dLon, 6);
+            eStructCompute.inputX = Math.Round(dX, 2);
+            eStructCompute.inputY = Math.Round(dY, 2);
+            eStructCompute.type = 'C';
+            eStructCompute.Source = 'S';
             PopulateBottom_Info(eStructSURF);
-            PopulateBottom_Info(eStructCompute2);
+            PopulateBottom_Info(eStructCompute);
 
-            bool[] bAry = eStructInput.Compare(eStructCompute2);
+            bool[] bAry = eStructInput.Compare(eStructCompute);
             bSourceChg = bAry[bAry.Length - 1];
 
             mylist.Add(eStructSURF);
-            mylist.Add(eStructCompute2);
+            mylist.Add(eStructCompute);
          } // if (bUseSurface)
 
 
@@ -731,15 +731,15 @@ namespace IxnoVik
 
          if (m_bScoutCheck)
          {
-            eBottDB1.type = 'D';
-            eBottDB1.Source = '1';
-            mylist.Add(eBottDB1);
+            eScoChkDB.type = 'D';
+            eScoChkDB.Source = '1';
+            mylist.Add(eScoChkDB);
          }
          if (m_bScout)
          {
-            eBottDB2.type = 'D';
-            eBottDB2.Source = '2';
-            mylist.Add(eBottDB2);
+            eScoDB.type = 'D';
+            eScoDB.Source = '2';
+            mylist.Add(eScoDB);
          }
 
          bool bInQCList = myBOTTInQCDicList.ContainsKey(m_CurrAPI);

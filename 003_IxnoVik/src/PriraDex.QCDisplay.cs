@@ -345,11 +345,11 @@ namespace IxnoVik
 
         public void GetFromFile_SPBH(string API,out SPBH_QC_STRUCT ePBHLdata)
         {
-            String stTestFilename = m_QC_SPBH_File.LogFilename;
+            String strSpbhFilename = m_QC_SPBH_File.LogFilename;
             SPBH_QC_STRUCT ePBHL = new SPBH_QC_STRUCT();
             bool bFound = false;
             m_bCancel = false;
-            using (FileStream fileStream = new FileStream(stTestFilename, FileMode.Open))
+            using (FileStream fileStream = new FileStream(strSpbhFilename, FileMode.Open))
             {
                 TextReader reader = new StreamReader(fileStream);
 
@@ -395,53 +395,53 @@ namespace IxnoVik
         public void Output_QC_Final()
         {
             //Update HDR Info        
-            EgDbUtility.WELL_HDR_QC_STRUCT ePBHL = new EgDbUtility.WELL_HDR_QC_STRUCT();
-            ePBHL.type = 'I'; // input
-            ePBHL.Status = tb_HDR_Input_Status.Text[0];
-            ePBHL.API = tb_HDR_Input_API.Text;
-            ePBHL.Area = tb_HDR_Input_Area.Text;
-            ePBHL.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Blk.Text);
-            ePBHL.Ext = m_Utility.GetBlkExtFromString(tb_HDR_Input_Ext.Text);
-            ePBHL.LeaseNo = tb_HDR_Input_LeaseNo.Text;
-            ePBHL.WellType = tb_HDR_Input_WType.Text;
-            ePBHL.WellNo = tb_HDR_Input_WellNo.Text;
-            ePBHL.MDepth = m_Utility.GetIntegerFromString(tb_HDR_Input_MDepth.Text);
-            ePBHL.OpCode = m_Utility.GetIntegerFromString(tb_HDR_Input_OpCode.Text);
-            ePBHL.OpName = tb_HDR_Input_OpName.Text;
-            ePBHL.FieldName = tb_HDR_Input_Field.Text;
-            Update_HDR_Input(ePBHL);
+            EgDbUtility.WELL_HDR_QC_STRUCT eHdrInput = new EgDbUtility.WELL_HDR_QC_STRUCT();
+            eHdrInput.type = 'I'; // input
+            eHdrInput.Status = tb_HDR_Input_Status.Text[0];
+            eHdrInput.API = tb_HDR_Input_API.Text;
+            eHdrInput.Area = tb_HDR_Input_Area.Text;
+            eHdrInput.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Blk.Text);
+            eHdrInput.Ext = m_Utility.GetBlkExtFromString(tb_HDR_Input_Ext.Text);
+            eHdrInput.LeaseNo = tb_HDR_Input_LeaseNo.Text;
+            eHdrInput.WellType = tb_HDR_Input_WType.Text;
+            eHdrInput.WellNo = tb_HDR_Input_WellNo.Text;
+            eHdrInput.MDepth = m_Utility.GetIntegerFromString(tb_HDR_Input_MDepth.Text);
+            eHdrInput.OpCode = m_Utility.GetIntegerFromString(tb_HDR_Input_OpCode.Text);
+            eHdrInput.OpName = tb_HDR_Input_OpName.Text;
+            eHdrInput.FieldName = tb_HDR_Input_Field.Text;
+            Update_HDR_Input(eHdrInput);
 
             //Update surface Info
-            EgDbUtility.SURF_QC_STRUCT ePBHL1;
-            ePBHL1 = new EgDbUtility.SURF_QC_STRUCT();
-            ePBHL1.type = 'I'; // input
-            ePBHL1.Source = 'U'; // input
-            ePBHL1.Area=tb_HDR_Input_Surf_Area.Text;
-            ePBHL1.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Surf_Blk.Text);
-            ePBHL1.Ext = m_Utility.GetBlkExtFromString(tb_HDR_Input_Surf_Ext.Text);
-            ePBHL1.inputLat = m_Utility.GetDoubleFromString(tb_HDR_input_SurfLat.Text);
-            ePBHL1.inputLon = m_Utility.GetDoubleFromString(tb_HDR_input_SurfLon.Text);
-            ePBHL1.inputX = m_Utility.GetDoubleFromString(tb_HDR_input_SurfX.Text);
-            ePBHL1.inputY = m_Utility.GetDoubleFromString(tb_HDR_input_SurfY.Text);
-            ePBHL1.NSoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Surf_NSOffset.Text);
-            ePBHL1.NSdir = m_Utility.GetCompassFromString(tb_HDR_input_Surf_NSdir.Text);
-            ePBHL1.EWoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Surf_EWOffset.Text);
-            ePBHL1.EWdir = m_Utility.GetCompassFromString(tb_HDR_input_Surf_EWdir.Text);
-            UpdateSurface_INPUT_Info(ePBHL1);
+            EgDbUtility.SURF_QC_STRUCT eSurfInput;
+            eSurfInput = new EgDbUtility.SURF_QC_STRUCT();
+            eSurfInput.type = 'I'; // input
+            eSurfInput.Source = 'U'; // input
+            eSurfInput.Area=tb_HDR_Input_Surf_Area.Text;
+            eSurfInput.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Surf_Blk.Text);
+            eSurfInput.Ext = m_Utility.GetBlkExtFromString(tb_HDR_Input_Surf_Ext.Text);
+            eSurfInput.inputLat = m_Utility.GetDoubleFromString(tb_HDR_input_SurfLat.Text);
+            eSurfInput.inputLon = m_Utility.GetDoubleFromString(tb_HDR_input_SurfLon.Text);
+            eSurfInput.inputX = m_Utility.GetDoubleFromString(tb_HDR_input_SurfX.Text);
+            eSurfInput.inputY = m_Utility.GetDoubleFromString(tb_HDR_input_SurfY.Text);
+            eSurfInput.NSoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Surf_NSOffset.Text);
+            eSurfInput.NSdir = m_Utility.GetCompassFromString(tb_HDR_input_Surf_NSdir.Text);
+            eSurfInput.EWoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Surf_EWOffset.Text);
+            eSurfInput.EWdir = m_Utility.GetCompassFromString(tb_HDR_input_Surf_EWdir.Text);
+            UpdateSurface_INPUT_Info(eSurfInput);
 
-            EgDbUtility.BOTOM_QC_STRUCT ePBHL2 = new EgDbUtility.BOTOM_QC_STRUCT();
-            ePBHL2.Source = 'U'; // input
-            ePBHL2.type = 'I'; // input
-            ePBHL2.Area = tb_HDR_Input_Bott_Area.Text;
-            ePBHL2.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Bott_Blk.Text);
-            ePBHL2.Ext = m_Utility.GetBlkExtFromString(tb_HDR_Input_Bott_Ext.Text);
-            ePBHL2.inputLat = m_Utility.GetDoubleFromString(tb_HDR_input_BottLat.Text);
-            ePBHL2.inputLon = m_Utility.GetDoubleFromString(tb_HDR_input_BottLon.Text);
-            ePBHL2.NSoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Bott_NSOffset.Text);
-            ePBHL2.NSdir = m_Utility.GetCompassFromString(tb_HDR_input_Bott_NSdir.Text);
-            ePBHL2.EWoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Bott_EWOffset.Text);
-            ePBHL2.EWdir = m_Utility.GetCompassFromString(tb_HDR_input_Bott_EWdir.Text);
-            UpdateBottom_INPUT_Info(ePBHL2);
+            EgDbUtility.BOTOM_QC_STRUCT eBottInput = new EgDbUtility.BOTOM_QC_STRUCT();
+            eBottInput.Source = 'U'; // input
+            eBottInput.type = 'I'; // input
+            eBottInput.Area = tb_HDR_Input_Bott_Area.Text;
+            eBottInput.Blk = m_Utility.GetIntegerFromString(tb_HDR_Input_Bott_Blk.Text);
+            eBottInput.Ext = m_Utility.GetBlkExtFromString(tb_HDR_Input_Bott_Ext.Text);
+            eBottInput.inputLat = m_Utility.GetDoubleFromString(tb_HDR_input_BottLat.Text);
+            eBottInput.inputLon = m_Utility.GetDoubleFromString(tb_HDR_input_BottLon.Text);
+            eBottInput.NSoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Bott_NSOffset.Text);
+            eBottInput.NSdir = m_Utility.GetCompassFromString(tb_HDR_input_Bott_NSdir.Text);
+            eBottInput.EWoffset = m_Utility.GetIntegerFromString(tb_HDR_input_Bott_EWOffset.Text);
+            eBottInput.EWdir = m_Utility.GetCompassFromString(tb_HDR_input_Bott_EWdir.Text);
+            UpdateBottom_INPUT_Info(eBottInput);
 
             Update_HDRDetail_Input();
 
