@@ -179,10 +179,10 @@ namespace IxnoVik
             List<CommonType.EGI_OPERATORS_STRUCT> OpList = this.m_dbOracle.GetEGI_OpCode(this.tb_HDR_Input_OpName.Text);
             if (e.KeyCode == Keys.Enter)
             {
-                OpCodeChooser chhoser = new OpCodeChooser(OpList, this.tb_HDR_Input_OpName.Text);
-                if (chhoser.ShowDialog() == DialogResult.OK)
+                OpCodeChooser chooser = new OpCodeChooser(OpList, this.tb_HDR_Input_OpName.Text);
+                if (chooser.ShowDialog() == DialogResult.OK)
                 {
-                    tb_HDR_Input_OpCode.Text = chhoser.GetOpCode();
+                    tb_HDR_Input_OpCode.Text = chooser.GetOpCode();
                 }
             }
 
@@ -239,35 +239,35 @@ namespace IxnoVik
 
         private void chkBox_WELL_HDR_Revised_CheckedChanged(object sender, EventArgs e)
         {
-            bool Checked = chkBox_WELL_HDR_Revised.Checked;
+            bool bChecked = chkBox_WELL_HDR_Revised.Checked;
             if (m_WELL_HDR_Revised_Dictionary.ContainsKey(m_CurrAPI))
             {
                 m_WELL_HDR_Revised_Dictionary.Remove(m_CurrAPI);
             }
 
-            m_WELL_HDR_Revised_Dictionary.Add(m_CurrAPI, Checked);
+            m_WELL_HDR_Revised_Dictionary.Add(m_CurrAPI, bChecked);
         }
 
         private void chkBox_WELL_SURF_Revised_CheckedChanged(object sender, EventArgs e)
         {
-            bool Checked = chkBox_WELL_SURF_Revised.Checked;
+            bool bChecked = chkBox_WELL_SURF_Revised.Checked;
             if (m_WELL_SURF_Revised_Dictionary.ContainsKey(m_CurrAPI))
             {
                 m_WELL_SURF_Revised_Dictionary.Remove(m_CurrAPI);
             }
 
-            m_WELL_SURF_Revised_Dictionary.Add(m_CurrAPI, Checked);
+            m_WELL_SURF_Revised_Dictionary.Add(m_CurrAPI, bChecked);
         }
 
         private void chkBox_WELL_BOTT_Revised_CheckedChanged(object sender, EventArgs e)
         {
-            bool Checked = chkBox_WELL_BOTT_Revised.Checked;
+            bool bChecked = chkBox_WELL_BOTT_Revised.Checked;
             if (m_WELL_BOTT_Revised_Dictionary.ContainsKey(m_CurrAPI))
             {
                 m_WELL_BOTT_Revised_Dictionary.Remove(m_CurrAPI);
             }
 
-            m_WELL_BOTT_Revised_Dictionary.Add(m_CurrAPI, Checked);
+            m_WELL_BOTT_Revised_Dictionary.Add(m_CurrAPI, bChecked);
         }
     }
 }

@@ -271,13 +271,13 @@ namespace IxnoVik
                 int nSplit=1;
 				string strRemark = m_weh_cascomp[i].REMARK; 
 				int nLen=strRemark.Length;
-                System.Collections.Generic.List < string> commands = new System.Collections.Generic.List < string>();
+                System.Collections.Generic.List < string> listRemarks = new System.Collections.Generic.List < string>();
 				if (nLen>126) 
 				{
                     nSplit=nLen/126+1;
 					strRemark=m_weh_cascomp[i].REMARK.Substring(0,126);
-				    m_Utility.SplitRemarks(m_weh_cascomp[i].REMARK,126, ref commands);
-                    strRemark=commands[0];
+				    m_Utility.SplitRemarks(m_weh_cascomp[i].REMARK,126, ref listRemarks);
+                    strRemark=listRemarks[0];
 				}
 				nSeq= m_weh_cascomp[i].REC_SEQ;
                 strSQL = "insert into " + tableNameStr + " values("; //************* construct sql *************
@@ -292,7 +292,7 @@ namespace IxnoVik
 			     if (nSplit>1) 
 				 { for(int j=1; j<nSplit;j++)
 				   { nSeq=nSeq+1;  
-				     strRemark=commands[j];
+				     strRemark=listRemarks[j];
                      strSQL = "insert into " + tableNameStr + " values("; // construct sql 
                      strSQL += m_weh_hdr.REFNUM + ",";
                      strSQL += nSeq + ",";
@@ -527,13 +527,13 @@ namespace IxnoVik
               int nSplit=1; 
               string strRemark = m_weh_spbhloc[i].REMARK; 
 			  int nLen=strRemark.Length;
-              System.Collections.Generic.List < string> commands = new System.Collections.Generic.List < string>();
+              System.Collections.Generic.List < string> listRemarks = new System.Collections.Generic.List < string>();
 			  if (nLen>120) 
 			  { 
 				nSplit=nLen/120+1;
 				strRemark=m_weh_spbhloc[i].REMARK.Substring(0,120);
-                m_Utility.SplitRemarks(m_weh_spbhloc[i].REMARK,120, ref commands);
-                strRemark=commands[0];
+                m_Utility.SplitRemarks(m_weh_spbhloc[i].REMARK,120, ref listRemarks);
+                strRemark=listRemarks[0];
               }
               string strSQL = "insert into " + tableNameStr+" (";
               int nSeq=m_weh_spbhloc[i].REC_SEQ;
@@ -561,7 +561,7 @@ namespace IxnoVik
 			if (nSplit>1) 
 					{ for(int j=1; j<nSplit;j++)
 					   { nSeq=nSeq+1;  
-					     strRemark=commands[j];
+					     strRemark=listRemarks[j];
                            strSQL = "insert into " + tableNameStr + " (";
                            strSQL += "REFNUM, REC_SEQ, LOC_TYPE, REMARK) ";
                            strSQL += " values("; // construct sql 
@@ -686,32 +686,32 @@ namespace IxnoVik
             //code  1=int  2=real  3=double  4=alpha  5=date
 
             string strValue = null;
-            string strNullData1 = EgDbUtility.NullInt.ToString(); // float will roudup -121212.12 to -121212 ;only for Less Precision Loss
-            string strNullData2 = EgDbUtility.NullFloat.ToString();
-            string strNullData3 = EgDbUtility.NullDouble.ToString();
-            string strNullData5 = "NULL";
+            string strNullInt = EgDbUtility.NullInt.ToString(); // float will roudup -121212.12 to -121212 ;only for Less Precision Loss
+            string strNullFloat = EgDbUtility.NullFloat.ToString();
+            string strNullDouble = EgDbUtility.NullDouble.ToString();
+            string strNullText = "NULL";
           if(obj==null) { return "NULL";}
             switch (code)
             {
                 case 1: // int
-                    if (obj.ToString() == strNullData1) 	strValue = "NULL";
+                    if (obj.ToString() == strNullInt) 	strValue = "NULL";
                     else  strValue = obj.ToString();
                     break;
                 case 2: // real
-                    if (obj.ToString() == strNullData2) 	strValue = "NULL";
+                    if (obj.ToString() == strNullFloat) 	strValue = "NULL";
                     else  strValue = obj.ToString();
                     break;
                 case 3: // double
-                    if (obj.ToString() == strNullData3) strValue = "NULL";
+                    if (obj.ToString() == strNullDouble) strValue = "NULL";
                     else  strValue = obj.ToString();
                     break;
                 case 4: // text
-                    if (obj.ToString() == strNullData5)    strValue = "NULL";
-                    else if (obj.ToString().ToUpper()== strNullData5) strValue="NULL";
+                    if (obj.ToString() == strNullText)    strValue = "NULL";
+                    else if (obj.ToString().ToUpper()== strNullText) strValue="NULL";
                     else  strValue = "'" + obj.ToString().Replace("'", "''") + "'";
                     break;
                 case 5:// date
-                    if (obj.ToString().ToUpper() == strNullData5)    strValue = "NULL";
+                    if (obj.ToString().ToUpper() == strNullText)    strValue = "NULL";
                     else if (obj.ToString().Length<8)                strValue = "NULL";
                     else  strValue = "to_date('" + obj.ToString().Replace("'", "''") + "', 'yyyymmdd')";
 					break;

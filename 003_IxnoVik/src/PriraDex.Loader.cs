@@ -78,29 +78,29 @@ namespace IxnoVik
 
         if (bValid)
         {
-          foreach (var wxe in myList)
+          foreach (var eDrlg in myList)
           {
             strMsg = "Sco_Chk".PadRight(12, ' ');
-            strMsg += wxe.REC_SEQ.ToString().PadRight(5, ' ');
-            strMsg += m_Utility.QC_StringToString(wxe.SCOUT_DATE).PadRight(10, ' ');
-            if (wxe.REMARK.Length > WIDTH)
+            strMsg += eDrlg.REC_SEQ.ToString().PadRight(5, ' ');
+            strMsg += m_Utility.QC_StringToString(eDrlg.SCOUT_DATE).PadRight(10, ' ');
+            if (eDrlg.REMARK.Length > WIDTH)
             {
               lisRemarksSplit = new List<string>();
-              var count = wxe.REMARK.Length / WIDTH + 1;
-              m_Utility.SplitRemarks(wxe.REMARK, WIDTH, ref lisRemarksSplit);
+              var count = eDrlg.REMARK.Length / WIDTH + 1;
+              m_Utility.SplitRemarks(eDrlg.REMARK, WIDTH, ref lisRemarksSplit);
               string szSplit = lisRemarksSplit[0];
               strMsg += m_Utility.QC_StringToString(szSplit);
               m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
-              for (int xx = 1; xx < count; xx++)
+              for (int i = 1; i < count; i++)
               {
                 strMsg = " ".PadRight(30, ' ');
-                strMsg += lisRemarksSplit[xx];
+                strMsg += lisRemarksSplit[i];
                 m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
               }
             }
             else
             {
-              strMsg += m_Utility.QC_StringToString(wxe.REMARK);
+              strMsg += m_Utility.QC_StringToString(eDrlg.REMARK);
               m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
             }
           }
@@ -116,29 +116,29 @@ namespace IxnoVik
         }
         if (bValid)
         {
-          foreach (var wxe in myList)
+          foreach (var eDrlg in myList)
           {
             strMsg = "Scout".PadRight(12, ' ');
-            strMsg += wxe.REC_SEQ.ToString().PadRight(5, ' ');
-            strMsg += m_Utility.QC_StringToString(wxe.SCOUT_DATE).PadRight(10, ' ');
-            if (wxe.REMARK.Length > WIDTH)
+            strMsg += eDrlg.REC_SEQ.ToString().PadRight(5, ' ');
+            strMsg += m_Utility.QC_StringToString(eDrlg.SCOUT_DATE).PadRight(10, ' ');
+            if (eDrlg.REMARK.Length > WIDTH)
             {
               lisRemarksSplit = new List<string>();
-              var count = wxe.REMARK.Length / WIDTH + 1;
-              m_Utility.SplitRemarks(wxe.REMARK, WIDTH, ref lisRemarksSplit);
+              var count = eDrlg.REMARK.Length / WIDTH + 1;
+              m_Utility.SplitRemarks(eDrlg.REMARK, WIDTH, ref lisRemarksSplit);
               string szSplit = lisRemarksSplit[0];
               strMsg += m_Utility.QC_StringToString(szSplit);
               m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
-              for (int xx = 1; xx < count; xx++)
+              for (int i = 1; i < count; i++)
               {
                 strMsg = " ".PadRight(30, ' ');
-                strMsg += lisRemarksSplit[xx];
+                strMsg += lisRemarksSplit[i];
                 m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
               }
             }
             else
             {
-              strMsg += m_Utility.QC_StringToString(wxe.REMARK);
+              strMsg += m_Utility.QC_StringToString(eDrlg.REMARK);
               m_QC_FINAL_File.LogMsg(strMsg, LOGLEVEL.INFO);
             }
           }
@@ -150,8 +150,8 @@ namespace IxnoVik
     }
     public void Load_WEH_DRLG()
     {
-      int Count = m_weh_drlg.Count;
-      if (Count < 1)
+      int nCount = m_weh_drlg.Count;
+      if (nCount < 1)
       {   // no M101 Records
         return;
       }
@@ -183,10 +183,10 @@ namespace IxnoVik
                 string szDATE = "";
                 int k = 0;
 
-                for (k = 0; k < Count; k++)
+                for (k = 0; k < nCount; k++)
                 {
-                    int IXcount = 1; string szRemarks = m_weh_drlg[k].REMARK;
-                    int IRmks_Length = szRemarks.Length;
+                    int nSplit = 1; string szRemarks = m_weh_drlg[k].REMARK;
+                    int nRemarkLen = szRemarks.Length;
                     List<string> lisRemarksSplit = new List<string>();
                     string szPrevDATE = szDATE;   // the corrections before it went in with the records before
                     szDATE = m_Utility.QC_StringToString(m_weh_drlg[k].SCOUT_DATE);
@@ -233,9 +233,9 @@ namespace IxnoVik
 
 
                     nSeq++;
-                    if (IRmks_Length > 120)
+                    if (nRemarkLen > 120)
                     {
-                        IXcount = (IRmks_Length / 120) + 1;
+                        nSplit = (nRemarkLen / 120) + 1;
                         szRemarks = m_weh_drlg[k].REMARK.Substring(0, 120);
                         m_Utility.SplitRemarks(m_weh_drlg[k].REMARK, 120, ref lisRemarksSplit);
                         szRemarks = lisRemarksSplit[0];
@@ -253,23 +253,23 @@ namespace IxnoVik
 
                     sqlString += AddField(m_weh_drlg[k].HOLE_IND, 4) + ",";
 
-                    int nXXX = EgDbUtility.NullInt;
+                    int nMudWt = EgDbUtility.NullInt;
                     if (m_weh_drlg[k].MUD_WT != EgDbUtility.NullFloat)
                     {
                         float k1 = m_weh_drlg[k].MUD_WT * 10;
-                        nXXX = (int)(k1);
+                        nMudWt = (int)(k1);
                     }
 
 
-                    sqlString += AddField(nXXX, 1) + ",";
+                    sqlString += AddField(nMudWt, 1) + ",";
 
                     sqlString += AddField(szRemarks, 4);
                     sqlString += ")";
                     strInsertTable = sqlString;
                     m_dbOracle.InsertRecordToTable(sqlString);
-                    if (IXcount > 1)
+                    if (nSplit > 1)
                     {
-                        for (int j = 1; j < IXcount; j++)
+                        for (int j = 1; j < nSplit; j++)
                         {
                             nSeq++;
                             string sqlString2;
@@ -287,7 +287,7 @@ namespace IxnoVik
                     }
 
                 }
-                k = Count - 1;
+                k = nCount - 1;
                 if (bValid)
                 {
                     foreach (var drlg in listCORRDRLG)
@@ -514,22 +514,22 @@ namespace IxnoVik
                   WEH_CASE_INFO_STRUCT eWEH_CASE_INFO_STRUCT = new WEH_CASE_INFO_STRUCT();
                   m_eEgOOSA.Parse_OOSA_WEH_CASE_INFO(strLine, out eWEH_CASE_INFO_STRUCT);
                   m_weh_case.Add(eWEH_CASE_INFO_STRUCT);
-                  WEH_CASCOMP_STRUCT eWEH_CASCOMP_STRUCT1 = new WEH_CASCOMP_STRUCT();
-                  bool xValid = m_eEgOOSA.Parse_OOSA_WEH_CASCOMP_INFO(strLine, 83, 79, out eWEH_CASCOMP_STRUCT1);
-                  eWEH_CASCOMP_STRUCT1.DATA_TYPE = "06";
-                  if (xValid) { m_weh_cascomp.Add(eWEH_CASCOMP_STRUCT1); }
+                  WEH_CASCOMP_STRUCT eWEH_CASCOMP_STRUCT = new WEH_CASCOMP_STRUCT();
+                  bool bValid = m_eEgOOSA.Parse_OOSA_WEH_CASCOMP_INFO(strLine, 83, 79, out eWEH_CASCOMP_STRUCT);
+                  eWEH_CASCOMP_STRUCT.DATA_TYPE = "06";
+                  if (bValid) { m_weh_cascomp.Add(eWEH_CASCOMP_STRUCT); }
                 }
                 if (m_iRecType == 6)
                 {
                   m_eEgOOSA.CurrTableKey = "WEH_COMP_INFO";
-                  WEH_COMP_INFO_STRUCT ewMP = new WEH_COMP_INFO_STRUCT();
-                  m_eEgOOSA.Parse_OOSA_WEH_COMP_INFO(strLine, out ewMP);
-                  m_weh_comp.Add(ewMP);
+                  WEH_COMP_INFO_STRUCT eWEH_COMP_INFO_STRUCT = new WEH_COMP_INFO_STRUCT();
+                  m_eEgOOSA.Parse_OOSA_WEH_COMP_INFO(strLine, out eWEH_COMP_INFO_STRUCT);
+                  m_weh_comp.Add(eWEH_COMP_INFO_STRUCT);
                   m_eEgOOSA.CurrTableKey = "WEH_CASCOMP";
-                  WEH_CASCOMP_STRUCT eWEH_CASCOMP_STRUCT2 = new WEH_CASCOMP_STRUCT();
-                  bool xValid = m_eEgOOSA.Parse_OOSA_WEH_CASCOMP_INFO(strLine, 193, 189, out eWEH_CASCOMP_STRUCT2);
-                  eWEH_CASCOMP_STRUCT2.DATA_TYPE = "07";
-                  if (xValid) { m_weh_cascomp.Add(eWEH_CASCOMP_STRUCT2); }
+                  WEH_CASCOMP_STRUCT eWEH_CASCOMP_STRUCT = new WEH_CASCOMP_STRUCT();
+                  bool bValid = m_eEgOOSA.Parse_OOSA_WEH_CASCOMP_INFO(strLine, 193, 189, out eWEH_CASCOMP_STRUCT);
+                  eWEH_CASCOMP_STRUCT.DATA_TYPE = "07";
+                  if (bValid) { m_weh_cascomp.Add(eWEH_CASCOMP_STRUCT); }
                 }
                 if (m_iRecType == 7)
                 {

@@ -72,16 +72,16 @@ namespace IxnoVik
 
         public bool ParseWellID(string strIN, int nLen, int fromIdx, int toIdx, ref string WellID)
         {
-            bool bis = false;
-            string buffs = m_eEgOOSA.ParseSubString(strIN, nLen, fromIdx, toIdx, "bool ParseWellID").Trim().PadRight(12,'0');
-            int LenOfBuff = buffs.Length;
-            if (LenOfBuff < 12)
+            bool bParsed = false;
+            string szWellID = m_eEgOOSA.ParseSubString(strIN, nLen, fromIdx, toIdx, "bool ParseWellID").Trim().PadRight(12,'0');
+            int nIDLen = szWellID.Length;
+            if (nIDLen < 12)
             {
-                buffs = buffs.PadRight(12-LenOfBuff,'0');
+                szWellID = szWellID.PadRight(12-nIDLen,'0');
             }
-            WellID = buffs;
-            bis = true;
-            return bis;
+            WellID = szWellID;
+            bParsed = true;
+            return bParsed;
         }
 
         private bool IsFloat(float fTemp)
@@ -128,24 +128,24 @@ namespace IxnoVik
             fLon = fLonLoc;
             return rtnVal;
         }
-        public bool ComputeXYByLatLon(string szBuffer, int fromLatIdx, int fromLonIdx, out float dResultX, out float dResultY, string szMsg)
+        public bool ComputeXYByLatLon(string szBuffer, int fromLatIdx, int fromLonIdx, out float fResultX, out float fResultY, string szMsg)
         {
 
-            int NumOfRecords = szBuffer.Length;
+            int length = szBuffer.Length;
             float fLatD = EgDbUtility.NullFloat;  // Latitude  values in degrees
             float fLonD = EgDbUtility.NullFloat;
             double dTemp_X = EgDbUtility.NullDouble, dTemp_Y = EgDbUtility.NullDouble;
             bool rtnVal = m_eEgOOSA.ParseLatLon(szBuffer, fromLatIdx, fromLonIdx, out fLatD, out fLonD, szMsg);
             if (!rtnVal)
             {
-                dResultX = EgDbUtility.NullFloat;
-                dResultY = EgDbUtility.NullFloat;
+                fResultX = EgDbUtility.NullFloat;
+                fResultY = EgDbUtility.NullFloat;
                 return false;
             }
 
             rtnVal = m_EgLibWell.LLDRV_OOSA(fLatD, fLonD, ref dTemp_X, ref dTemp_Y, m_nCurrProj, 0);
 
-            dResultX = (float)dTemp_X; dResultY = (float)dTemp_Y;
+            fResultX = (float)dTemp_X; fResultY = (float)dTemp_Y;
             return rtnVal;
         }
 
@@ -209,11 +209,11 @@ namespace IxnoVik
         }
         public int GetProjectionCode(string strProj)
         {
-            int eProj = 3;
+            int nProj = 3;
 
-            if (!m_Projection_Lookup.TryGetValue(strProj, out eProj)) eProj = 3;
+            if (!m_Projection_Lookup.TryGetValue(strProj, out nProj)) nProj = 3;
 
-            return eProj;
+            return nProj;
         }
         public void SetupProjectionLookup()
         {

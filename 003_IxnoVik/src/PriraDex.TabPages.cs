@@ -701,11 +701,11 @@ namespace IxnoVik
         private void tb_HDR_Input_OpCode_MouseDoubleClick(object sender, MouseEventArgs e)
         {
 
-            List<EGI_OPERATORS_STRUCT> operaters = m_dbOracle.GetEGI_OpCode(tb_HDR_Input_OpName.Text);
-            OpCodeChooser abc = new OpCodeChooser(operaters, tb_HDR_Input_OpCode.Text);
-            if (abc.ShowDialog() == DialogResult.OK)
+            List<EGI_OPERATORS_STRUCT> operators = m_dbOracle.GetEGI_OpCode(tb_HDR_Input_OpName.Text);
+            OpCodeChooser chooser = new OpCodeChooser(operators, tb_HDR_Input_OpCode.Text);
+            if (chooser.ShowDialog() == DialogResult.OK)
             {
-                tb_HDR_Input_OpCode.Text = abc.GetOpCode();
+                tb_HDR_Input_OpCode.Text = chooser.GetOpCode();
             }
 
         }

@@ -171,17 +171,17 @@ namespace IxnoVik
         {
            
             this.button_Load.Enabled = false;
-            int nLen1 = 0;
+            int nLen = 0;
             m_listPrefix = m_eEgOOSA.GetDSPrefix(m_eLoadType);
-            string strResult = null;
+            string strPrefix = null;
             
             bool bFoundDS = false;
 
             if (m_listPrefix != null)
             {
-                nLen1 = m_listPrefix.Count;
-                if (nLen1 > 0)
-                    strResult = m_listPrefix[0];
+                nLen = m_listPrefix.Count;
+                if (nLen > 0)
+                    strPrefix = m_listPrefix[0];
             }
 
             comboBoxDS.Items.Clear();
@@ -193,12 +193,12 @@ namespace IxnoVik
             
             if (m_dbOracle.MakeOracleConnection())
             {
-                m_strListDS = m_dbOracle.GetDatasets(strResult);
-                nLen1 = m_strListDS.Count;
-                if (nLen1 > 0)
+                m_strListDS = m_dbOracle.GetDatasets(strPrefix);
+                nLen = m_strListDS.Count;
+                if (nLen > 0)
                 {
                    
-                    for (int i = 0; i < nLen1; i++)
+                    for (int i = 0; i < nLen; i++)
                     {
                         string str = m_strListDS[i];
                          if (str.Contains("CHECK"))
@@ -605,16 +605,16 @@ namespace IxnoVik
             this.dataGridView_SCOUTCHK.Rows.Clear();
       
             List<CommonType.WEH_DRLG_INFO_STRUCT> outListDrlg = new List<CommonType.WEH_DRLG_INFO_STRUCT>();
-            List<CommonType.WEH_DRLG_INFO_STRUCT> outListDrlg2 = new List<CommonType.WEH_DRLG_INFO_STRUCT>();
-            List<CommonType.WEH_DRLG_INFO_STRUCT> outListDrlg3 = new List<CommonType.WEH_DRLG_INFO_STRUCT>();
-            List<CommonType.WEH_DRLG_INFO_STRUCT> outListDrlg4 = new List<CommonType.WEH_DRLG_INFO_STRUCT>();
+            List<CommonType.WEH_DRLG_INFO_STRUCT> outListScoChkDrlg = new List<CommonType.WEH_DRLG_INFO_STRUCT>();
+            List<CommonType.WEH_DRLG_INFO_STRUCT> outListScoDrlg = new List<CommonType.WEH_DRLG_INFO_STRUCT>();
+            List<CommonType.WEH_DRLG_INFO_STRUCT> outListCorrRemarks = new List<CommonType.WEH_DRLG_INFO_STRUCT>();
             bool bAlreadyExist = false;
 
             if (m_weh_drlg.Count > 0)
             { 
-                foreach(CommonType.WEH_DRLG_INFO_STRUCT db_weh_drlg in m_weh_drlg)
+                foreach(CommonType.WEH_DRLG_INFO_STRUCT weh_drlg in m_weh_drlg)
                 {
-                    outListDrlg.Add(db_weh_drlg);
+                    outListDrlg.Add(weh_drlg);
                 }
  
                 bAlreadyExist = myWEH_inputDRLGQCDicList.ContainsKey(m_CurrAPI);
@@ -635,24 +635,24 @@ namespace IxnoVik
             if (!bScoChkExist && m_ldw.scoChk_weh_xist)
             {
                 int nREFNUM = m_ldw.scoChk_weh_refnum;
-                outListDrlg2 = m_dbOracle.Get_DRLG_Records(m_ScoutCheckDataset, nREFNUM, '1');
+                outListScoChkDrlg = m_dbOracle.Get_DRLG_Records(m_ScoutCheckDataset, nREFNUM, '1');
              
     
-                if (outListDrlg2 .Count > 0)
+                if (outListScoChkDrlg .Count > 0)
                 {
                     if (myWEH_dbScoChkDRLGQCDicList.ContainsKey(m_CurrAPI))
                         myWEH_dbScoChkDRLGQCDicList.Remove(m_CurrAPI);
-                    myWEH_dbScoChkDRLGQCDicList.Add(m_CurrAPI, outListDrlg2);
+                    myWEH_dbScoChkDRLGQCDicList.Add(m_CurrAPI, outListScoChkDrlg);
                     bScoChkExist = true;
                 }
 
-                outListDrlg4 = m_dbOracle.GetEG_CORR_Remarks(m_ScoutCheckDataset, nREFNUM, '3');
-                if (outListDrlg4.Count > 0)
+                outListCorrRemarks = m_dbOracle.GetEG_CORR_Remarks(m_ScoutCheckDataset, nREFNUM, '3');
+                if (outListCorrRemarks.Count > 0)
                 {
                     bScoChkCorr = true;
                     if (myWEH_CORR_ScoChkDRLGQCDicList.ContainsKey(m_CurrAPI))
                         myWEH_CORR_ScoChkDRLGQCDicList.Remove(m_CurrAPI);
-                    myWEH_CORR_ScoChkDRLGQCDicList.Add(m_CurrAPI, outListDrlg4);
+                    myWEH_CORR_ScoChkDRLGQCDicList.Add(m_CurrAPI, outListCorrRemarks);
                     m_LOAD_DATASET = m_ScoutCheckDataset;
                     Log_EG_CORR_REMARK(m_CurrAPI);
                 }
@@ -663,23 +663,23 @@ namespace IxnoVik
             if (!bScoExist && m_ldw.sco_weh_xist)
             {
                 int nREFNUM = m_ldw.sco_weh_refnum;
-                outListDrlg3 = m_dbOracle.Get_DRLG_Records(m_ScoutDataset, nREFNUM, '2');
+                outListScoDrlg = m_dbOracle.Get_DRLG_Records(m_ScoutDataset, nREFNUM, '2');
                 
 
-                if (outListDrlg3.Count > 0)
+                if (outListScoDrlg.Count > 0)
                 {
                     bScoExist = true;
                     if (myWEH_dbScoDRLGQCDicList.ContainsKey(m_CurrAPI))
                         myWEH_dbScoDRLGQCDicList.Remove(m_CurrAPI);
-                    myWEH_dbScoDRLGQCDicList.Add(m_CurrAPI, outListDrlg3);
+                    myWEH_dbScoDRLGQCDicList.Add(m_CurrAPI, outListScoDrlg);
                 }
-                outListDrlg4 = m_dbOracle.GetEG_CORR_Remarks(m_ScoutDataset, nREFNUM, '4');
-                if (outListDrlg4.Count > 0)
+                outListCorrRemarks = m_dbOracle.GetEG_CORR_Remarks(m_ScoutDataset, nREFNUM, '4');
+                if (outListCorrRemarks.Count > 0)
                 {
                     bScoCorr = true;
                     if (myWEH_CORR_ScoDRLGQCDicList.ContainsKey(m_CurrAPI))
                         myWEH_CORR_ScoDRLGQCDicList.Remove(m_CurrAPI);
-                    myWEH_CORR_ScoDRLGQCDicList.Add(m_CurrAPI, outListDrlg4);
+                    myWEH_CORR_ScoDRLGQCDicList.Add(m_CurrAPI, outListCorrRemarks);
                     m_LOAD_DATASET = m_ScoutDataset;
                     Log_EG_CORR_REMARK(m_CurrAPI);
                 }
