@@ -555,9 +555,9 @@ namespace IxnoVik
             {
               Load_Data();
             }
-            del6_SetResult(m_LoadResult);
+            delSetResult(m_LoadResult);
 
-            del4_StopLoading(1);
+            delStopLoading(1);
             m_bGUIready = true;
           }
           OnDone();
@@ -598,18 +598,18 @@ namespace IxnoVik
       m_EgLibWell.Initialize(false);
       m_eEgOOSA.Startup();
     }
-    public void Setup_DbLoaderLog(string FileName)
+    public void Setup_DbLoaderLog(string strName)
     {
       string dateTime = DateTime.Now.ToString();
-      m_cEgLog = new EgLog(true, "EG_" + FileName, "LOG");             //LOG FILE
+      m_cEgLog = new EgLog(true, "EG_" + strName, "LOG");             //LOG FILE
       m_cEgLogSQL = new EgLog(true, "EG_SQL", "ORACLE");             //LOG FILE
       m_QC_SPBH_File = new EgLog(true, "QC_PBHL", "OOSA");             //LOG FILE
       m_QC_FINAL_File = new EgLog(true, "QC_INFO", "QC");             //LOG FILE        
 
-      m_cEgLog.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
-      m_cEgLogSQL.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
-      m_QC_SPBH_File.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
-      m_QC_FINAL_File.LogMsg("Start EG_" + FileName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
+      m_cEgLog.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
+      m_cEgLogSQL.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
+      m_QC_SPBH_File.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
+      m_QC_FINAL_File.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
       tbLogFilename.Text = m_QC_FINAL_File.DebugFilename;
 
       m_cEgLog.Diagnostics = true;
@@ -617,9 +617,9 @@ namespace IxnoVik
       m_QC_SPBH_File.Diagnostics = true;
       m_QC_FINAL_File.Diagnostics = true;
     }
-    public void WriteLogToFile(string MsgKey, int nSpace, string szMsg, int iMsgTotal, int WOption)
+    public void WriteLogToFile(string szMsgKey, int nCode, string szMsg, int nSeverity, int nOption)
     {
-      m_eEgOOSA.WriteErrorLogToFile(MsgKey, nSpace, szMsg, iMsgTotal, WOption);
+      m_eEgOOSA.WriteErrorLogToFile(szMsgKey, nCode, szMsg, nSeverity, nOption);
     }
     public void INITIALIZE()
     {
@@ -664,8 +664,8 @@ namespace IxnoVik
       if (m_ListOperatorsQC == null) {
         m_ListOperatorsQC = new List<OPERATORS_QC_STRUCT>();
       }
-      if (m_List_eSPPH_QC == null) {
-        m_List_eSPPH_QC = new List<SPBH_QC_STRUCT>();
+      if (m_List_eSPBH_QC == null) {
+        m_List_eSPBH_QC = new List<SPBH_QC_STRUCT>();
       }
       //======================
       if (m_weh_spbhloc != null && m_weh_spbhloc.Count > 0) {
@@ -696,8 +696,8 @@ namespace IxnoVik
       if (m_ListOperatorsQC != null && m_ListOperatorsQC.Count > 0) {
         m_ListOperatorsQC.Clear();
       }
-      if (m_List_eSPPH_QC != null && m_List_eSPPH_QC.Count > 0) {
-        m_List_eSPPH_QC.Clear();
+      if (m_List_eSPBH_QC != null && m_List_eSPBH_QC.Count > 0) {
+        m_List_eSPBH_QC.Clear();
       }
       m_eEgOOSA.INITIALIZE();
       Color color = this.la_ScoutCheck.BackColor;

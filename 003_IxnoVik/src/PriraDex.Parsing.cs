@@ -565,7 +565,7 @@ namespace IxnoVik
         public void bu_Stop_Click(object sender, EventArgs e)
         {
             this.UseWaitCursor = true;
-            del4_StopLoading.Invoke(1);
+            delStopLoading.Invoke(1);
             this.UseWaitCursor = false;
             m_bCancel = true;
         }

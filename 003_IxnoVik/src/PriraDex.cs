@@ -32,7 +32,7 @@ namespace IxnoVik
         UnixLib m_EgLibWell;
         EgLog m_cEgLog, m_cEgLogSQL, m_QC_SPBH_File, m_QC_FINAL_File, m_cEgAreaLookup;
         Thread thOOSA;
-        ObjectDelegate del1_SetProgress, del2_DO_QC_TASK, del3_InitializeControl, del4_StopLoading, del5_Update_QC_Ctrls, del6_SetResult;
+        ObjectDelegate delSetProgress, delDO_QC_TASK, delInitializeControl, delStopLoading, delUpdate_QC_Ctrls, delSetResult;
         ObjectDelegate objControl, objDO_QC_TASK, objProgress, objSetResult, objStopProgress, objUpdate_QC_Ctrls;
         string m_strUID, m_strPW, m_strServer, m_strFileName, m_CurrAPI, m_LOAD_DATASET, m_ScoutDataset, m_ScoutCheckDataset, m_Todate, m_szProj;
         int nOOSA, m_nRecords, m_iRecType, m_nCurrProj, m_nMaxRefNum_WEH, m_nMaxRefNum_WELL;
@@ -67,7 +67,7 @@ namespace IxnoVik
         List<CommonType.WEH_CASCOMP_STRUCT> m_weh_cascomp;
         List<CommonType.LAT_LON_STRUCT> m_lis_LatLon_spbhloc, m_lis_LatLon_abhloc;
         List<CommonType.OPERATORS_QC_STRUCT> m_ListOperatorsQC;
-        List<CommonType.SPBH_QC_STRUCT> m_List_eSPPH_QC;
+        List<CommonType.SPBH_QC_STRUCT> m_List_eSPBH_QC;
       
         public  PriraDex()
         {
@@ -137,17 +137,17 @@ namespace IxnoVik
                 return;
             }
  
-            del1_SetProgress = new ObjectDelegate(SetProgress);
-            del2_DO_QC_TASK = new ObjectDelegate(DO_QC_TASK);
-            del3_InitializeControl = new ObjectDelegate(InitializeControl);
-            del4_StopLoading = new ObjectDelegate(StopLoading);
-            del5_Update_QC_Ctrls = new ObjectDelegate(Update_QC_Ctrls);
-            del6_SetResult = new ObjectDelegate(SetResult);
+            delSetProgress = new ObjectDelegate(SetProgress);
+            delDO_QC_TASK = new ObjectDelegate(DO_QC_TASK);
+            delInitializeControl = new ObjectDelegate(InitializeControl);
+            delStopLoading = new ObjectDelegate(StopLoading);
+            delUpdate_QC_Ctrls = new ObjectDelegate(Update_QC_Ctrls);
+            delSetResult = new ObjectDelegate(SetResult);
         
-            del1_SetProgress("EG");
-            del2_DO_QC_TASK(-1);
-            del3_InitializeControl(1);
-            del4_StopLoading(1);
+            delSetProgress("EG");
+            delDO_QC_TASK(-1);
+            delInitializeControl(1);
+            delStopLoading(1);
           
            
             m_cEgLog.LogMsg("button_Load_Click-" + m_strFileName, LOGLEVEL.FATAL);
