@@ -490,7 +490,7 @@ namespace IxnoVik
             else
             {
                 eOperator.EGI_Spec = szOPERATOR.ToUpper().Trim();
-                bMatch = (String.Compare(eOperator.EGI_Spec, eOperator.OOSA_Spec) == 0) ? true : false;
+                bMatch = String.Compare(eOperator.EGI_Spec, eOperator.OOSA_Spec) == 0;
                 eOperator.bMatch = bMatch;
             }
             m_cEgLog.LogMsg(" ");
@@ -560,7 +560,7 @@ namespace IxnoVik
             #endregion
 
             #region ReconcileEG
-            bool bCorr = (myEGCORRDicList.Count > 0) ? true : false;
+            bool bCorr = myEGCORRDicList.Count > 0;
             if (bCorr)
             {
                 List<string> eEGCORR_List = new List<string>();

@@ -70,7 +70,7 @@ namespace IxnoVik
       {
         myList = new List<WEH_DRLG_INFO_STRUCT>();
         lisRemarksSplit = new List<string>();
-        bValid = myWEH_CORR_ScoChkDRLGQCDicList.Count > 0 ? true : false;
+        bValid = myWEH_CORR_ScoChkDRLGQCDicList.Count > 0;
         if (bValid)
         {
           bValid = myWEH_CORR_ScoChkDRLGQCDicList.TryGetValue(szAPI, out myList);
@@ -109,7 +109,7 @@ namespace IxnoVik
       if (m_bScout)
       {
         myList = new List<WEH_DRLG_INFO_STRUCT>();
-        bValid = myWEH_CORR_ScoDRLGQCDicList.Count > 0 ? true : false;
+        bValid = myWEH_CORR_ScoDRLGQCDicList.Count > 0;
         if (bValid)
         {
           bValid = myWEH_CORR_ScoDRLGQCDicList.TryGetValue(szAPI, out myList);
@@ -160,7 +160,7 @@ namespace IxnoVik
       List<WEH_DRLG_INFO_STRUCT> listCORRDRLG = new List<WEH_DRLG_INFO_STRUCT>();
       if (m_LOAD_DATASET.Contains("CHECK"))
       {
-        bValid = myWEH_CORR_ScoChkDRLGQCDicList.Count > 0 ? true : false;
+        bValid = myWEH_CORR_ScoChkDRLGQCDicList.Count > 0;
         if (bValid)
         {
           bValid = myWEH_CORR_ScoChkDRLGQCDicList.TryGetValue(m_CurrAPI, out listCORRDRLG);
@@ -168,7 +168,7 @@ namespace IxnoVik
       }
       else
       {
-        bValid = myWEH_CORR_ScoDRLGQCDicList.Count > 0 ? true : false;
+        bValid = myWEH_CORR_ScoDRLGQCDicList.Count > 0;
         if (bValid)
         {
           bValid = myWEH_CORR_ScoDRLGQCDicList.TryGetValue(m_CurrAPI, out listCORRDRLG);
@@ -455,7 +455,7 @@ namespace IxnoVik
       m_nMaxRefNum_WELL = int.Parse(m_dbOracle.GetMaxRefnum(m_ScoutCheckDataset + "_WELL_HDR")) + 1;
       m_eEgOOSA.WEH_HDR_REFNUM = m_nMaxRefNum_WEH;
       m_eEgOOSA.WELL_HDR_REFNUM = m_nMaxRefNum_WELL;
-      m_bFreshTable = m_nMaxRefNum_WELL > 1 ? false : true; m_bFreshTable = m_bFreshTable || (m_nMaxRefNum_WEH > 1 ? false : true);
+      m_bFreshTable = m_nMaxRefNum_WELL <= 1; m_bFreshTable = m_bFreshTable || m_nMaxRefNum_WEH <= 1;
 
       rDateTime = DateTime.Now.ToString();
       m_cEgLog.LogMsg("Start Loading OOSA  at " + rDateTime, LOGLEVEL.INFO);

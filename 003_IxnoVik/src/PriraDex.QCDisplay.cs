@@ -356,7 +356,7 @@ namespace IxnoVik
                 String strTemp;
                 while ((strTemp = reader.ReadLine()) != null && !m_bCancel)
                 {
-                    m_bCancel = strTemp.Contains("END") ? true : false;
+                    m_bCancel = strTemp.Contains("END");
                     if (!bFound && !m_bCancel)
                     {
                         if (strTemp.Contains(API))
