@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using EgDbMgrCommon;
-using static EgDbMgrCommon.EgDbUtility.Misc;
 using static EgDbMgrCommon.EgDbUtility;
 
 namespace IxnoVik

@@ -23,8 +23,8 @@ namespace IxnoVik
 {
     /// <summary>
     /// This is the main class that has all the methods for handling OOSA data input. 
-    /// It utilizes PriraDex_OOSA.cs: class PriraDex_OOSA
-    /// and utilizes EgDbMgr.DbOracle.cs: class DbOracle
+    /// It utilizes OOSA_IO.cs: class OOSA_IO
+    /// and utilizes DBMgrOracle.cs: class DBMgrOracle
     /// and Saves all the data into SCOUT, and SCOUT_SCHECK datasets.
     /// </summary>
     public partial class PriraDex : Form
