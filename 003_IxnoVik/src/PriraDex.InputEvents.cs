@@ -153,7 +153,7 @@ namespace IxnoVik
         private void tb_HDR_Input_LeaseNo_Leave(object sender, EventArgs e)
         {
             string strLease = this.tb_HDR_Input_LeaseNo.Text;
-            if (strLease.CompareTo(m_Curr_HDR.LeaseNo) == 0)
+            if (strLease.CompareTo(m_Curr_HDR.LeaseNo.ToString()) == 0)
             {
                 chkBox_WELL_HDR_Revised.Visible = false;
             }

@@ -442,8 +442,8 @@ namespace IxnoVik
       FileStream myFileStream;
       TextReader textReader; string strLine;
       rDateTime = DateTime.Now.ToString();
-      m_QC_SPBH_File.LogMsg("Start PBHL_File at " + rDateTime, LOGLEVEL.FATAL);
-      m_QC_FINAL_File.LogMsg("Start QC " + m_strFileName + " at " + rDateTime, LOGLEVEL.FATAL);
+      m_QC_SPBH_File.LogMsg("Start PBHL_File at " + rDateTime, 1);
+      m_QC_FINAL_File.LogMsg("Start QC " + m_strFileName + " at " + rDateTime, 1);
       m_QC_FINAL_File.LogMsg(" ", LOGLEVEL.INFO);
       nOOSA = 0;
       m_LoadResult.nNew = m_LoadResult.nActive = m_LoadResult.nComplete = m_LoadResult.nSuspend = 0;
@@ -606,10 +606,10 @@ namespace IxnoVik
       m_QC_SPBH_File = new EgLog(true, "QC_PBHL", "OOSA");             //LOG FILE
       m_QC_FINAL_File = new EgLog(true, "QC_INFO", "QC");             //LOG FILE        
 
-      m_cEgLog.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
-      m_cEgLogSQL.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
-      m_QC_SPBH_File.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
-      m_QC_FINAL_File.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, LOGLEVEL.FATAL);
+      m_cEgLog.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, 1);
+      m_cEgLogSQL.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, 1);
+      m_QC_SPBH_File.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, 1);
+      m_QC_FINAL_File.LogMsg("Start EG_" + strName + "SCOUT Loader at " + dateTime, 1);
       tbLogFilename.Text = m_QC_FINAL_File.DebugFilename;
 
       m_cEgLog.Diagnostics = true;

@@ -182,7 +182,7 @@ namespace IxnoVik
                 int nCountAreaCode = m_lisEG_AREACODE.Count;
                 {
                     m_cEgAreaLookup = new EgLog(true, "EgAreaCode", "CONFIG");
-                    m_cEgAreaLookup.LogMsg("Eg Area Lookup dictionary", CommonType.LOGLEVEL.FATAL);
+                    m_cEgAreaLookup.LogMsg("Eg Area Lookup dictionary", 1);
                     m_cEgAreaLookup.Diagnostics = true;
                 }
 

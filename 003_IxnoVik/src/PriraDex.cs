@@ -150,9 +150,9 @@ namespace IxnoVik
             delStopLoading(1);
           
            
-            m_cEgLog.LogMsg("button_Load_Click-" + m_strFileName, LOGLEVEL.FATAL);
+            m_cEgLog.LogMsg("button_Load_Click-" + m_strFileName, 1);
        
-            m_QC_FINAL_File.LogMsg("QC_FINAL_File-" + m_strFileName, LOGLEVEL.FATAL);
+            m_QC_FINAL_File.LogMsg("QC_FINAL_File-" + m_strFileName, 1);
 
             strDS = comboBoxDS.Text;
 
